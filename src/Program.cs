@@ -17,6 +17,26 @@ namespace RepairApartment
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             CreateDatabase();
+            // OK у закрытой панели означает смену пользователя, Retry - обновление программы,
+            // всё остальное - выход.
+            DialogResult result = DialogResult.OK;
+            while (result == DialogResult.OK || result == DialogResult.Retry)
+            {
+                if (result == DialogResult.OK)
+                {
+                    using (UserSelect select = new UserSelect())
+                    {
+                        if (select.ShowDialog() != DialogResult.OK)
+                            return;
+                    }
+                }
+                else
+                    UpdateServer.Updater.CheckUpdate();
+                using (WorkPanel panel = new WorkPanel())
+                {
+                    result = panel.ShowDialog();
+                }
+            }
         }
 
         /// <summary>
