@@ -17,7 +17,7 @@ namespace RepairApartment
         {
             // The grid is unbound before its columns are rebuilt, and rebound only once the full
             // column set exists, so it never shows a half-built set of columns.
-            dgWork.DataSource = "";
+            dgWork.DataSource = null;
             oRDERBindingSource.RemoveFilter();
             // The view is sorted newest first. The filter is cleared here and rebuilt only after
             // the grid is rebound below.
@@ -80,7 +80,7 @@ namespace RepairApartment
         /// </summary>
         private void loadbutPrihod()
         {
-            dgWork.DataSource = "";
+            dgWork.DataSource = null;
             // The contract source is also the lookup list for the contract combo column below. A
             // filter left on it from the contracts tab would hide contracts, and their cells would
             // show blank.
@@ -144,7 +144,7 @@ namespace RepairApartment
         /// </summary>
         private void loadbutKontract()
         {
-            dgWork.DataSource = "";
+            dgWork.DataSource = null;
             kONTRACTBindingSource.RemoveFilter();
             kONTRACTBindingSource.Sort = "DT Desc";
 
@@ -195,7 +195,7 @@ namespace RepairApartment
         /// </summary>
         private void loadbutInv()
         {
-            dgWork.DataSource = "";
+            dgWork.DataSource = null;
             iNVENTORYBindingSource.RemoveFilter();
             iNVENTORYBindingSource.Sort = "DT Desc";
 
@@ -239,7 +239,7 @@ namespace RepairApartment
         /// </summary>
         private void loadbutSvtProd()
         {
-            dgSvt.DataSource = "";
+            dgSvt.DataSource = null;
             sVOISTVAPRODUCTBindingSource.RemoveFilter();
             sVOISTVAPRODUCTBindingSource.RemoveSort();
 
@@ -260,7 +260,7 @@ namespace RepairApartment
         }
         private void loadbutTemplate()
         {
-            dgSvt.DataSource = "";
+            dgSvt.DataSource = null;
             tEMPLATEBindingSource.RemoveFilter();
             tEMPLATEBindingSource.RemoveSort();
 
@@ -284,7 +284,7 @@ namespace RepairApartment
         }
         private void loadbutOrderper()
         {
-            dgSvt.DataSource = "";
+            dgSvt.DataSource = null;
             oRDERPERBindingSource.RemoveFilter();
             oRDERPERBindingSource.RemoveSort();
 
@@ -314,7 +314,7 @@ namespace RepairApartment
         /// </summary>
         private void loadbutOrg()
         {
-            dgSpr.DataSource = "";
+            dgSpr.DataSource = null;
             // This source is also the lookup list for the organisation combo columns in the other
             // grids. A search filter set here stays on it and can blank those cells until the
             // source is reloaded with no text.
@@ -335,7 +335,7 @@ namespace RepairApartment
         }
         private void loadbutPostavshik()
         {
-            dgSpr.DataSource = "";
+            dgSpr.DataSource = null;
             // The supplier source doubles as the lookup for the supplier columns in the receipts
             // and contracts grids. Its filter affects them as well.
             pOSTAVSHIKBindingSource.RemoveFilter();
@@ -355,7 +355,7 @@ namespace RepairApartment
         }
         private void loadbutClient()
         {
-            dgSpr.DataSource = "";
+            dgSpr.DataSource = null;
             // The customer source also feeds the customer column of the work-order grid.
             cLIENTBindingSource.RemoveFilter();
             cLIENTBindingSource.RemoveSort();
@@ -374,7 +374,7 @@ namespace RepairApartment
         }
         private void loadbutPodrazd()
         {
-            dgSpr.DataSource = "";
+            dgSpr.DataSource = null;
             // The department source feeds the department columns of the order, template and
             // order-type grids.
             pODRAZDBindingSource.RemoveFilter();
@@ -393,7 +393,7 @@ namespace RepairApartment
 
         private void loadbutType()
         {
-            dgSpr.DataSource = "";
+            dgSpr.DataSource = null;
             tYPEBindingSource.RemoveFilter();
             tYPEBindingSource.RemoveSort();
 
@@ -409,7 +409,7 @@ namespace RepairApartment
         }
         private void loadbutEdizm()
         {
-            dgSpr.DataSource = "";
+            dgSpr.DataSource = null;
             // The unit source is the lookup for the unit column in the product-properties grid.
             eDIZMBindingSource.RemoveFilter();
             eDIZMBindingSource.RemoveSort();
@@ -427,7 +427,7 @@ namespace RepairApartment
         }
         private void loadbutProduct()
         {
-            dgSpr.DataSource = "";
+            dgSpr.DataSource = null;
             // The product source is the lookup for the name column in the product-properties grid,
             // so filtering it here narrows that lookup too.
             pRODUCTBindingSource.RemoveFilter();
@@ -446,7 +446,7 @@ namespace RepairApartment
         }
         private void loadbutWork()
         {
-            dgSpr.DataSource = "";
+            dgSpr.DataSource = null;
             wORKBindingSource.RemoveFilter();
             wORKBindingSource.RemoveSort();
 

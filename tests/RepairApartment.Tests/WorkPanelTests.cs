@@ -1,0 +1,274 @@
+using System;
+using System.Data;
+using System.Data.SqlServerCe;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.Calendar;
+using Xunit;
+
+namespace RepairApartment.Tests
+{
+    /// <summary>
+    /// The work panel as Program.Main opens it, then each tab through the panel's own handlers.
+    /// </summary>
+    public class WorkPanelTests
+    {
+        private static readonly DateTime Month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+
+        private static object Sql(string sql, params object[] values)
+        {
+            using (SqlCeConnection conn = new SqlCeConnection(Properties.Settings.Default.RepairConnectionString))
+            using (SqlCeCommand cmd = new SqlCeCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                conn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        private static int Count(string table) { return Convert.ToInt32(Sql("SELECT COUNT(*) FROM " + table)); }
+
+        /// <summary>
+        /// Two organisations with an order each in the current month, one older order, a receipt and a
+        /// template of department 1 with a material and a work.
+        /// </summary>
+        private static void Seed()
+        {
+            Sql("INSERT INTO ORG (ORG_ID, TITLE) VALUES (1, @p0), (2, @p1)", "Север", "Юг");
+            Sql("INSERT INTO CLIENT (CLIENT_ID, TITLE) VALUES (1, @p0)", "Иванов");
+            Sql("INSERT INTO PODRAZD (PODRAZD_ID, TITLE) VALUES (1, @p0)", "Цех");
+            Sql("INSERT INTO POSTAVSHIK (POSTAVSHIK_ID, TITLE) VALUES (1, @p0)", "Стройторг");
+            Sql("INSERT INTO EDIZM (EDIZM_ID, TITLE, OKR, FORMULA_ID) VALUES (1, @p0, 2, 1)", "л");
+            Sql("INSERT INTO PRODUCT (PRODUCT_ID, TITLE, KOD) VALUES (1, @p0, 'K1')", "Краска");
+            Sql("INSERT INTO SVOISTVAPRODUCT (SVOISTVAPRODUCT_ID, PRODUCT_ID, EDIZM_ID, CEN, OTHOD) VALUES (1, 1, 1, 10, 0)");
+            Sql("INSERT INTO WORK (WORK_ID, TITLE, CEN) VALUES (1, @p0, 50)", "Окраска");
+            Sql("INSERT INTO TEMPLATE (TEMPLATE_ID, PODRAZD_ID, TITLE, WIDTH, HEIGHT, NUM, TEHKARTA) VALUES (1, 1, @p0, 2000, 800, '7', '')", "Дверь");
+            Sql("INSERT INTO TEMPLATEPRODUCT (TEMPLATE_ID, SVOISTVAPRODUCT_ID, KOL, KOLF) VALUES (1, 1, 2, 2.5)");
+            Sql("INSERT INTO TEMPLATEWORK (TEMPLATE_ID, WORK_ID, KOL, CEN, SUMMA) VALUES (1, 1, 1, 50, 50)");
+            Sql("INSERT INTO [ORDER] (DT, ORG_ID, CLIENT_ID, PODRAZD_ID, SUMMA, USER_ID) VALUES (@p0, 1, 1, 1, 300, 1), (@p1, 2, 1, 1, 200, 1), (@p2, 1, 1, 1, 100, 1)",
+                Month.AddDays(1), Month.AddDays(2), Month.AddMonths(-2));
+            Sql("INSERT INTO PRIHOD (DT, ORG_ID, POSTAVSHIK_ID, NUMNAKL, USER_ID) VALUES (@p0, 1, 1, 'Н-1', 1)", Month.AddDays(3));
+        }
+
+        private static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        private static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static WorkPanel Open()
+        {
+            WorkPanel panel = new WorkPanel();
+            panel.Show();
+            Application.DoEvents();
+            return panel;
+        }
+
+        /// <summary>Any result but OK, Cancel and Retry closes the panel without a question.</summary>
+        private static void Close(WorkPanel panel)
+        {
+            panel.DialogResult = DialogResult.Abort;
+            panel.Close();
+            panel.Dispose();
+        }
+
+        /// <summary>Acts on the modal dialog of type T once its own message loop shows it.</summary>
+        private static Timer WhenShown<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                act(form);
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static string[] Column(DataGridView grid, string column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(((DataRowView)r.DataBoundItem)[column])).ToArray();
+        }
+
+        [Fact]
+        public void StartAsMainOpensThePanelWithTheOrdersOfTheCurrentMonth()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                Sql("INSERT INTO USERS (USER_ID, TITLE) VALUES (2, @p0)", "Петров");
+                try
+                {
+                    using (UserSelect select = new UserSelect())
+                    {
+                        select.Shown += delegate { Get<ListBox>(select, "lbUsers").SelectedValue = 2; Get<Button>(select, "butOk").PerformClick(); };
+                        Assert.Equal(DialogResult.OK, select.ShowDialog());
+                    }
+                    Assert.Equal(2, Properties.Settings.Default.user);
+
+                    string[] sums = null;
+                    object user = null;
+                    bool ordersChosen = false;
+                    DialogResult result;
+                    using (WorkPanel panel = new WorkPanel())
+                    {
+                        panel.Shown += delegate
+                        {
+                            sums = Column(Get<DataGridView>(panel, "dgWork"), "SUMMA");
+                            ordersChosen = Get<Button>(panel, "butOrder").BackColor == System.Drawing.Color.Gold;
+                            user = Get<object>(panel, "user");
+                            panel.DialogResult = DialogResult.Abort;
+                        };
+                        result = panel.ShowDialog();
+                    }
+                    Assert.Equal(DialogResult.Abort, result);
+                    Assert.True(ordersChosen);
+                    Assert.Equal(2, Convert.ToInt32(user));
+                    // Newest first, the order two months ago is outside the period.
+                    Assert.Equal(new[] { "200", "300" }, sums.Select(s => Convert.ToDecimal(s).ToString("0")));
+                }
+                finally
+                {
+                    Properties.Settings.Default.user = 1;
+                }
+            }
+        }
+
+        [Fact]
+        public void WorkTabSwitchesListsAndFiltersOrders()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                WorkPanel panel = Open();
+                try
+                {
+                    DataGridView grid = Get<DataGridView>(panel, "dgWork");
+                    Call(panel, "butPrihod_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "Н-1" }, Column(grid, "NUMNAKL"));
+                    Assert.Equal(System.Drawing.Color.White, Get<Button>(panel, "butOrder").BackColor);
+
+                    Get<ComboBox>(panel, "cbxOrg").SelectedValue = 2;
+                    Call(panel, "butOrder_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "2" }, Column(grid, "ORG_ID"));
+
+                    Call(panel, "butRefresh_Click", null, EventArgs.Empty);
+                    Call(panel, "butOrder_Click", null, EventArgs.Empty);
+                    Assert.Equal(2, grid.Rows.Count);
+                }
+                finally { Close(panel); }
+            }
+        }
+
+        [Fact]
+        public void ReferenceTabAddsAnOrganisationThroughItsDialog()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                WorkPanel panel = Open();
+                using (WhenShown<EditOrg>(dialog =>
+                {
+                    Control title = dialog.Controls.Find("tITLETextBox", true)[0];
+                    title.Focus();
+                    title.Text = "Восток";
+                    ((Button)dialog.Controls.Find("butOk", true)[0]).PerformClick();
+                }))
+                try
+                {
+                    Get<TabControl>(panel, "tabGeneral").SelectedIndex = 3;
+                    Call(panel, "butOrg_Click", null, EventArgs.Empty);
+                    Call(panel, "butAdd_Click", null, EventArgs.Empty);
+                    Assert.Contains("Восток", Column(Get<DataGridView>(panel, "dgSpr"), "TITLE"));
+                    Assert.Equal(3, Count("ORG"));
+                }
+                finally { Close(panel); }
+            }
+        }
+
+        [Fact]
+        public void PropertiesTabCopiesATemplateWithItsMaterialsAndWorks()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                WorkPanel panel = Open();
+                using (WhenShown<EditTemplate>(dialog => dialog.Close()))
+                try
+                {
+                    Get<TabControl>(panel, "tabGeneral").SelectedIndex = 2;
+                    Call(panel, "butTemplate_Click", null, EventArgs.Empty);
+                    Assert.True(Get<Button>(panel, "butCopy").Visible);
+                    Call(panel, "копироватьШаблонtoolStripMenu_Click", null, EventArgs.Empty);
+
+                    Assert.Equal(2, Get<DataGridView>(panel, "dgSvt").Rows.Count);
+                    object copy = Sql("SELECT MAX(TEMPLATE_ID) FROM TEMPLATE WHERE TITLE = @p0", "Дверь");
+                    Assert.NotEqual(1L, Convert.ToInt64(copy));
+                    Assert.Equal(2.5m, Convert.ToDecimal(Sql("SELECT KOLF FROM TEMPLATEPRODUCT WHERE TEMPLATE_ID = @p0", copy)));
+                    Assert.Equal(50m, Convert.ToDecimal(Sql("SELECT SUMMA FROM TEMPLATEWORK WHERE TEMPLATE_ID = @p0", copy)));
+                    Assert.Equal(2, Count("TEMPLATEPRODUCT"));
+                }
+                finally { Close(panel); }
+            }
+        }
+
+        [Fact]
+        public void ReportTabBuildsTheReportOfTheDoubleClickedNode()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                WorkPanel panel = Open();
+                try
+                {
+                    Get<TabControl>(panel, "tabGeneral").SelectedIndex = 1;
+                    // One department, one column: the chart reads CHART through its binding source.
+                    object chart = Get<object>(panel, "chart");
+                    object series = ((System.Collections.IList)chart.GetType().GetProperty("Series").GetValue(chart))[0];
+                    Assert.Single((System.Collections.IEnumerable)series.GetType().GetProperty("Points").GetValue(series));
+
+                    TreeView tree = Get<TreeView>(panel, "tvGeneral");
+                    TreeNode node = tree.Nodes.Find("nVolumePodrazd", true)[0];
+                    tree.SelectedNode = node;
+                    DateTime start = DateTime.Now.AddSeconds(-1);
+                    Call(panel, "tvGeneral_NodeMouseDoubleClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+                    string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports");
+                    FileInfo report = new DirectoryInfo(folder).GetFiles("*.html").OrderBy(f => f.LastWriteTime).Last();
+                    Assert.True(report.LastWriteTime >= start);
+                    Assert.Contains("Цех", File.ReadAllText(report.FullName));
+                }
+                finally { Close(panel); }
+            }
+        }
+
+        [Fact]
+        public void CalendarTabSavesACreatedItemAndDeletesIt()
+        {
+            using (new TestDatabase())
+            {
+                WorkPanel panel = Open();
+                try
+                {
+                    Get<TabControl>(panel, "tabGeneral").SelectedIndex = 4;
+                    Calendar calendar = Get<Calendar>(panel, "dgTasks");
+                    CalendarItem item = new CalendarItem(calendar, DateTime.Today.AddDays(1).AddHours(9), DateTime.Today.AddDays(1).AddHours(10), "Замер");
+                    Call(panel, "dgTasks_ItemCreated", calendar, new CalendarItemCancelEventArgs(item));
+                    Assert.Equal(Convert.ToInt64(Sql("SELECT TASK_ID FROM TASKS WHERE TITLE = @p0", "Замер")), Convert.ToInt64(item.Tag));
+                    Assert.Equal("Замер", Get<TextBox>(panel, "txtInfo").Text);
+
+                    Call(panel, "dgTasks_ItemDeleted", calendar, new CalendarItemEventArgs(item));
+                    Assert.Equal(0, Count("TASKS"));
+                }
+                finally { Close(panel); }
+            }
+        }
+    }
+}
