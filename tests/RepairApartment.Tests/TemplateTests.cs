@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.Calendar;
+using RepairApartment.RepairDataSetTableAdapters;
 using Xunit;
 
 namespace RepairApartment.Tests
@@ -57,5 +58,33 @@ namespace RepairApartment.Tests
             Assert.Contains("To: master@localhost", MailWith((string)task["IMPORT_ID"]));
         }
 
+        [Fact]
+        public void InsertItemThenDeleteItem_SavesAndRemovesTask()
+        {
+            using (new TestDatabase()) {
+                RepairDataSet ds = new RepairDataSet();
+                BindingSource tasks = new BindingSource(ds, "TASKS");
+                TASKSTableAdapter adapter = new TASKSTableAdapter();
+                adapter.Adapter.RowUpdated += (s, e) => {
+                    if (e.StatementType == StatementType.Insert)
+                        e.Row["TASK_ID"] = adapter.GetIDTask();
+                };
+                Calendar calendar = new Calendar();
+                DateTime beg = DateTime.Today.AddDays(1).AddHours(9);
+                temp.InsertItem(new CalendarItem(calendar, beg, beg.AddHours(1), "Замер"), tasks, 1);
+                adapter.Update(ds.TASKS);
+
+                adapter.FillUser(ds.TASKS, 1);
+                temp.LoadItems(calendar, tasks);
+                CalendarItem item = calendar.Items.Single();
+                Assert.Equal(new object[] { "Замер", beg, false }, new[] { ds.TASKS.Rows[0]["TITLE"], ds.TASKS.Rows[0]["DT_BEG"], ds.TASKS.Rows[0]["IS_MAIL"] });
+                Assert.Equal(ds.TASKS.Rows[0]["TASK_ID"], item.Tag);
+
+                temp.DeleteItem(item, tasks);
+                adapter.Update(ds.TASKS);
+                adapter.FillUser(ds.TASKS, 1);
+                Assert.Equal(0, ds.TASKS.Rows.Count);
+            }
+        }
     }
 }
