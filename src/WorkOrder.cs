@@ -6,6 +6,7 @@ namespace RepairApartment
     using System.Data.SqlServerCe;
     using System.Drawing;
     using System.Windows.Forms;
+    using Reports;
 
     /// <summary>
     /// This is the form for one repair order. It shows the order header, its work rows (RASHOD)
