@@ -95,7 +95,7 @@ namespace RepairApartment.RepairDataSetTableAdapters
 
         protected object Identity()
         {
-            return Scalar("SELECT @@IDENTITY");
+            return Convert.ToInt32(Scalar("SELECT @@IDENTITY"));
         }
 
         private SqlCeCommand Parameters(string sql, IEnumerable<string> columns)
