@@ -1,0 +1,123 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace RepairApartment
+{
+    partial class EditPodrazd
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Код, автоматически созданный конструктором форм Windows
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.pnlDown = new Panel();
+            this.Cancel = new Button();
+            this.butOk = new Button();
+            this.pnlUp = new Panel();
+            this.tITLELabel = new Label();
+            this.tITLETextBox = new TextBox();
+            this.repairDataSet = new RepairApartment.RepairDataSet();
+            this.pODRAZDBindingSource = new BindingSource(this.components);
+            this.pODRAZDTableAdapter = new RepairApartment.RepairDataSetTableAdapters.PODRAZDTableAdapter();
+            this.pnlDown.SuspendLayout();
+            this.pnlUp.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.repairDataSet)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pODRAZDBindingSource)).BeginInit();
+            this.SuspendLayout();
+            this.pnlDown.BorderStyle = BorderStyle.FixedSingle;
+            this.pnlDown.Controls.Add(this.Cancel);
+            this.pnlDown.Controls.Add(this.butOk);
+            this.pnlDown.Dock = DockStyle.Bottom;
+            this.pnlDown.Name = "pnlDown";
+            this.pnlDown.Size = new Size(440, 34);
+            this.pnlDown.TabIndex = 1;
+            this.Cancel.BackColor = Color.White;
+            this.Cancel.DialogResult = DialogResult.Cancel;
+            this.Cancel.Dock = DockStyle.Right;
+            this.Cancel.Image = global::RepairApartment.Properties.Resources.cancel;
+            this.Cancel.ImageAlign = ContentAlignment.MiddleLeft;
+            this.Cancel.Location = new Point(298, 0);
+            this.Cancel.Name = "Cancel";
+            this.Cancel.Size = new Size(140, 32);
+            this.Cancel.TabIndex = 1;
+            this.Cancel.Text = "Отмена";
+            this.Cancel.UseVisualStyleBackColor = false;
+            this.butOk.BackColor = Color.White;
+            this.butOk.DialogResult = DialogResult.OK;
+            this.butOk.Dock = DockStyle.Left;
+            this.butOk.Image = global::RepairApartment.Properties.Resources.ok;
+            this.butOk.ImageAlign = ContentAlignment.MiddleLeft;
+            this.butOk.Location = new Point(0, 0);
+            this.butOk.Name = "butOk";
+            this.butOk.Size = new Size(140, 32);
+            this.butOk.TabIndex = 0;
+            this.butOk.Text = "Сохранить";
+            this.butOk.UseVisualStyleBackColor = false;
+            this.butOk.Click += new System.EventHandler(this.butOk_Click);
+            this.pnlUp.Controls.Add(this.tITLETextBox);
+            this.pnlUp.Controls.Add(this.tITLELabel);
+            this.pnlUp.Dock = DockStyle.Fill;
+            this.pnlUp.Name = "pnlUp";
+            this.pnlUp.Size = new Size(440, 51);
+            this.pnlUp.TabIndex = 0;
+            this.tITLELabel.AutoSize = true;
+            this.tITLELabel.Location = new Point(12, 18);
+            this.tITLELabel.Name = "tITLELabel";
+            this.tITLELabel.Text = "Наименование:";
+            this.tITLETextBox.DataBindings.Add(new Binding("Text", this.pODRAZDBindingSource, "TITLE", true));
+            this.tITLETextBox.MaxLength = 100;
+            this.tITLETextBox.Font = new Font("Tahoma", 12F);
+            this.tITLETextBox.Location = new Point(120, 12);
+            this.tITLETextBox.Name = "tITLETextBox";
+            this.tITLETextBox.Size = new Size(300, 27);
+            this.tITLETextBox.TabIndex = 1;
+            this.repairDataSet.DataSetName = "repairDataSet";
+            this.repairDataSet.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+            this.pODRAZDBindingSource.DataMember = "PODRAZD";
+            this.pODRAZDBindingSource.DataSource = this.repairDataSet;
+            this.pODRAZDTableAdapter.ClearBeforeFill = true;
+            this.AutoScaleDimensions = new SizeF(7F, 14F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.BackColor = Color.AliceBlue;
+            this.ClientSize = new Size(440, 85);
+            this.Controls.Add(this.pnlUp);
+            this.Controls.Add(this.pnlDown);
+            this.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.Name = "EditPodrazd";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "Подразделение";
+            this.Load += new System.EventHandler(this.EditPodrazd_Load);
+            this.pnlDown.ResumeLayout(false);
+            this.pnlUp.ResumeLayout(false);
+            this.pnlUp.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.repairDataSet)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pODRAZDBindingSource)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private Panel pnlDown;
+        private Button Cancel;
+        private Button butOk;
+        private Panel pnlUp;
+        private Label tITLELabel;
+        private TextBox tITLETextBox;
+        private RepairDataSet repairDataSet;
+        private BindingSource pODRAZDBindingSource;
+        private RepairDataSetTableAdapters.PODRAZDTableAdapter pODRAZDTableAdapter;
+    }
+}
