@@ -98,7 +98,7 @@ namespace RepairApartment
             this.oKRLabel.Location = new Point(12, 51);
             this.oKRLabel.Name = "oKRLabel";
             this.oKRLabel.Text = "Округление:";
-            this.oKRNumericUpDown.DataBindings.Add(new Binding("Value", this.eDIZMBindingSource, "OKR", true));
+            this.oKRNumericUpDown.DataBindings.Add(new Binding("Value", this.eDIZMBindingSource, "OKR", true, DataSourceUpdateMode.OnValidation, 0m));
             this.oKRNumericUpDown.Font = new Font("Tahoma", 12F);
             this.oKRNumericUpDown.Location = new Point(120, 45);
             this.oKRNumericUpDown.Name = "oKRNumericUpDown";

@@ -91,7 +91,7 @@ namespace RepairApartment
             this.cENLabel.Location = new Point(12, 51);
             this.cENLabel.Name = "cENLabel";
             this.cENLabel.Text = "Цена:";
-            this.cENNumericUpDown.DataBindings.Add(new Binding("Value", this.wORKBindingSource, "CEN", true));
+            this.cENNumericUpDown.DataBindings.Add(new Binding("Value", this.wORKBindingSource, "CEN", true, DataSourceUpdateMode.OnValidation, 0m));
             this.cENNumericUpDown.DecimalPlaces = 2;
             this.cENNumericUpDown.Maximum = new decimal(new int[] { 1215752191, 23, 0, 0 });
             this.cENNumericUpDown.Font = new Font("Tahoma", 12F);

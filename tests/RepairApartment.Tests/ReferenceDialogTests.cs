@@ -7,16 +7,20 @@ namespace RepairApartment.Tests
 {
     public class ReferenceDialogTests
     {
+        // Focuses the control first, as a user would; leaving it pushes the value into the binding.
         static T Get<T>(Form form, string name) where T : Control
         {
-            return (T)form.Controls.Find(name, true)[0];
+            T control = (T)form.Controls.Find(name, true)[0];
+            control.Focus();
+            return control;
         }
 
         static DataRowCollection Units()
         {
-            RepairDataSet.EDIZMDataTable table = new RepairDataSet().EDIZM;
-            new EDIZMTableAdapter().Fill(table);
-            return table.Rows;
+            RepairDataSet ds = new RepairDataSet();
+            new FORMULATableAdapter().Fill(ds.FORMULA);
+            new EDIZMTableAdapter().Fill(ds.EDIZM);
+            return ds.EDIZM.Rows;
         }
 
         [Fact]
