@@ -1,0 +1,91 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace RepairApartment
+{
+    public partial class EditSvtProd : Form
+    {
+        Template temp = new Template();
+        /// <summary>
+        /// A null value means a new material. Otherwise it is the SVOISTVAPRODUCT_ID to edit.
+        /// </summary>
+        private object id;
+
+        public EditSvtProd(object id)
+        {
+            InitializeComponent();
+            this.id = id;
+        }
+
+        private void EditSvtProd_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                this.pRODUCTTableAdapter.Fill(repairDataSet.PRODUCT);
+                this.fORMULATableAdapter.Fill(repairDataSet.FORMULA);
+                this.eDIZMTableAdapter.Fill(repairDataSet.EDIZM);
+                this.sVOISTVAPRODUCTTableAdapter.Fill(repairDataSet.SVOISTVAPRODUCT);
+                if (id != null)
+                {
+                    sVOISTVAPRODUCTBindingSource.Position = sVOISTVAPRODUCTBindingSource.Find("SVOISTVAPRODUCT_ID", id);
+                }
+                else
+                {
+                    DataRowView row = (DataRowView)sVOISTVAPRODUCTBindingSource.AddNew();
+                    row["CEN"] = 0;
+                    row["OTHOD"] = 0;
+                    sVOISTVAPRODUCTBindingSource.EndEdit();
+                }
+            }
+            catch (Exception ex)
+            {
+                if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                {
+                    temp.SendSupport(ex.Message, ex.StackTrace);
+                }
+            }
+        }
+
+        private void butOk_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                this.Validate();
+                this.sVOISTVAPRODUCTBindingSource.EndEdit();
+                this.sVOISTVAPRODUCTTableAdapter.Update(repairDataSet.SVOISTVAPRODUCT);
+            }
+            catch (Exception ex)
+            {
+                if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                {
+                    temp.SendSupport(ex.Message, ex.StackTrace);
+                }
+            }
+        }
+
+        private void butAddProduct_Click(object sender, EventArgs e)
+        {
+            using (EditProduct edit = new EditProduct(null))
+            {
+                if (edit.ShowDialog() == DialogResult.OK)
+                {
+                    this.pRODUCTTableAdapter.Fill(repairDataSet.PRODUCT);
+                    cbxProduct.SelectedIndex = -1;
+                }
+            }
+        }
+
+        private void butAddEdizm_Click(object sender, EventArgs e)
+        {
+            using (EditEdizm edit = new EditEdizm(null))
+            {
+                if (edit.ShowDialog() == DialogResult.OK)
+                {
+                    this.eDIZMTableAdapter.Fill(repairDataSet.EDIZM);
+                    cbxEdizm.SelectedIndex = -1;
+                }
+            }
+        }
+    }
+}

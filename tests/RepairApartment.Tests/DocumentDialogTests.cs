@@ -1,0 +1,113 @@
+using System;
+using System.Data;
+using System.Data.SqlServerCe;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RepairApartment.Tests
+{
+    public class DocumentDialogTests
+    {
+        static object Sql(string sql)
+        {
+            using (SqlCeConnection c = new SqlCeConnection(Properties.Settings.Default.RepairConnectionString))
+            {
+                c.Open();
+                object result = null;
+                foreach (string s in sql.Split(';'))
+                    if (s.Trim() != "") result = new SqlCeCommand(s, c).ExecuteScalar();
+                return result;
+            }
+        }
+
+        static void Seed()
+        {
+            Sql("INSERT INTO ORG (TITLE) VALUES ('Офис'); INSERT INTO POSTAVSHIK (TITLE) VALUES ('Склад');" +
+                "INSERT INTO PRODUCT (TITLE) VALUES ('Краска'); INSERT INTO PRODUCT (TITLE) VALUES ('Грунт');" +
+                "INSERT INTO EDIZM (TITLE, OKR, FORMULA_ID) VALUES ('л', 2, 1);" +
+                "INSERT INTO SVOISTVAPRODUCT (PRODUCT_ID, EDIZM_ID, CEN, OTHOD) VALUES (1, 1, 10, 0);" +
+                "INSERT INTO SVOISTVAPRODUCT (PRODUCT_ID, EDIZM_ID, CEN, OTHOD) VALUES (2, 1, 5, 0)");
+        }
+
+        static T Get<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
+        // Fills the header as the user does and adds one grid line per (material, quantity, price).
+        static void FillDocument(Form f, string grid, params decimal[][] lines)
+        {
+            f.Show();
+            Get<ComboBox>(f, "cbxOrg").SelectedIndex = 0;
+            Get<ComboBox>(f, "cbxPost").SelectedIndex = 0;
+            DataGridView dg = Get<DataGridView>(f, grid);
+            for (int i = 0; i < lines.Length; i++)
+            {
+                Get<Button>(f, "butAddProd").PerformClick();
+                dg.Rows[i].Cells[2].Value = (int)lines[i][0];
+                dg.Rows[i].Cells[3].Value = lines[i][1];
+                dg.Rows[i].Cells[4].Value = lines[i][2];
+            }
+        }
+
+        [Fact]
+        public void ReceiptSavesLinesTotalAndNewPrices()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                using (WorkPrihod f = new WorkPrihod(DateTime.Today, DateTime.Today, DateTime.Today, null, 1))
+                {
+                    FillDocument(f, "dgPrihod", new[] { 1m, 2m, 12.5m }, new[] { 2m, 3m, 4m });
+                    Get<TextBox>(f, "nUMNAKLTextBox").Text = "15";
+                    Get<Button>(f, "butOk").PerformClick();
+                }
+                Assert.Equal("15|1|1|1", Sql("SELECT NUMNAKL || '|' || ORG_ID || '|' || POSTAVSHIK_ID || '|' || USER_ID FROM PRIHOD"));
+                Assert.Equal(37m, Convert.ToDecimal(Sql("SELECT SUMMA FROM PRIHOD")));
+                Assert.Equal(37m, Convert.ToDecimal(Sql("SELECT SUM(SUMMA) FROM PRIHODPRODUCT WHERE PRIHOD_ID = (SELECT PRIHOD_ID FROM PRIHOD)")));
+                Assert.Equal(12.5m, Convert.ToDecimal(Sql("SELECT CEN FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 1")));
+                Assert.Equal(4m, Convert.ToDecimal(Sql("SELECT CEN FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 2")));
+            }
+        }
+
+        [Fact]
+        public void ContractSavesLinesAndTotal()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                using (WorkKontract f = new WorkKontract(DateTime.Today, DateTime.Today, DateTime.Today, null, 1))
+                {
+                    FillDocument(f, "dgKontract", new[] { 2m, 10m, 3m });
+                    Get<TextBox>(f, "nUMKONTRTextBox").Text = "K-7";
+                    Get<NumericUpDown>(f, "pROCENTNumericUpDown").Value = 5;
+                    Get<Button>(f, "butOk").PerformClick();
+                }
+                Assert.Equal("K-7|1|1", Sql("SELECT NUMKONTR || '|' || ORG_ID || '|' || POSTAVSHIK_ID FROM KONTRACT"));
+                Assert.Equal(5m, Convert.ToDecimal(Sql("SELECT PROCENT FROM KONTRACT")));
+                Assert.Equal(30m, Convert.ToDecimal(Sql("SELECT SUMMA FROM KONTRACT")));
+                Assert.Equal(30m, Convert.ToDecimal(Sql("SELECT SUMMA FROM KONTRACTPRODUCT WHERE KONTRACT_ID = (SELECT KONTRACT_ID FROM KONTRACT)")));
+                Assert.Equal(5m, Convert.ToDecimal(Sql("SELECT CEN FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 2")));
+            }
+        }
+
+        [Fact]
+        public void MaterialPropertiesAreAdded()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                using (EditSvtProd f = new EditSvtProd(null))
+                {
+                    f.Show();
+                    Get<ComboBox>(f, "cbxProduct").SelectedIndex = 1;
+                    Get<ComboBox>(f, "cbxEdizm").SelectedIndex = 0;
+                    Get<NumericUpDown>(f, "cENNumericUpDown").Value = 7.5m;
+                    Get<NumericUpDown>(f, "oTHODNumericUpDown").Value = 3;
+                    Get<Button>(f, "butOk").PerformClick();
+                }
+                Assert.Equal("2|1|7.5|3", Sql("SELECT PRODUCT_ID || '|' || EDIZM_ID || '|' || CEN || '|' || OTHOD FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 3"));
+            }
+        }
+    }
+}
