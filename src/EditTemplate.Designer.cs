@@ -154,14 +154,14 @@ namespace RepairApartment
             this.repairDataSet.DataSetName = "repairDataSet";
             this.repairDataSet.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             // 
-            // binding sources
+            // binding sources (a child source gets its DataSource first: Mono drops a relation DataMember set before it during init)
             // 
             this.tEMPLATEBindingSource.DataMember = "TEMPLATE";
             this.tEMPLATEBindingSource.DataSource = this.repairDataSet;
-            this.tEMPLATEPRODUCTBindingSource.DataMember = "FK_TEMPLATEPRODUCT_TEMPLATE";
             this.tEMPLATEPRODUCTBindingSource.DataSource = this.tEMPLATEBindingSource;
-            this.tEMPLATEWORKBindingSource.DataMember = "FK_TEMPLATEWORK_TEMPLATES";
+            this.tEMPLATEPRODUCTBindingSource.DataMember = "FK_TEMPLATEPRODUCT_TEMPLATE";
             this.tEMPLATEWORKBindingSource.DataSource = this.tEMPLATEBindingSource;
+            this.tEMPLATEWORKBindingSource.DataMember = "FK_TEMPLATEWORK_TEMPLATES";
             this.pODRAZDBindingSource.DataMember = "PODRAZD";
             this.pODRAZDBindingSource.DataSource = this.repairDataSet;
             this.sVOISTVAPRODUCTBindingSource.DataMember = "SVOISTVAPRODUCT";
@@ -325,13 +325,13 @@ namespace RepairApartment
             this.dgProduct.AllowUserToResizeColumns = false;
             this.dgProduct.AllowUserToResizeRows = false;
             this.dgProduct.AutoGenerateColumns = false;
-            this.dgProduct.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgProduct.BackgroundColor = System.Drawing.Color.AliceBlue;
             this.dgProduct.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.dgProduct.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.sVOISTVAPRODUCTIDColumn,
             this.kOLColumn,
             this.kOLFColumn});
+            this.dgProduct.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgProduct.DataSource = this.tEMPLATEPRODUCTBindingSource;
             this.dgProduct.DefaultCellStyle = dataGridViewCellStyle2;
             this.dgProduct.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -380,7 +380,6 @@ namespace RepairApartment
             this.dgWork.AllowUserToResizeColumns = false;
             this.dgWork.AllowUserToResizeRows = false;
             this.dgWork.AutoGenerateColumns = false;
-            this.dgWork.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgWork.BackgroundColor = System.Drawing.Color.AliceBlue;
             this.dgWork.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.dgWork.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -388,6 +387,7 @@ namespace RepairApartment
             this.kOLWorkColumn,
             this.cENColumn,
             this.sUMMAColumn});
+            this.dgWork.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgWork.DataSource = this.tEMPLATEWORKBindingSource;
             this.dgWork.DefaultCellStyle = dataGridViewCellStyle2;
             this.dgWork.Dock = System.Windows.Forms.DockStyle.Fill;

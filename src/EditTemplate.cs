@@ -39,6 +39,9 @@ namespace RepairApartment
                     repairDataSet.TEMPLATE.AddTEMPLATERow(row);
                     tEMPLATEBindingSource.MoveLast();
                 }
+                // Under Mono the material and work sources follow the template only on a position
+                // change, which a first row does not make.
+                tEMPLATEBindingSource.ResetBindings(false);
             }
             catch (Exception ex)
             {
