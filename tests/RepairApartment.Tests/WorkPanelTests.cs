@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
@@ -62,35 +63,65 @@ namespace RepairApartment.Tests
             return (T)o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        private static WorkPanel Open()
+        /// <summary>
+        /// The seeded database and a shown panel; any result but OK, Cancel and Retry closes the panel
+        /// without a question.
+        /// </summary>
+        private static void WithPanel(Action<WorkPanel> test, Action<Form> onDialog = null)
         {
-            WorkPanel panel = new WorkPanel();
-            panel.Show();
-            Application.DoEvents();
-            return panel;
-        }
-
-        /// <summary>Any result but OK, Cancel and Retry closes the panel without a question.</summary>
-        private static void Close(WorkPanel panel)
-        {
-            panel.DialogResult = DialogResult.Abort;
-            panel.Close();
-            panel.Dispose();
-        }
-
-        /// <summary>Acts on the modal dialog of type T once its own message loop shows it.</summary>
-        private static Timer WhenShown<T>(Action<T> act) where T : Form
-        {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
+            using (new TestDatabase())
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null) return;
-                timer.Stop();
-                act(form);
-            };
-            timer.Start();
-            return timer;
+                Seed();
+                using (new Watch(onDialog))
+                {
+                    WorkPanel panel = new WorkPanel();
+                    panel.Show();
+                    Application.DoEvents();
+                    try { test(panel); }
+                    finally
+                    {
+                        panel.DialogResult = DialogResult.Abort;
+                        panel.Close();
+                        panel.Dispose();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Acts once on each dialog the panel opens, inside the dialog's own message loop. A message box
+        /// is closed with Cancel (nothing is sent) and its text kept, so an error path fails the test
+        /// instead of blocking it.
+        /// </summary>
+        private sealed class Watch : IDisposable
+        {
+            private readonly Timer timer = new Timer { Interval = 100 };
+            private readonly HashSet<Form> seen = new HashSet<Form>();
+            public readonly List<string> Boxes = new List<string>();
+
+            public Watch(Action<Form> onDialog)
+            {
+                timer.Tick += delegate
+                {
+                    Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray();
+                    Form box = open.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (box != null)
+                    {
+                        Boxes.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box)));
+                        box.DialogResult = DialogResult.Cancel;
+                    }
+                    else if (onDialog != null)
+                        foreach (Form dialog in open.Where(f => !(f is WorkPanel) && seen.Add(f)))
+                            onDialog(dialog);
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+                Assert.Empty(Boxes);
+            }
         }
 
         private static string[] Column(DataGridView grid, string column)
@@ -102,6 +133,7 @@ namespace RepairApartment.Tests
         public void StartAsMainOpensThePanelWithTheOrdersOfTheCurrentMonth()
         {
             using (new TestDatabase())
+            using (new Watch(null))
             {
                 Seed();
                 Sql("INSERT INTO USERS (USER_ID, TITLE) VALUES (2, @p0)", "Петров");
@@ -145,130 +177,100 @@ namespace RepairApartment.Tests
         [Fact]
         public void WorkTabSwitchesListsAndFiltersOrders()
         {
-            using (new TestDatabase())
+            WithPanel(panel =>
             {
-                Seed();
-                WorkPanel panel = Open();
-                try
-                {
-                    DataGridView grid = Get<DataGridView>(panel, "dgWork");
-                    Call(panel, "butPrihod_Click", null, EventArgs.Empty);
-                    Assert.Equal(new[] { "Н-1" }, Column(grid, "NUMNAKL"));
-                    Assert.Equal(System.Drawing.Color.White, Get<Button>(panel, "butOrder").BackColor);
+                DataGridView grid = Get<DataGridView>(panel, "dgWork");
+                Call(panel, "butPrihod_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Н-1" }, Column(grid, "NUMNAKL"));
+                Assert.Equal(System.Drawing.Color.White, Get<Button>(panel, "butOrder").BackColor);
 
-                    Get<ComboBox>(panel, "cbxOrg").SelectedValue = 2;
-                    Call(panel, "butOrder_Click", null, EventArgs.Empty);
-                    Assert.Equal(new[] { "2" }, Column(grid, "ORG_ID"));
+                Get<ComboBox>(panel, "cbxOrg").SelectedValue = 2;
+                Call(panel, "butOrder_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "2" }, Column(grid, "ORG_ID"));
 
-                    Call(panel, "butRefresh_Click", null, EventArgs.Empty);
-                    Call(panel, "butOrder_Click", null, EventArgs.Empty);
-                    Assert.Equal(2, grid.Rows.Count);
-                }
-                finally { Close(panel); }
-            }
+                Call(panel, "butRefresh_Click", null, EventArgs.Empty);
+                Call(panel, "butOrder_Click", null, EventArgs.Empty);
+                Assert.Equal(2, grid.Rows.Count);
+            });
         }
 
         [Fact]
         public void ReferenceTabAddsAnOrganisationThroughItsDialog()
         {
-            using (new TestDatabase())
+            WithPanel(panel =>
             {
-                Seed();
-                WorkPanel panel = Open();
-                using (WhenShown<EditOrg>(dialog =>
-                {
-                    Control title = dialog.Controls.Find("tITLETextBox", true)[0];
-                    title.Focus();
-                    title.Text = "Восток";
-                    ((Button)dialog.Controls.Find("butOk", true)[0]).PerformClick();
-                }))
-                try
-                {
-                    Get<TabControl>(panel, "tabGeneral").SelectedIndex = 3;
-                    Call(panel, "butOrg_Click", null, EventArgs.Empty);
-                    Call(panel, "butAdd_Click", null, EventArgs.Empty);
-                    Assert.Contains("Восток", Column(Get<DataGridView>(panel, "dgSpr"), "TITLE"));
-                    Assert.Equal(3, Count("ORG"));
-                }
-                finally { Close(panel); }
-            }
+                Get<TabControl>(panel, "tabGeneral").SelectedIndex = 3;
+                Call(panel, "butOrg_Click", null, EventArgs.Empty);
+                Call(panel, "butAdd_Click", null, EventArgs.Empty);
+                Assert.Contains("Восток", Column(Get<DataGridView>(panel, "dgSpr"), "TITLE"));
+                Assert.Equal(3, Count("ORG"));
+            }, dialog =>
+            {
+                // Typed as a user does: the focused box pushes its text into the binding on OK.
+                Control title = dialog.Controls.Find("tITLETextBox", true)[0];
+                title.Focus();
+                title.Text = "Восток";
+                ((Button)dialog.Controls.Find("butOk", true)[0]).PerformClick();
+            });
         }
 
         [Fact]
         public void PropertiesTabCopiesATemplateWithItsMaterialsAndWorks()
         {
-            using (new TestDatabase())
+            WithPanel(panel =>
             {
-                Seed();
-                WorkPanel panel = Open();
-                using (WhenShown<EditTemplate>(dialog => dialog.Close()))
-                try
-                {
-                    Get<TabControl>(panel, "tabGeneral").SelectedIndex = 2;
-                    Call(panel, "butTemplate_Click", null, EventArgs.Empty);
-                    Assert.True(Get<Button>(panel, "butCopy").Visible);
-                    Call(panel, "копироватьШаблонtoolStripMenu_Click", null, EventArgs.Empty);
+                Get<TabControl>(panel, "tabGeneral").SelectedIndex = 2;
+                Call(panel, "butTemplate_Click", null, EventArgs.Empty);
+                Assert.True(Get<Button>(panel, "butCopy").Visible);
+                Call(panel, "копироватьШаблонtoolStripMenu_Click", null, EventArgs.Empty);
 
-                    Assert.Equal(2, Get<DataGridView>(panel, "dgSvt").Rows.Count);
-                    object copy = Sql("SELECT MAX(TEMPLATE_ID) FROM TEMPLATE WHERE TITLE = @p0", "Дверь");
-                    Assert.NotEqual(1L, Convert.ToInt64(copy));
-                    Assert.Equal(2.5m, Convert.ToDecimal(Sql("SELECT KOLF FROM TEMPLATEPRODUCT WHERE TEMPLATE_ID = @p0", copy)));
-                    Assert.Equal(50m, Convert.ToDecimal(Sql("SELECT SUMMA FROM TEMPLATEWORK WHERE TEMPLATE_ID = @p0", copy)));
-                    Assert.Equal(2, Count("TEMPLATEPRODUCT"));
-                }
-                finally { Close(panel); }
-            }
+                Assert.Equal(2, Get<DataGridView>(panel, "dgSvt").Rows.Count);
+                object copy = Sql("SELECT MAX(TEMPLATE_ID) FROM TEMPLATE WHERE TITLE = @p0", "Дверь");
+                Assert.NotEqual(1L, Convert.ToInt64(copy));
+                Assert.Equal(2.5m, Convert.ToDecimal(Sql("SELECT KOLF FROM TEMPLATEPRODUCT WHERE TEMPLATE_ID = @p0", copy)));
+                Assert.Equal(50m, Convert.ToDecimal(Sql("SELECT SUMMA FROM TEMPLATEWORK WHERE TEMPLATE_ID = @p0", copy)));
+                Assert.Equal(2, Count("TEMPLATEPRODUCT"));
+            }, dialog => dialog.Close());
         }
 
         [Fact]
         public void ReportTabBuildsTheReportOfTheDoubleClickedNode()
         {
-            using (new TestDatabase())
+            WithPanel(panel =>
             {
-                Seed();
-                WorkPanel panel = Open();
-                try
-                {
-                    Get<TabControl>(panel, "tabGeneral").SelectedIndex = 1;
-                    // One department, one column: the chart reads CHART through its binding source.
-                    object chart = Get<object>(panel, "chart");
-                    object series = ((System.Collections.IList)chart.GetType().GetProperty("Series").GetValue(chart))[0];
-                    Assert.Single((System.Collections.IEnumerable)series.GetType().GetProperty("Points").GetValue(series));
+                Get<TabControl>(panel, "tabGeneral").SelectedIndex = 1;
+                // One department, one column: the chart reads CHART through its binding source.
+                object chart = Get<object>(panel, "chart");
+                object series = ((System.Collections.IList)chart.GetType().GetProperty("Series").GetValue(chart))[0];
+                Assert.Single((System.Collections.IEnumerable)series.GetType().GetProperty("Points").GetValue(series));
 
-                    TreeView tree = Get<TreeView>(panel, "tvGeneral");
-                    TreeNode node = tree.Nodes.Find("nVolumePodrazd", true)[0];
-                    tree.SelectedNode = node;
-                    DateTime start = DateTime.Now.AddSeconds(-1);
-                    Call(panel, "tvGeneral_NodeMouseDoubleClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
-                    string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports");
-                    FileInfo report = new DirectoryInfo(folder).GetFiles("*.html").OrderBy(f => f.LastWriteTime).Last();
-                    Assert.True(report.LastWriteTime >= start);
-                    Assert.Contains("Цех", File.ReadAllText(report.FullName));
-                }
-                finally { Close(panel); }
-            }
+                TreeView tree = Get<TreeView>(panel, "tvGeneral");
+                TreeNode node = tree.Nodes.Find("nVolumePodrazd", true)[0];
+                tree.SelectedNode = node;
+                DateTime start = DateTime.Now.AddSeconds(-1);
+                Call(panel, "tvGeneral_NodeMouseDoubleClick", tree, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+                string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports");
+                FileInfo report = new DirectoryInfo(folder).GetFiles("*.html").OrderBy(f => f.LastWriteTime).Last();
+                Assert.True(report.LastWriteTime >= start);
+                Assert.Contains("Цех", File.ReadAllText(report.FullName));
+            });
         }
 
         [Fact]
         public void CalendarTabSavesACreatedItemAndDeletesIt()
         {
-            using (new TestDatabase())
+            WithPanel(panel =>
             {
-                WorkPanel panel = Open();
-                try
-                {
-                    Get<TabControl>(panel, "tabGeneral").SelectedIndex = 4;
-                    Calendar calendar = Get<Calendar>(panel, "dgTasks");
-                    CalendarItem item = new CalendarItem(calendar, DateTime.Today.AddDays(1).AddHours(9), DateTime.Today.AddDays(1).AddHours(10), "Замер");
-                    Call(panel, "dgTasks_ItemCreated", calendar, new CalendarItemCancelEventArgs(item));
-                    Assert.Equal(Convert.ToInt64(Sql("SELECT TASK_ID FROM TASKS WHERE TITLE = @p0", "Замер")), Convert.ToInt64(item.Tag));
-                    Assert.Equal("Замер", Get<TextBox>(panel, "txtInfo").Text);
+                Get<TabControl>(panel, "tabGeneral").SelectedIndex = 4;
+                Calendar calendar = Get<Calendar>(panel, "dgTasks");
+                CalendarItem item = new CalendarItem(calendar, DateTime.Today.AddDays(1).AddHours(9), DateTime.Today.AddDays(1).AddHours(10), "Замер");
+                Call(panel, "dgTasks_ItemCreated", calendar, new CalendarItemCancelEventArgs(item));
+                Assert.Equal(Convert.ToInt64(Sql("SELECT TASK_ID FROM TASKS WHERE TITLE = @p0", "Замер")), Convert.ToInt64(item.Tag));
+                Assert.Equal("Замер", Get<TextBox>(panel, "txtInfo").Text);
 
-                    Call(panel, "dgTasks_ItemDeleted", calendar, new CalendarItemEventArgs(item));
-                    Assert.Equal(0, Count("TASKS"));
-                }
-                finally { Close(panel); }
-            }
+                Call(panel, "dgTasks_ItemDeleted", calendar, new CalendarItemEventArgs(item));
+                Assert.Equal(0, Count("TASKS"));
+            });
         }
     }
 }
