@@ -141,7 +141,7 @@ namespace RepairApartment
             // iS_MAILCheckBox
             // 
             this.iS_MAILCheckBox.AutoSize = true;
-            this.iS_MAILCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.tASKSBindingSource, "IS_MAIL", true));
+            this.iS_MAILCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.tASKSBindingSource, "IS_MAIL", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, false));
             this.iS_MAILCheckBox.Location = new System.Drawing.Point(100, 171);
             this.iS_MAILCheckBox.Name = "iS_MAILCheckBox";
             this.iS_MAILCheckBox.TabIndex = 3;

@@ -29,6 +29,7 @@ namespace RepairApartment
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             this.pnlDown = new System.Windows.Forms.Panel();
+            this.toolTp = new System.Windows.Forms.ToolTip(this.components);
             this.Cancel = new System.Windows.Forms.Button();
             this.butOk = new System.Windows.Forms.Button();
             this.repairDataSet = new RepairApartment.RepairDataSet();
@@ -63,6 +64,12 @@ namespace RepairApartment
             this.cENColumn = new DataGridViewNumericUpDownElements.DataGridViewNumericUpDownColumn();
             this.sUMMAColumn = new DataGridViewNumericUpDownElements.DataGridViewNumericUpDownColumn();
             this.gbProduct = new System.Windows.Forms.GroupBox();
+            this.pnlUpProduct = new System.Windows.Forms.Panel();
+            this.butAddProduct = new System.Windows.Forms.Button();
+            this.butDelProduct = new System.Windows.Forms.Button();
+            this.pnlUpWork = new System.Windows.Forms.Panel();
+            this.butAddWork = new System.Windows.Forms.Button();
+            this.butDelWork = new System.Windows.Forms.Button();
             this.dgProduct = new System.Windows.Forms.DataGridView();
             this.sVOISTVAPRODUCTIDColumn = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.kOLColumn = new DataGridViewNumericUpDownElements.DataGridViewNumericUpDownColumn();
@@ -111,6 +118,7 @@ namespace RepairApartment
             tEHKARTALabel.AutoSize = true;
             tEHKARTALabel.Location = new System.Drawing.Point(12, 72);
             tEHKARTALabel.Text = "Технологическая карта:";
+            this.toolTp.ToolTipTitle = "Подсказка:";
             // 
             // pnlDown
             // 
@@ -243,7 +251,7 @@ namespace RepairApartment
             // 
             // wIDTHNumericUpDown
             // 
-            this.wIDTHNumericUpDown.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.tEMPLATEBindingSource, "WIDTH", true));
+            this.wIDTHNumericUpDown.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.tEMPLATEBindingSource, "WIDTH", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, 0m));
             this.wIDTHNumericUpDown.Location = new System.Drawing.Point(590, 9);
             this.wIDTHNumericUpDown.Maximum = new decimal(new int[] { 999999, 0, 0, 0 });
             this.wIDTHNumericUpDown.Name = "wIDTHNumericUpDown";
@@ -253,7 +261,7 @@ namespace RepairApartment
             // 
             // hEIGHTNumericUpDown
             // 
-            this.hEIGHTNumericUpDown.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.tEMPLATEBindingSource, "HEIGHT", true));
+            this.hEIGHTNumericUpDown.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.tEMPLATEBindingSource, "HEIGHT", true, System.Windows.Forms.DataSourceUpdateMode.OnValidation, 0m));
             this.hEIGHTNumericUpDown.Location = new System.Drawing.Point(590, 39);
             this.hEIGHTNumericUpDown.Maximum = new decimal(new int[] { 999999, 0, 0, 0 });
             this.hEIGHTNumericUpDown.Name = "hEIGHTNumericUpDown";
@@ -283,11 +291,12 @@ namespace RepairApartment
             // gbProduct
             // 
             this.gbProduct.Controls.Add(this.dgProduct);
+            this.gbProduct.Controls.Add(this.pnlUpProduct);
             this.gbProduct.Dock = System.Windows.Forms.DockStyle.Top;
             this.gbProduct.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.gbProduct.ForeColor = System.Drawing.Color.DarkBlue;
             this.gbProduct.Name = "gbProduct";
-            this.gbProduct.Size = new System.Drawing.Size(730, 200);
+            this.gbProduct.Size = new System.Drawing.Size(730, 230);
             this.gbProduct.TabIndex = 1;
             this.gbProduct.TabStop = false;
             this.gbProduct.Text = "Список материалов";
@@ -295,6 +304,7 @@ namespace RepairApartment
             // gbWork
             // 
             this.gbWork.Controls.Add(this.dgWork);
+            this.gbWork.Controls.Add(this.pnlUpWork);
             this.gbWork.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gbWork.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
             this.gbWork.ForeColor = System.Drawing.Color.DarkBlue;
@@ -302,6 +312,74 @@ namespace RepairApartment
             this.gbWork.TabIndex = 2;
             this.gbWork.TabStop = false;
             this.gbWork.Text = "Список работ";
+            // 
+            // pnlUpProduct
+            // 
+            this.pnlUpProduct.Controls.Add(this.butDelProduct);
+            this.pnlUpProduct.Controls.Add(this.butAddProduct);
+            this.pnlUpProduct.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlUpProduct.Name = "pnlUpProduct";
+            this.pnlUpProduct.Size = new System.Drawing.Size(724, 50);
+            this.butAddProduct.BackColor = System.Drawing.Color.AliceBlue;
+            this.butAddProduct.Dock = System.Windows.Forms.DockStyle.Left;
+            this.butAddProduct.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.butAddProduct.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.butAddProduct.Image = global::RepairApartment.Properties.Resources.add;
+            this.butAddProduct.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.butAddProduct.Name = "butAddProduct";
+            this.butAddProduct.Size = new System.Drawing.Size(88, 48);
+            this.butAddProduct.Text = "Добавить";
+            this.butAddProduct.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.toolTp.SetToolTip(this.butAddProduct, "Добавить материал");
+            this.butAddProduct.UseVisualStyleBackColor = false;
+            this.butAddProduct.Click += new System.EventHandler(this.butAdd_Click);
+            this.butDelProduct.BackColor = System.Drawing.Color.AliceBlue;
+            this.butDelProduct.Dock = System.Windows.Forms.DockStyle.Left;
+            this.butDelProduct.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.butDelProduct.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.butDelProduct.Image = global::RepairApartment.Properties.Resources.delete;
+            this.butDelProduct.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.butDelProduct.Name = "butDelProduct";
+            this.butDelProduct.Size = new System.Drawing.Size(88, 48);
+            this.butDelProduct.Text = "Удалить";
+            this.butDelProduct.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.toolTp.SetToolTip(this.butDelProduct, "Удалить выбранный материал");
+            this.butDelProduct.UseVisualStyleBackColor = false;
+            this.butDelProduct.Click += new System.EventHandler(this.butDel_Click);
+            // 
+            // pnlUpWork
+            // 
+            this.pnlUpWork.Controls.Add(this.butDelWork);
+            this.pnlUpWork.Controls.Add(this.butAddWork);
+            this.pnlUpWork.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlUpWork.Name = "pnlUpWork";
+            this.pnlUpWork.Size = new System.Drawing.Size(724, 50);
+            this.butAddWork.BackColor = System.Drawing.Color.AliceBlue;
+            this.butAddWork.Dock = System.Windows.Forms.DockStyle.Left;
+            this.butAddWork.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.butAddWork.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.butAddWork.Image = global::RepairApartment.Properties.Resources.add;
+            this.butAddWork.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.butAddWork.Name = "butAddWork";
+            this.butAddWork.Size = new System.Drawing.Size(88, 48);
+            this.butAddWork.Text = "Добавить";
+            this.butAddWork.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.toolTp.SetToolTip(this.butAddWork, "Добавить работу");
+            this.butAddWork.UseVisualStyleBackColor = false;
+            this.butAddWork.Click += new System.EventHandler(this.butAdd_Click);
+            this.butDelWork.BackColor = System.Drawing.Color.AliceBlue;
+            this.butDelWork.Dock = System.Windows.Forms.DockStyle.Left;
+            this.butDelWork.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.butDelWork.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.butDelWork.Image = global::RepairApartment.Properties.Resources.delete;
+            this.butDelWork.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.butDelWork.Name = "butDelWork";
+            this.butDelWork.Size = new System.Drawing.Size(88, 48);
+            this.butDelWork.Text = "Удалить";
+            this.butDelWork.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.toolTp.SetToolTip(this.butDelWork, "Удалить выбранную работу");
+            this.butDelWork.UseVisualStyleBackColor = false;
+            this.butDelWork.Click += new System.EventHandler(this.butDel_Click);
             // 
             // grid styles
             // 
@@ -322,6 +400,8 @@ namespace RepairApartment
             // 
             // dgProduct
             // 
+            this.dgProduct.AllowUserToAddRows = false;
+            this.dgProduct.AllowUserToDeleteRows = false;
             this.dgProduct.AllowUserToResizeColumns = false;
             this.dgProduct.AllowUserToResizeRows = false;
             this.dgProduct.AutoGenerateColumns = false;
@@ -332,7 +412,6 @@ namespace RepairApartment
             this.kOLColumn,
             this.kOLFColumn});
             this.dgProduct.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.dgProduct.DataSource = this.tEMPLATEPRODUCTBindingSource;
             this.dgProduct.DefaultCellStyle = dataGridViewCellStyle2;
             this.dgProduct.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgProduct.MultiSelect = false;
@@ -341,7 +420,6 @@ namespace RepairApartment
             this.dgProduct.RowTemplate.ErrorText = "Ошибка ввода значения!";
             this.dgProduct.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgProduct.TabIndex = 0;
-            this.dgProduct.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgProduct_CellValidated);
             this.dgProduct.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgProduct_DataError);
             // 
             // sVOISTVAPRODUCTIDColumn
@@ -377,6 +455,8 @@ namespace RepairApartment
             // 
             // dgWork
             // 
+            this.dgWork.AllowUserToAddRows = false;
+            this.dgWork.AllowUserToDeleteRows = false;
             this.dgWork.AllowUserToResizeColumns = false;
             this.dgWork.AllowUserToResizeRows = false;
             this.dgWork.AutoGenerateColumns = false;
@@ -388,7 +468,6 @@ namespace RepairApartment
             this.cENColumn,
             this.sUMMAColumn});
             this.dgWork.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.dgWork.DataSource = this.tEMPLATEWORKBindingSource;
             this.dgWork.DefaultCellStyle = dataGridViewCellStyle2;
             this.dgWork.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgWork.MultiSelect = false;
@@ -397,7 +476,6 @@ namespace RepairApartment
             this.dgWork.RowTemplate.ErrorText = "Ошибка ввода значения!";
             this.dgWork.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgWork.TabIndex = 0;
-            this.dgWork.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgWork_CellValidated);
             this.dgWork.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgWork_DataError);
             // 
             // wORKIDColumn
@@ -446,7 +524,7 @@ namespace RepairApartment
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.AliceBlue;
-            this.ClientSize = new System.Drawing.Size(732, 560);
+            this.ClientSize = new System.Drawing.Size(732, 660);
             this.Controls.Add(this.pnlTitle);
             this.Controls.Add(this.pnlDown);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
@@ -512,6 +590,13 @@ namespace RepairApartment
         private DataGridViewNumericUpDownElements.DataGridViewNumericUpDownColumn cENColumn;
         private DataGridViewNumericUpDownElements.DataGridViewNumericUpDownColumn sUMMAColumn;
         private System.Windows.Forms.GroupBox gbProduct;
+        private System.Windows.Forms.ToolTip toolTp;
+        private System.Windows.Forms.Panel pnlUpProduct;
+        private System.Windows.Forms.Button butAddProduct;
+        private System.Windows.Forms.Button butDelProduct;
+        private System.Windows.Forms.Panel pnlUpWork;
+        private System.Windows.Forms.Button butAddWork;
+        private System.Windows.Forms.Button butDelWork;
         private System.Windows.Forms.DataGridView dgProduct;
         private System.Windows.Forms.DataGridViewComboBoxColumn sVOISTVAPRODUCTIDColumn;
         private DataGridViewNumericUpDownElements.DataGridViewNumericUpDownColumn kOLColumn;

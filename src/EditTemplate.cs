@@ -40,8 +40,13 @@ namespace RepairApartment
                     tEMPLATEBindingSource.MoveLast();
                 }
                 // Under Mono the material and work sources follow the template only on a position
-                // change, which a first row does not make.
+                // change, which a first row does not make, and a grid binds its columns to the
+                // list its source shows when it is given, so the grids get their sources here.
                 tEMPLATEBindingSource.ResetBindings(false);
+                dgProduct.DataSource = tEMPLATEPRODUCTBindingSource;
+                dgWork.DataSource = tEMPLATEWORKBindingSource;
+                repairDataSet.TEMPLATEPRODUCT.ColumnChanged += TEMPLATEPRODUCT_ColumnChanged;
+                repairDataSet.TEMPLATEWORK.ColumnChanged += TEMPLATEWORK_ColumnChanged;
             }
             catch (Exception ex)
             {
@@ -80,35 +85,46 @@ namespace RepairApartment
             }
         }
 
-        private void dgProduct_CellValidated(object sender, DataGridViewCellEventArgs e)
+        private void butAdd_Click(object sender, EventArgs e)
         {
-            // Actual quantity adds the waste percentage of the material, as in WorkEditTemplate.
-            DataRowView dr = (DataRowView)this.tEMPLATEPRODUCTBindingSource.Current;
-            if (dr != null && e.ColumnIndex != kOLFColumn.Index && !Convert.IsDBNull(dr["KOL"]) && !Convert.IsDBNull(dr["SVOISTVAPRODUCT_ID"]))
+            (sender == butAddProduct ? tEMPLATEPRODUCTBindingSource : tEMPLATEWORKBindingSource).AddNew();
+        }
+
+        private void butDel_Click(object sender, EventArgs e)
+        {
+            BindingSource bs = sender == butDelProduct ? tEMPLATEPRODUCTBindingSource : tEMPLATEWORKBindingSource;
+            if (bs.Current != null)
             {
-                DataRow[] svt = repairDataSet.SVOISTVAPRODUCT.Select("SVOISTVAPRODUCT_ID = " + dr["SVOISTVAPRODUCT_ID"]);
-                decimal othod = svt.Length == 0 || Convert.IsDBNull(svt[0]["OTHOD"]) ? 0 : Convert.ToDecimal(svt[0]["OTHOD"]);
-                dr["KOLF"] = Convert.ToDecimal(dr["KOL"]) + Convert.ToDecimal(dr["KOL"]) * othod / 100;
-                tEMPLATEPRODUCTBindingSource.EndEdit();
+                bs.RemoveCurrent();
             }
         }
 
-        private void dgWork_CellValidated(object sender, DataGridViewCellEventArgs e)
+        private void TEMPLATEPRODUCT_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
-            DataRowView dr = (DataRowView)this.tEMPLATEWORKBindingSource.Current;
-            if (dr != null && !Convert.IsDBNull(dr["WORK_ID"]))
+            // Actual quantity adds the waste percentage of the material, as in WorkEditTemplate.
+            if ((e.Column.ColumnName == "KOL" || e.Column.ColumnName == "SVOISTVAPRODUCT_ID") && !Convert.IsDBNull(e.Row["KOL"]) && !Convert.IsDBNull(e.Row["SVOISTVAPRODUCT_ID"]))
             {
-                // Without a price the price of the work list is taken; the sum is quantity by price.
-                if (Convert.IsDBNull(dr["CEN"]) || Convert.ToDecimal(dr["CEN"]) == 0)
-                {
-                    DataRow[] work = repairDataSet.WORK.Select("WORK_ID = " + dr["WORK_ID"]);
-                    if (work.Length != 0) dr["CEN"] = work[0]["CEN"];
-                }
-                if (!Convert.IsDBNull(dr["KOL"]) && !Convert.IsDBNull(dr["CEN"]))
-                {
-                    dr["SUMMA"] = Convert.ToDecimal(dr["KOL"]) * Convert.ToDecimal(dr["CEN"]);
-                }
-                tEMPLATEWORKBindingSource.EndEdit();
+                DataRow[] svt = repairDataSet.SVOISTVAPRODUCT.Select("SVOISTVAPRODUCT_ID = " + e.Row["SVOISTVAPRODUCT_ID"]);
+                decimal othod = svt.Length == 0 || Convert.IsDBNull(svt[0]["OTHOD"]) ? 0 : Convert.ToDecimal(svt[0]["OTHOD"]);
+                e.Row["KOLF"] = Convert.ToDecimal(e.Row["KOL"]) + Convert.ToDecimal(e.Row["KOL"]) * othod / 100;
+            }
+        }
+
+        private void TEMPLATEWORK_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            if (e.Column.ColumnName == "SUMMA" || Convert.IsDBNull(e.Row["WORK_ID"]))
+            {
+                return;
+            }
+            // A chosen work without a price takes the price of the work list; the sum is quantity by price.
+            if (e.Column.ColumnName == "WORK_ID" && (Convert.IsDBNull(e.Row["CEN"]) || Convert.ToDecimal(e.Row["CEN"]) == 0))
+            {
+                DataRow[] work = repairDataSet.WORK.Select("WORK_ID = " + e.Row["WORK_ID"]);
+                if (work.Length != 0) e.Row["CEN"] = work[0]["CEN"];
+            }
+            if (!Convert.IsDBNull(e.Row["KOL"]) && !Convert.IsDBNull(e.Row["CEN"]))
+            {
+                e.Row["SUMMA"] = Convert.ToDecimal(e.Row["KOL"]) * Convert.ToDecimal(e.Row["CEN"]);
             }
         }
 

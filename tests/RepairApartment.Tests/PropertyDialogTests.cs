@@ -9,13 +9,15 @@ namespace RepairApartment.Tests
 {
     public class PropertyDialogTests
     {
-        static object Insert(string sql, params object[] values)
+        // Runs an INSERT and returns the new key, or a SELECT and returns its first value.
+        static object Query(string sql, params object[] values)
         {
             using (SqlCeConnection conn = new SqlCeConnection(Properties.Settings.Default.RepairConnectionString))
             {
                 conn.Open();
                 SqlCeCommand cmd = new SqlCeCommand(sql, conn);
                 for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                if (!sql.StartsWith("INSERT")) return cmd.ExecuteScalar();
                 cmd.ExecuteNonQuery();
                 return Convert.ToInt32(new SqlCeCommand("SELECT @@IDENTITY", conn).ExecuteScalar());
             }
@@ -33,9 +35,22 @@ namespace RepairApartment.Tests
             c.DataBindings[property].WriteValue();
         }
 
-        static DataRowView AddLine(Form f, string grid)
+        // Clicks the grid's add button and returns the new line.
+        static DataRowView AddLine(Form f, string button, string grid)
         {
-            return (DataRowView)((BindingSource)Find<DataGridView>(f, grid).DataSource).AddNew();
+            Find<Button>(f, button).PerformClick();
+            return (DataRowView)((BindingSource)Find<DataGridView>(f, grid).DataSource).Current;
+        }
+
+        // Types into a cell of the current line and moves on, which validates the cell.
+        static void Type(DataGridView grid, int column, string text)
+        {
+            DataGridViewRow row = grid.Rows[((BindingSource)grid.DataSource).Position];
+            grid.CurrentCell = row.Cells[column];
+            grid.BeginEdit(true);
+            ((IDataGridViewEditingControl)grid.EditingControl).EditingControlFormattedValue = text;
+            grid.EndEdit();
+            grid.CurrentCell = row.Cells[0];
         }
 
         [Fact]
@@ -43,48 +58,46 @@ namespace RepairApartment.Tests
         {
             using (new TestDatabase())
             {
-                object podrazd = Insert("INSERT INTO PODRAZD (TITLE) VALUES (@p0)", "Отделка");
-                object product = Insert("INSERT INTO PRODUCT (TITLE) VALUES (@p0)", "Краска");
-                object edizm = Insert("INSERT INTO EDIZM (TITLE, OKR, FORMULA_ID) VALUES (@p0, 2, 3)", "л");
-                object svt = Insert("INSERT INTO SVOISTVAPRODUCT (PRODUCT_ID, EDIZM_ID, CEN, OTHOD) VALUES (@p0, @p1, 100, 10)", product, edizm);
-                object work = Insert("INSERT INTO WORK (TITLE, CEN) VALUES (@p0, 50)", "Покраска");
+                object podrazd = Query("INSERT INTO PODRAZD (TITLE) VALUES (@p0)", "Отделка");
+                object product = Query("INSERT INTO PRODUCT (TITLE) VALUES (@p0)", "Краска");
+                object edizm = Query("INSERT INTO EDIZM (TITLE, OKR, FORMULA_ID) VALUES (@p0, 2, 3)", "л");
+                object svt = Query("INSERT INTO SVOISTVAPRODUCT (PRODUCT_ID, EDIZM_ID, CEN, OTHOD) VALUES (@p0, @p1, 100, 10)", product, edizm);
+                object work = Query("INSERT INTO WORK (TITLE, CEN) VALUES (@p0, 50)", "Покраска");
                 using (EditTemplate f = new EditTemplate(null))
                 {
                     f.Show();
                     Enter(Find<TextBox>(f, "tITLETextBox"), "Text", "Стена");
                     Enter(Find<ComboBox>(f, "cbxPodrazd"), "SelectedValue", podrazd);
-                    DataRowView p = AddLine(f, "dgProduct");
-                    p["SVOISTVAPRODUCT_ID"] = svt; p["KOL"] = 2m; p["KOLF"] = 2.2m; p.EndEdit();
-                    DataRowView w = AddLine(f, "dgWork");
-                    w["WORK_ID"] = work; w["KOL"] = 3m; w["CEN"] = 50m; w["SUMMA"] = 150m; w.EndEdit();
+                    DataRowView p = AddLine(f, "butAddProduct", "dgProduct");
+                    p["SVOISTVAPRODUCT_ID"] = svt;
+                    Type(Find<DataGridView>(f, "dgProduct"), 1, "2");
+                    DataRowView w = AddLine(f, "butAddWork", "dgWork");
+                    w["WORK_ID"] = work;
+                    Type(Find<DataGridView>(f, "dgWork"), 1, "3");
                     Find<Button>(f, "butOk").PerformClick();
                 }
-                RepairDataSet ds = new RepairDataSet();
-                new TEMPLATETableAdapter().Fill(ds.TEMPLATE);
-                new TEMPLATEPRODUCTTableAdapter().Fill(ds.TEMPLATEPRODUCT);
-                new TEMPLATEWORKTableAdapter().Fill(ds.TEMPLATEWORK);
-                DataRow t = ds.TEMPLATE.Rows[0];
-                Assert.Equal("Стена", t["TITLE"]);
-                Assert.Equal(podrazd, t["PODRAZD_ID"]);
-                Assert.Equal(t["TEMPLATE_ID"], ds.TEMPLATEPRODUCT.Rows[0]["TEMPLATE_ID"]);
-                Assert.Equal(2.2m, ds.TEMPLATEPRODUCT.Rows[0]["KOLF"]);
-                Assert.Equal(t["TEMPLATE_ID"], ds.TEMPLATEWORK.Rows[0]["TEMPLATE_ID"]);
-                Assert.Equal(150m, ds.TEMPLATEWORK.Rows[0]["SUMMA"]);
+                int t = Convert.ToInt32(Query("SELECT TEMPLATE_ID FROM TEMPLATE WHERE TITLE = @p0 AND PODRAZD_ID = @p1", "Стена", podrazd));
+                Assert.Equal(t, Convert.ToInt32(Query("SELECT TEMPLATE_ID FROM TEMPLATEPRODUCT WHERE SVOISTVAPRODUCT_ID = @p0", svt)));
+                Assert.Equal(t, Convert.ToInt32(Query("SELECT TEMPLATE_ID FROM TEMPLATEWORK WHERE WORK_ID = @p0", work)));
+                // KOLF adds the material's 10 % waste; the work takes its list price 50 for 3 units.
+                Assert.Equal(2.2m, Convert.ToDecimal(Query("SELECT KOLF FROM TEMPLATEPRODUCT")));
+                Assert.Equal(150m, Convert.ToDecimal(Query("SELECT SUMMA FROM TEMPLATEWORK")));
             }
         }
 
         [Fact]
-        public void EditTask_ChangedTaskIsSaved()
+        public void EditTask_ChangedTaskIsSavedAndMailed()
         {
             using (new TestDatabase())
             {
-                object task = Insert("INSERT INTO TASKS (USER_ID, TITLE, DT_BEG, DT_END, IS_MAIL) VALUES (1, @p0, @p1, @p2, 0)",
+                object task = Query("INSERT INTO TASKS (USER_ID, TITLE, DT_BEG, DT_END, IS_MAIL) VALUES (1, @p0, @p1, @p2, 0)",
                     "Позвонить", new DateTime(2026, 5, 4, 10, 0, 0), new DateTime(2026, 5, 4, 11, 0, 0));
                 using (EditTask f = new EditTask(task, 1))
                 {
                     f.Show();
                     Enter(Find<TextBox>(f, "tITLETextBox"), "Text", "Позвонить заказчику");
                     Enter(Find<DateTimePicker>(f, "dT_ENDDateTimePicker"), "Value", new DateTime(2026, 5, 4, 12, 30, 0));
+                    Enter(Find<CheckBox>(f, "iS_MAILCheckBox"), "Checked", true);
                     Find<Button>(f, "butOk").PerformClick();
                 }
                 RepairDataSet ds = new RepairDataSet();
@@ -92,6 +105,8 @@ namespace RepairApartment.Tests
                 Assert.Equal("Позвонить заказчику", ds.TASKS.Rows[0]["TITLE"]);
                 Assert.Equal(new DateTime(2026, 5, 4, 12, 30, 0), ds.TASKS.Rows[0]["DT_END"]);
                 Assert.Equal(new DateTime(2026, 5, 4, 10, 0, 0), ds.TASKS.Rows[0]["DT_BEG"]);
+                // A task flagged for mail is sent and keeps the id of its message.
+                Assert.NotEqual("", Convert.ToString(ds.TASKS.Rows[0]["IMPORT_ID"]));
             }
         }
 
@@ -100,8 +115,8 @@ namespace RepairApartment.Tests
         {
             using (new TestDatabase())
             {
-                object s = Insert("INSERT INTO PODRAZD (TITLE) VALUES (@p0)", "Первое");
-                object na = Insert("INSERT INTO PODRAZD (TITLE) VALUES (@p0)", "Второе");
+                object s = Query("INSERT INTO PODRAZD (TITLE) VALUES (@p0)", "Первое");
+                object na = Query("INSERT INTO PODRAZD (TITLE) VALUES (@p0)", "Второе");
                 using (CopyForm f = new CopyForm(2))
                 {
                     f.Show();
