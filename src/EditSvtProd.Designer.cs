@@ -174,7 +174,7 @@ namespace RepairApartment
             // 
             // cENNumericUpDown
             // 
-            this.cENNumericUpDown.DataBindings.Add(new Binding("Value", this.sVOISTVAPRODUCTBindingSource, "CEN", true));
+            this.cENNumericUpDown.DataBindings.Add(new Binding("Value", this.sVOISTVAPRODUCTBindingSource, "CEN", true, DataSourceUpdateMode.OnValidation, 0m));
             this.cENNumericUpDown.DecimalPlaces = 2;
             this.cENNumericUpDown.Location = new Point(120, 74);
             this.cENNumericUpDown.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
@@ -185,7 +185,7 @@ namespace RepairApartment
             // 
             // oTHODNumericUpDown
             // 
-            this.oTHODNumericUpDown.DataBindings.Add(new Binding("Value", this.sVOISTVAPRODUCTBindingSource, "OTHOD", true));
+            this.oTHODNumericUpDown.DataBindings.Add(new Binding("Value", this.sVOISTVAPRODUCTBindingSource, "OTHOD", true, DataSourceUpdateMode.OnValidation, 0m));
             this.oTHODNumericUpDown.DecimalPlaces = 2;
             this.oTHODNumericUpDown.Location = new Point(120, 106);
             this.oTHODNumericUpDown.Name = "oTHODNumericUpDown";

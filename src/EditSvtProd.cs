@@ -32,10 +32,8 @@ namespace RepairApartment
                 }
                 else
                 {
-                    DataRowView row = (DataRowView)sVOISTVAPRODUCTBindingSource.AddNew();
-                    row["CEN"] = 0;
-                    row["OTHOD"] = 0;
-                    sVOISTVAPRODUCTBindingSource.EndEdit();
+                    repairDataSet.SVOISTVAPRODUCT.Rows.Add(repairDataSet.SVOISTVAPRODUCT.NewRow());
+                    sVOISTVAPRODUCTBindingSource.MoveLast();
                 }
             }
             catch (Exception ex)

@@ -208,6 +208,7 @@ namespace RepairApartment
             this.dgKontract.DataSource = this.kONTRACTPRODUCTBindingSource;
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle2.BackColor = Color.Azure;
+            dataGridViewCellStyle2.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
             dataGridViewCellStyle2.SelectionBackColor = Color.Gold;
             dataGridViewCellStyle2.SelectionForeColor = SystemColors.ControlText;
             this.dgKontract.DefaultCellStyle = dataGridViewCellStyle2;
@@ -444,7 +445,7 @@ namespace RepairApartment
             // 
             // pROCENTNumericUpDown
             // 
-            this.pROCENTNumericUpDown.DataBindings.Add(new Binding("Value", this.kONTRACTBindingSource, "PROCENT", true));
+            this.pROCENTNumericUpDown.DataBindings.Add(new Binding("Value", this.kONTRACTBindingSource, "PROCENT", true, DataSourceUpdateMode.OnValidation, 0m));
             this.pROCENTNumericUpDown.DecimalPlaces = 2;
             this.pROCENTNumericUpDown.Location = new Point(400, 68);
             this.pROCENTNumericUpDown.Name = "pROCENTNumericUpDown";
@@ -474,7 +475,6 @@ namespace RepairApartment
             // 
             this.kONTRACTBindingSource.DataMember = "KONTRACT";
             this.kONTRACTBindingSource.DataSource = this.repairDataSet;
-            this.kONTRACTBindingSource.CurrentChanged += new System.EventHandler(this.kONTRACTBindingSource_CurrentChanged);
             this.kONTRACTPRODUCTBindingSource.DataMember = "FK_KONTRACTPRODUCT_KONTRACT";
             this.kONTRACTPRODUCTBindingSource.DataSource = this.kONTRACTBindingSource;
             this.oRGBindingSource.DataMember = "ORG";

@@ -44,10 +44,15 @@ namespace RepairApartment
                 }
                 else
                 {
-                    // A null DT makes kONTRACTBindingSource_CurrentChanged stamp the new row.
-                    kONTRACTBindingSource.AddNew();
-                    kONTRACTBindingSource.EndEdit();
+                    DataRow row = repairDataSet.KONTRACT.NewRow();
+                    row["DT"] = date;
+                    row["USER_ID"] = user;
+                    row["DT_CHANGE"] = DateTime.Now;
+                    repairDataSet.KONTRACT.Rows.Add(row);
+                    kONTRACTBindingSource.MoveLast();
                 }
+                // Mono drops a relation DataMember set in InitializeComponent (the parent source was still initializing).
+                kONTRACTPRODUCTBindingSource.DataMember = "FK_KONTRACTPRODUCT_KONTRACT";
             }
             catch (Exception er)
             {
@@ -117,21 +122,6 @@ namespace RepairApartment
 
         #region Обработка событий в форме
 
-        private void kONTRACTBindingSource_CurrentChanged(object sender, EventArgs e)
-        {
-            if (kONTRACTBindingSource.Current != null)
-            {
-                DataRowView updCurrent = (DataRowView)kONTRACTBindingSource.Current;
-                if (Convert.IsDBNull(updCurrent["DT"]))
-                {
-                    updCurrent["DT"] = date;
-                    updCurrent["USER_ID"] = user;
-                    updCurrent["DT_CHANGE"] = DateTime.Now;
-                    kONTRACTBindingSource.EndEdit();
-                }
-            }
-        }
-
         private void dgKontract_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
             string column = dgKontract.Columns[e.ColumnIndex].DataPropertyName;
@@ -144,11 +134,12 @@ namespace RepairApartment
 
         private void butAddProd_Click(object sender, EventArgs e)
         {
-            // AddNew goes through the FK relation source, so the line belongs to the current contract.
             if (kONTRACTBindingSource.Current != null)
             {
-                kONTRACTPRODUCTBindingSource.AddNew();
-                kONTRACTPRODUCTBindingSource.EndEdit();
+                DataRow line = repairDataSet.KONTRACTPRODUCT.NewRow();
+                line["KONTRACT_ID"] = ((DataRowView)kONTRACTBindingSource.Current)["KONTRACT_ID"];
+                repairDataSet.KONTRACTPRODUCT.Rows.Add(line);
+                kONTRACTPRODUCTBindingSource.MoveLast();
             }
         }
 

@@ -210,6 +210,7 @@ namespace RepairApartment
             this.dgPrihod.DataSource = this.pRIHODPRODUCTBindingSource;
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle2.BackColor = Color.Azure;
+            dataGridViewCellStyle2.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
             dataGridViewCellStyle2.SelectionBackColor = Color.Gold;
             dataGridViewCellStyle2.SelectionForeColor = SystemColors.ControlText;
             this.dgPrihod.DefaultCellStyle = dataGridViewCellStyle2;
@@ -477,7 +478,6 @@ namespace RepairApartment
             // 
             this.pRIHODBindingSource.DataMember = "PRIHOD";
             this.pRIHODBindingSource.DataSource = this.repairDataSet;
-            this.pRIHODBindingSource.CurrentChanged += new System.EventHandler(this.pRIHODBindingSource_CurrentChanged);
             this.pRIHODPRODUCTBindingSource.DataMember = "FK_PRIHODPRODUCT_PRIHOD";
             this.pRIHODPRODUCTBindingSource.DataSource = this.pRIHODBindingSource;
             this.oRGBindingSource.DataMember = "ORG";

@@ -46,10 +46,15 @@ namespace RepairApartment
                 }
                 else
                 {
-                    // A null DT makes pRIHODBindingSource_CurrentChanged stamp the new row.
-                    pRIHODBindingSource.AddNew();
-                    pRIHODBindingSource.EndEdit();
+                    DataRow row = repairDataSet.PRIHOD.NewRow();
+                    row["DT"] = date;
+                    row["USER_ID"] = user;
+                    row["DT_CHANGE"] = DateTime.Now;
+                    repairDataSet.PRIHOD.Rows.Add(row);
+                    pRIHODBindingSource.MoveLast();
                 }
+                // Mono drops a relation DataMember set in InitializeComponent (the parent source was still initializing).
+                pRIHODPRODUCTBindingSource.DataMember = "FK_PRIHODPRODUCT_PRIHOD";
             }
             catch (Exception er)
             {
@@ -124,21 +129,6 @@ namespace RepairApartment
 
         #region Обработка событий в форме
 
-        private void pRIHODBindingSource_CurrentChanged(object sender, EventArgs e)
-        {
-            if (pRIHODBindingSource.Current != null)
-            {
-                DataRowView updCurrent = (DataRowView)pRIHODBindingSource.Current;
-                if (Convert.IsDBNull(updCurrent["DT"]))
-                {
-                    updCurrent["DT"] = date;
-                    updCurrent["USER_ID"] = user;
-                    updCurrent["DT_CHANGE"] = DateTime.Now;
-                    pRIHODBindingSource.EndEdit();
-                }
-            }
-        }
-
         private void dgPrihod_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
             string column = dgPrihod.Columns[e.ColumnIndex].DataPropertyName;
@@ -151,11 +141,12 @@ namespace RepairApartment
 
         private void butAddProd_Click(object sender, EventArgs e)
         {
-            // AddNew goes through the FK relation source, so the line belongs to the current receipt.
             if (pRIHODBindingSource.Current != null)
             {
-                pRIHODPRODUCTBindingSource.AddNew();
-                pRIHODPRODUCTBindingSource.EndEdit();
+                DataRow line = repairDataSet.PRIHODPRODUCT.NewRow();
+                line["PRIHOD_ID"] = ((DataRowView)pRIHODBindingSource.Current)["PRIHOD_ID"];
+                repairDataSet.PRIHODPRODUCT.Rows.Add(line);
+                pRIHODPRODUCTBindingSource.MoveLast();
             }
         }
 

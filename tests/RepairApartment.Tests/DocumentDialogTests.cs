@@ -29,9 +29,12 @@ namespace RepairApartment.Tests
                 "INSERT INTO SVOISTVAPRODUCT (PRODUCT_ID, EDIZM_ID, CEN, OTHOD) VALUES (2, 1, 5, 0)");
         }
 
+        // Focuses the control first, as a user would; leaving it pushes the value into the binding.
         static T Get<T>(Form f, string name) where T : Control
         {
-            return (T)f.Controls.Find(name, true)[0];
+            T control = (T)f.Controls.Find(name, true)[0];
+            control.Focus();
+            return control;
         }
 
         // Fills the header as the user does and adds one grid line per (material, quantity, price).
@@ -44,9 +47,10 @@ namespace RepairApartment.Tests
             for (int i = 0; i < lines.Length; i++)
             {
                 Get<Button>(f, "butAddProd").PerformClick();
-                dg.Rows[i].Cells[2].Value = (int)lines[i][0];
-                dg.Rows[i].Cells[3].Value = lines[i][1];
-                dg.Rows[i].Cells[4].Value = lines[i][2];
+                DataRowView line = (DataRowView)dg.Rows[i].DataBoundItem;
+                line["SVOISTVAPRODUCT_ID"] = (int)lines[i][0];
+                line["KOL"] = lines[i][1];
+                line["CEN"] = lines[i][2];
             }
         }
 
@@ -83,7 +87,7 @@ namespace RepairApartment.Tests
                     Get<NumericUpDown>(f, "pROCENTNumericUpDown").Value = 5;
                     Get<Button>(f, "butOk").PerformClick();
                 }
-                Assert.Equal("K-7|1|1", Sql("SELECT NUMKONTR || '|' || ORG_ID || '|' || POSTAVSHIK_ID FROM KONTRACT"));
+                Assert.Equal("K-7|1|1|1", Sql("SELECT NUMKONTR || '|' || ORG_ID || '|' || POSTAVSHIK_ID || '|' || USER_ID FROM KONTRACT"));
                 Assert.Equal(5m, Convert.ToDecimal(Sql("SELECT PROCENT FROM KONTRACT")));
                 Assert.Equal(30m, Convert.ToDecimal(Sql("SELECT SUMMA FROM KONTRACT")));
                 Assert.Equal(30m, Convert.ToDecimal(Sql("SELECT SUMMA FROM KONTRACTPRODUCT WHERE KONTRACT_ID = (SELECT KONTRACT_ID FROM KONTRACT)")));
@@ -106,7 +110,9 @@ namespace RepairApartment.Tests
                     Get<NumericUpDown>(f, "oTHODNumericUpDown").Value = 3;
                     Get<Button>(f, "butOk").PerformClick();
                 }
-                Assert.Equal("2|1|7.5|3", Sql("SELECT PRODUCT_ID || '|' || EDIZM_ID || '|' || CEN || '|' || OTHOD FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 3"));
+                Assert.Equal("2|1", Sql("SELECT PRODUCT_ID || '|' || EDIZM_ID FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 3"));
+                Assert.Equal(7.5m, Convert.ToDecimal(Sql("SELECT CEN FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 3")));
+                Assert.Equal(3m, Convert.ToDecimal(Sql("SELECT OTHOD FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 3")));
             }
         }
     }
