@@ -85,8 +85,8 @@ namespace RepairApartment
         }
 
         /// <summary>
-        /// Recomputes the sums of the edited lines (KOL × CEN) and the contracts' totals, and
-        /// stamps the changed contracts.
+        /// Recomputes the sums of the edited lines (KOL × CEN) and the contract's total, and
+        /// stamps the contract when changed.
         /// </summary>
         private void SetChanges()
         {
@@ -96,18 +96,16 @@ namespace RepairApartment
                 if (!Convert.IsDBNull(r["KOL"]) && !Convert.IsDBNull(r["CEN"]))
                     r["SUMMA"] = Convert.ToDecimal(r["KOL"]) * Convert.ToDecimal(r["CEN"]);
             }
-            foreach (DataRow r in repairDataSet.KONTRACT.Rows)
+            if (kONTRACTBindingSource.Current == null) return;
+            DataRow head = ((DataRowView)kONTRACTBindingSource.Current).Row;
+            decimal summa = 0;
+            foreach (DataRow p in head.GetChildRows("FK_KONTRACTPRODUCT_KONTRACT"))
+                if (p.RowState != DataRowState.Deleted && !Convert.IsDBNull(p["SUMMA"])) summa += Convert.ToDecimal(p["SUMMA"]);
+            if (!summa.Equals(head["SUMMA"])) head["SUMMA"] = summa;
+            if (head.RowState == DataRowState.Modified)
             {
-                if (r.RowState == DataRowState.Deleted) continue;
-                decimal summa = 0;
-                foreach (DataRow p in r.GetChildRows("FK_KONTRACTPRODUCT_KONTRACT"))
-                    if (p.RowState != DataRowState.Deleted && !Convert.IsDBNull(p["SUMMA"])) summa += Convert.ToDecimal(p["SUMMA"]);
-                if (!summa.Equals(r["SUMMA"])) r["SUMMA"] = summa;
-                if (r.RowState == DataRowState.Modified)
-                {
-                    r["USER_ID"] = user;
-                    r["DT_CHANGE"] = DateTime.Now;
-                }
+                head["USER_ID"] = user;
+                head["DT_CHANGE"] = DateTime.Now;
             }
         }
 

@@ -89,8 +89,8 @@ namespace RepairApartment
         }
 
         /// <summary>
-        /// Recomputes the sums of the edited lines (KOL × CEN) and the receipts' totals, gives the
-        /// materials of the edited lines the receipt's price, and stamps the changed receipts.
+        /// Recomputes the sums of the edited lines (KOL × CEN) and the receipt's total, gives the
+        /// materials of the edited lines the receipt's price, and stamps the receipt when changed.
         /// </summary>
         private void SetChanges()
         {
@@ -103,18 +103,16 @@ namespace RepairApartment
                 if (svt != null && !Convert.IsDBNull(r["CEN"]))
                     svt["CEN"] = r["CEN"];
             }
-            foreach (DataRow r in repairDataSet.PRIHOD.Rows)
+            if (pRIHODBindingSource.Current == null) return;
+            DataRow head = ((DataRowView)pRIHODBindingSource.Current).Row;
+            decimal summa = 0;
+            foreach (DataRow p in head.GetChildRows("FK_PRIHODPRODUCT_PRIHOD"))
+                if (p.RowState != DataRowState.Deleted && !Convert.IsDBNull(p["SUMMA"])) summa += Convert.ToDecimal(p["SUMMA"]);
+            if (!summa.Equals(head["SUMMA"])) head["SUMMA"] = summa;
+            if (head.RowState == DataRowState.Modified)
             {
-                if (r.RowState == DataRowState.Deleted) continue;
-                decimal summa = 0;
-                foreach (DataRow p in r.GetChildRows("FK_PRIHODPRODUCT_PRIHOD"))
-                    if (p.RowState != DataRowState.Deleted && !Convert.IsDBNull(p["SUMMA"])) summa += Convert.ToDecimal(p["SUMMA"]);
-                if (!summa.Equals(r["SUMMA"])) r["SUMMA"] = summa;
-                if (r.RowState == DataRowState.Modified)
-                {
-                    r["USER_ID"] = user;
-                    r["DT_CHANGE"] = DateTime.Now;
-                }
+                head["USER_ID"] = user;
+                head["DT_CHANGE"] = DateTime.Now;
             }
         }
 
