@@ -770,7 +770,6 @@ namespace RepairApartment
             // 
             this.rASHODBindingSource.DataMember = "FK_RASHOD_ORDER";
             this.rASHODBindingSource.DataSource = this.oRDERBindingSource;
-            this.rASHODBindingSource.Sort = "TYPE_ID, NOMER";
             // 
             // rASHODTableAdapter
             // 
@@ -798,7 +797,6 @@ namespace RepairApartment
             // 
             this.tEMPLATEPERBindingSource.DataMember = "FK_TEMPLATEPER_ORDERPER";
             this.tEMPLATEPERBindingSource.DataSource = this.oRDERPERBindingSource;
-            this.tEMPLATEPERBindingSource.Sort = "TYPE_ID, NOMER";
             // 
             // tEMPLATEPERTableAdapter
             // 
@@ -953,12 +951,20 @@ namespace RepairApartment
         {
             // Positioning the parent source makes the RASHOD or TEMPLATEPER child source list and
             // add rows for this order only.
+            // Mono drops a relation DataMember set in InitializeComponent (the parent source was still initializing).
+            tEMPLATEPRODUCTBindingSource.DataMember = "FK_TEMPLATEPRODUCT_TEMPLATE";
+            tEMPLATESIZESBindingSource.DataMember = "FK_TEMPLATE_TEMPLATESIZES";
+            tEMPLATEWORKBindingSource.DataMember = "FK_TEMPLATEWORK_TEMPLATES";
             if (isorder)
             {
+                rASHODBindingSource.DataMember = "FK_RASHOD_ORDER";
+                rASHODPRODUCTBindingSource.DataMember = "FK_RASHODPRODUCT_RASHOD";
+                rASHODWORKBindingSource.DataMember = "FK_RASHODWORK_RASHOD";
                 oRDERBindingSource.Position = oRDERBindingSource.Find("ORDER_ID", order);
             }
             else
             {
+                tEMPLATEPERBindingSource.DataMember = "FK_TEMPLATEPER_ORDERPER";
                 oRDERPERBindingSource.Position = oRDERPERBindingSource.Find("ORDERPER_ID", order);
             }
             // Starting with no type keeps both grids disabled until the user picks one. The

@@ -753,7 +753,6 @@ namespace RepairApartment
             // 
             this.tEMPLATEPERBindingSource.DataMember = "FK_TEMPLATEPER_ORDERPER";
             this.tEMPLATEPERBindingSource.DataSource = this.oRDERPERBindingSource;
-            this.tEMPLATEPERBindingSource.Sort = "TYPE_ID, NOMER";
             // 
             // pnlUpWork
             // 

@@ -51,6 +51,7 @@ namespace RepairApartment
                     repairDataSet.ORDERPER.AddORDERPERRow(ordper);
                     oRDERPERBindingSource.MoveLast();
                 }
+                tEMPLATEPERBindingSource.Sort = "TYPE_ID, NOMER";
             }
             catch (Exception ex)
             {

@@ -1005,7 +1005,6 @@ namespace RepairApartment
             // 
             this.rASHODBindingSource.DataMember = "FK_RASHOD_ORDER";
             this.rASHODBindingSource.DataSource = this.oRDERBindingSource;
-            this.rASHODBindingSource.Sort = "TYPE_ID, NOMER";
             this.rASHODBindingSource.CurrentChanged += new EventHandler(this.rASHODBindingSource_CurrentChanged);
             // 
             // pnlUp
@@ -1838,6 +1837,14 @@ namespace RepairApartment
                     this.repairDataSet.ORDER.AddORDERRow(this.repairDataSet.ORDER.NewORDERRow());
                     this.oRDERBindingSource.MoveLast();
                 }
+                // Mono drops a relation DataMember set in InitializeComponent (the parent source was still initializing).
+                this.rASHODBindingSource.DataMember = "FK_RASHOD_ORDER";
+                this.rASHODPRODUCTBindingSource.DataMember = "FK_RASHODPRODUCT_RASHOD";
+                this.rASHODWORKBindingSource.DataMember = "FK_RASHODWORK_RASHOD";
+                this.tEMPLATEPERBindingSource.DataMember = "FK_TEMPLATEPER_ORDERPER";
+                this.tEMPLATEPRODUCTBindingSource.DataMember = "FK_TEMPLATEPRODUCT_TEMPLATE";
+                this.tEMPLATEWORKBindingSource.DataMember = "FK_TEMPLATEWORK_TEMPLATES";
+                this.rASHODBindingSource.Sort = "TYPE_ID, NOMER";
                 this.cbxOrderper.SelectedIndex = -1;
             }
             catch (Exception ex)
