@@ -415,8 +415,8 @@ namespace RepairApartment
             // 
             // tEMPLATEPRODUCTBindingSource
             // 
-            this.tEMPLATEPRODUCTBindingSource.DataMember = "FK_TEMPLATEPRODUCT_TEMPLATE";
             this.tEMPLATEPRODUCTBindingSource.DataSource = this.tEMPLATEBindingSource;
+            this.tEMPLATEPRODUCTBindingSource.DataMember = "FK_TEMPLATEPRODUCT_TEMPLATE";
             // 
             // tEMPLATEBindingSource
             // 
@@ -554,8 +554,8 @@ namespace RepairApartment
             // tEMPLATESIZESBindingSource
             // 
             this.tEMPLATESIZESBindingSource.AllowNew = true;
-            this.tEMPLATESIZESBindingSource.DataMember = "FK_TEMPLATE_TEMPLATESIZES";
             this.tEMPLATESIZESBindingSource.DataSource = this.tEMPLATEBindingSource;
+            this.tEMPLATESIZESBindingSource.DataMember = "FK_TEMPLATE_TEMPLATESIZES";
             // 
             // pnlMaster
             // 
@@ -768,8 +768,8 @@ namespace RepairApartment
             // 
             // rASHODBindingSource
             // 
-            this.rASHODBindingSource.DataMember = "FK_RASHOD_ORDER";
             this.rASHODBindingSource.DataSource = this.oRDERBindingSource;
+            this.rASHODBindingSource.DataMember = "FK_RASHOD_ORDER";
             // 
             // rASHODTableAdapter
             // 
@@ -777,8 +777,8 @@ namespace RepairApartment
             // 
             // rASHODPRODUCTBindingSource
             // 
-            this.rASHODPRODUCTBindingSource.DataMember = "FK_RASHODPRODUCT_RASHOD";
             this.rASHODPRODUCTBindingSource.DataSource = this.rASHODBindingSource;
+            this.rASHODPRODUCTBindingSource.DataMember = "FK_RASHODPRODUCT_RASHOD";
             // 
             // rASHODPRODUCTTableAdapter
             // 
@@ -795,8 +795,8 @@ namespace RepairApartment
             // 
             // tEMPLATEPERBindingSource
             // 
-            this.tEMPLATEPERBindingSource.DataMember = "FK_TEMPLATEPER_ORDERPER";
             this.tEMPLATEPERBindingSource.DataSource = this.oRDERPERBindingSource;
+            this.tEMPLATEPERBindingSource.DataMember = "FK_TEMPLATEPER_ORDERPER";
             // 
             // tEMPLATEPERTableAdapter
             // 
@@ -817,13 +817,13 @@ namespace RepairApartment
             // 
             // rASHODWORKBindingSource
             // 
-            this.rASHODWORKBindingSource.DataMember = "FK_RASHODWORK_RASHOD";
             this.rASHODWORKBindingSource.DataSource = this.rASHODBindingSource;
+            this.rASHODWORKBindingSource.DataMember = "FK_RASHODWORK_RASHOD";
             // 
             // tEMPLATEWORKBindingSource
             // 
-            this.tEMPLATEWORKBindingSource.DataMember = "FK_TEMPLATEWORK_TEMPLATES";
             this.tEMPLATEWORKBindingSource.DataSource = this.tEMPLATEBindingSource;
+            this.tEMPLATEWORKBindingSource.DataMember = "FK_TEMPLATEWORK_TEMPLATES";
             // 
             // tEMPLATEWORKTableAdapter
             // 
@@ -951,20 +951,12 @@ namespace RepairApartment
         {
             // Positioning the parent source makes the RASHOD or TEMPLATEPER child source list and
             // add rows for this order only.
-            // Mono drops a relation DataMember set in InitializeComponent (the parent source was still initializing).
-            tEMPLATEPRODUCTBindingSource.DataMember = "FK_TEMPLATEPRODUCT_TEMPLATE";
-            tEMPLATESIZESBindingSource.DataMember = "FK_TEMPLATE_TEMPLATESIZES";
-            tEMPLATEWORKBindingSource.DataMember = "FK_TEMPLATEWORK_TEMPLATES";
             if (isorder)
             {
-                rASHODBindingSource.DataMember = "FK_RASHOD_ORDER";
-                rASHODPRODUCTBindingSource.DataMember = "FK_RASHODPRODUCT_RASHOD";
-                rASHODWORKBindingSource.DataMember = "FK_RASHODWORK_RASHOD";
                 oRDERBindingSource.Position = oRDERBindingSource.Find("ORDER_ID", order);
             }
             else
             {
-                tEMPLATEPERBindingSource.DataMember = "FK_TEMPLATEPER_ORDERPER";
                 oRDERPERBindingSource.Position = oRDERPERBindingSource.Find("ORDERPER_ID", order);
             }
             // Starting with no type keeps both grids disabled until the user picks one. The
@@ -984,6 +976,8 @@ namespace RepairApartment
                 // Only rows whose VIBOR was edited show up as modified. GetChanges returns null
                 // when nothing was ticked, and then nothing is added. The result is a detached
                 // copy, so each row is looked up again below to reach its live child rows.
+                // Mono's grid leaves the last tick in an open row edit when it loses focus.
+                tEMPLATEBindingSource.EndEdit();
                 table = (RepairDataSet.TEMPLATEDataTable)repairDataSet.TEMPLATE.GetChanges(DataRowState.Modified);
                 
                 if (table != null)
@@ -1222,10 +1216,13 @@ namespace RepairApartment
                 if(tEMPLATESIZESBindingSource.Count == 0)
                 {
                     DataRowView drv = (DataRowView)tEMPLATEBindingSource.Current;
+                    // Mono fails to add a row from code to a grid that shows a row for new entries.
+                    dgSize.AllowUserToAddRows = false;
                     DataRowView drvv = (DataRowView)tEMPLATESIZESBindingSource.AddNew();
                     drvv["WIDTH"] = drv["WIDTH"];
                     drvv["HEIGHT"] = drv["HEIGHT"];
                     tEMPLATESIZESBindingSource.EndEdit();
+                    dgSize.AllowUserToAddRows = true;
                 }
             }
         }

@@ -751,8 +751,8 @@ namespace RepairApartment
             // 
             // tEMPLATEPERBindingSource
             // 
-            this.tEMPLATEPERBindingSource.DataMember = "FK_TEMPLATEPER_ORDERPER";
             this.tEMPLATEPERBindingSource.DataSource = this.oRDERPERBindingSource;
+            this.tEMPLATEPERBindingSource.DataMember = "FK_TEMPLATEPER_ORDERPER";
             // 
             // pnlUpWork
             // 

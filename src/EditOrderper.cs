@@ -50,6 +50,8 @@ namespace RepairApartment
                     RepairDataSet.ORDERPERRow ordper = repairDataSet.ORDERPER.NewORDERPERRow();
                     repairDataSet.ORDERPER.AddORDERPERRow(ordper);
                     oRDERPERBindingSource.MoveLast();
+                    // Mono raises no CurrentChanged when the first row enters an empty list.
+                    oRDERPERBindingSource.ResetBindings(false);
                 }
                 tEMPLATEPERBindingSource.Sort = "TYPE_ID, NOMER";
             }

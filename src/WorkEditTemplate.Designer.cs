@@ -245,8 +245,8 @@ namespace RepairApartment {
             // 
             // rASHODBindingSource
             // 
-            this.rASHODBindingSource.DataMember = "FK_RASHOD_ORDER";
             this.rASHODBindingSource.DataSource = this.oRDERBindingSource;
+            this.rASHODBindingSource.DataMember = "FK_RASHOD_ORDER";
             // 
             // oRDERBindingSource
             // 
@@ -416,8 +416,8 @@ namespace RepairApartment {
             // 
             // rASHODPRODUCTBindingSource
             // 
-            this.rASHODPRODUCTBindingSource.DataMember = "FK_RASHODPRODUCT_RASHOD";
             this.rASHODPRODUCTBindingSource.DataSource = this.rASHODBindingSource;
+            this.rASHODPRODUCTBindingSource.DataMember = "FK_RASHODPRODUCT_RASHOD";
             // 
             // sVOISTVAPRODUCTBindingSource
             // 
@@ -608,8 +608,8 @@ namespace RepairApartment {
             // 
             // rASHODWORKBindingSource
             // 
-            this.rASHODWORKBindingSource.DataMember = "FK_RASHODWORK_RASHOD";
             this.rASHODWORKBindingSource.DataSource = this.rASHODBindingSource;
+            this.rASHODWORKBindingSource.DataMember = "FK_RASHODWORK_RASHOD";
             // 
             // gbProduct
             // 

@@ -363,8 +363,8 @@ namespace RepairApartment
             // 
             // fKINVENTORYPRODUCTINVENTORYBindingSource
             // 
-            this.fKINVENTORYPRODUCTINVENTORYBindingSource.DataMember = "FK_INVENTORYPRODUCT_INVENTORY";
             this.fKINVENTORYPRODUCTINVENTORYBindingSource.DataSource = this.iNVENTORYBindingSource;
+            this.fKINVENTORYPRODUCTINVENTORYBindingSource.DataMember = "FK_INVENTORYPRODUCT_INVENTORY";
             // 
             // iNVENTORYBindingSource
             // 

@@ -49,6 +49,9 @@ namespace RepairApartment
                     // DT_CHANGE.
                     repairDataSet.INVENTORY.AddINVENTORYRow(repairDataSet.INVENTORY.NewINVENTORYRow());
                     iNVENTORYBindingSource.MoveLast();
+                    // Mono raises no CurrentChanged when the first row enters an empty list, nor fills the controls.
+                    iNVENTORYBindingSource_CurrentChanged(sender, e);
+                    iNVENTORYBindingSource.ResetBindings(false);
                 }
             }
             catch (Exception er)

@@ -1003,8 +1003,8 @@ namespace RepairApartment
             // 
             // rASHODBindingSource
             // 
-            this.rASHODBindingSource.DataMember = "FK_RASHOD_ORDER";
             this.rASHODBindingSource.DataSource = this.oRDERBindingSource;
+            this.rASHODBindingSource.DataMember = "FK_RASHOD_ORDER";
             this.rASHODBindingSource.CurrentChanged += new EventHandler(this.rASHODBindingSource_CurrentChanged);
             // 
             // pnlUp
@@ -1234,18 +1234,18 @@ namespace RepairApartment
             // 
             // rASHODPRODUCTBindingSource
             // 
-            this.rASHODPRODUCTBindingSource.DataMember = "FK_RASHODPRODUCT_RASHOD";
             this.rASHODPRODUCTBindingSource.DataSource = this.rASHODBindingSource;
+            this.rASHODPRODUCTBindingSource.DataMember = "FK_RASHODPRODUCT_RASHOD";
             // 
             // tEMPLATEPERBindingSource
             // 
-            this.tEMPLATEPERBindingSource.DataMember = "FK_TEMPLATEPER_ORDERPER";
             this.tEMPLATEPERBindingSource.DataSource = this.oRDERPERBindingSource;
+            this.tEMPLATEPERBindingSource.DataMember = "FK_TEMPLATEPER_ORDERPER";
             // 
             // tEMPLATEPRODUCTBindingSource
             // 
-            this.tEMPLATEPRODUCTBindingSource.DataMember = "FK_TEMPLATEPRODUCT_TEMPLATE";
             this.tEMPLATEPRODUCTBindingSource.DataSource = this.tEMPLATEBindingSource;
+            this.tEMPLATEPRODUCTBindingSource.DataMember = "FK_TEMPLATEPRODUCT_TEMPLATE";
             // 
             // tEMPLATEPRODUCTTableAdapter
             // 
@@ -1284,8 +1284,8 @@ namespace RepairApartment
             // 
             // rASHODWORKBindingSource
             // 
-            this.rASHODWORKBindingSource.DataMember = "FK_RASHODWORK_RASHOD";
             this.rASHODWORKBindingSource.DataSource = this.rASHODBindingSource;
+            this.rASHODWORKBindingSource.DataMember = "FK_RASHODWORK_RASHOD";
             // 
             // wORKBindingSource
             // 
@@ -1298,8 +1298,8 @@ namespace RepairApartment
             // 
             // tEMPLATEWORKBindingSource
             // 
-            this.tEMPLATEWORKBindingSource.DataMember = "FK_TEMPLATEWORK_TEMPLATES";
             this.tEMPLATEWORKBindingSource.DataSource = this.tEMPLATEBindingSource;
+            this.tEMPLATEWORKBindingSource.DataMember = "FK_TEMPLATEWORK_TEMPLATES";
             // 
             // tEMPLATEWORKTableAdapter
             // 
@@ -1713,6 +1713,7 @@ namespace RepairApartment
                     drv["DT_CLOSE"] = date;
                     drv["USER_ID"] = user;
                     drv["DT_CHANGE"] = System.DateTime.Now;
+                    drv["SUMMA"] = 0;
                     oRDERBindingSource.EndEdit();
                 }
             }
@@ -1753,6 +1754,8 @@ namespace RepairApartment
                 // work rows become usable.
                 if (cbxOrg.SelectedIndex != -1 && cbxPodrazd.SelectedIndex != -1 && cbxClient.SelectedIndex != -1)
                 {
+                    // Mono does not validate a focused combo box as it is disabled, so its choice is written here.
+                    this.ValidateChildren();
                     this.dgBlud.Enabled = true;
                     this.dgBlud.BackgroundColor = Color.AliceBlue;
                     this.cbxOrg.Enabled = false;
@@ -1836,14 +1839,13 @@ namespace RepairApartment
                     // fills its default dates and user.
                     this.repairDataSet.ORDER.AddORDERRow(this.repairDataSet.ORDER.NewORDERRow());
                     this.oRDERBindingSource.MoveLast();
+                    // Mono raises no CurrentChanged when the first row enters an empty list, nor fills the controls.
+                    this.oRDERBindingSource_CurrentChanged(sender, e);
+                    this.oRDERBindingSource.ResetBindings(false);
                 }
-                // Mono drops a relation DataMember set in InitializeComponent (the parent source was still initializing).
-                this.rASHODBindingSource.DataMember = "FK_RASHOD_ORDER";
+                // Mono clears these members while the orders are still empty in InitializeComponent.
                 this.rASHODPRODUCTBindingSource.DataMember = "FK_RASHODPRODUCT_RASHOD";
                 this.rASHODWORKBindingSource.DataMember = "FK_RASHODWORK_RASHOD";
-                this.tEMPLATEPERBindingSource.DataMember = "FK_TEMPLATEPER_ORDERPER";
-                this.tEMPLATEPRODUCTBindingSource.DataMember = "FK_TEMPLATEPRODUCT_TEMPLATE";
-                this.tEMPLATEWORKBindingSource.DataMember = "FK_TEMPLATEWORK_TEMPLATES";
                 this.rASHODBindingSource.Sort = "TYPE_ID, NOMER";
                 this.cbxOrderper.SelectedIndex = -1;
             }
