@@ -50,7 +50,10 @@ namespace RepairApartment
                     RepairDataSet.ORDERPERRow ordper = repairDataSet.ORDERPER.NewORDERPERRow();
                     repairDataSet.ORDERPER.AddORDERPERRow(ordper);
                     oRDERPERBindingSource.MoveLast();
+                    // Mono raises no CurrentChanged when the first row enters an empty list.
+                    oRDERPERBindingSource.ResetBindings(false);
                 }
+                tEMPLATEPERBindingSource.Sort = "TYPE_ID, NOMER";
             }
             catch (Exception ex)
             {

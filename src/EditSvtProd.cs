@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
 
 namespace RepairApartment
@@ -32,10 +31,8 @@ namespace RepairApartment
                 }
                 else
                 {
-                    DataRowView row = (DataRowView)sVOISTVAPRODUCTBindingSource.AddNew();
-                    row["CEN"] = 0;
-                    row["OTHOD"] = 0;
-                    sVOISTVAPRODUCTBindingSource.EndEdit();
+                    repairDataSet.SVOISTVAPRODUCT.Rows.Add(repairDataSet.SVOISTVAPRODUCT.NewRow());
+                    sVOISTVAPRODUCTBindingSource.MoveLast();
                 }
             }
             catch (Exception ex)

@@ -44,10 +44,15 @@ namespace RepairApartment
                 }
                 else
                 {
-                    // A null DT makes kONTRACTBindingSource_CurrentChanged stamp the new row.
-                    kONTRACTBindingSource.AddNew();
-                    kONTRACTBindingSource.EndEdit();
+                    DataRow row = repairDataSet.KONTRACT.NewRow();
+                    row["DT"] = date;
+                    row["USER_ID"] = user;
+                    row["DT_CHANGE"] = DateTime.Now;
+                    repairDataSet.KONTRACT.Rows.Add(row);
+                    kONTRACTBindingSource.MoveLast();
                 }
+                // Mono drops a relation DataMember set in InitializeComponent (the parent source was still initializing).
+                kONTRACTPRODUCTBindingSource.DataMember = "FK_KONTRACTPRODUCT_KONTRACT";
             }
             catch (Exception er)
             {
@@ -80,8 +85,8 @@ namespace RepairApartment
         }
 
         /// <summary>
-        /// Recomputes the sums of the edited lines (KOL × CEN) and the contracts' totals, and
-        /// stamps the changed contracts.
+        /// Recomputes the sums of the edited lines (KOL × CEN) and the contract's total, and
+        /// stamps the contract when changed.
         /// </summary>
         private void SetChanges()
         {
@@ -91,18 +96,16 @@ namespace RepairApartment
                 if (!Convert.IsDBNull(r["KOL"]) && !Convert.IsDBNull(r["CEN"]))
                     r["SUMMA"] = Convert.ToDecimal(r["KOL"]) * Convert.ToDecimal(r["CEN"]);
             }
-            foreach (DataRow r in repairDataSet.KONTRACT.Rows)
+            if (kONTRACTBindingSource.Current == null) return;
+            DataRow head = ((DataRowView)kONTRACTBindingSource.Current).Row;
+            decimal summa = 0;
+            foreach (DataRow p in head.GetChildRows("FK_KONTRACTPRODUCT_KONTRACT"))
+                if (p.RowState != DataRowState.Deleted && !Convert.IsDBNull(p["SUMMA"])) summa += Convert.ToDecimal(p["SUMMA"]);
+            if (!summa.Equals(head["SUMMA"])) head["SUMMA"] = summa;
+            if (head.RowState == DataRowState.Modified)
             {
-                if (r.RowState == DataRowState.Deleted) continue;
-                decimal summa = 0;
-                foreach (DataRow p in r.GetChildRows("FK_KONTRACTPRODUCT_KONTRACT"))
-                    if (p.RowState != DataRowState.Deleted && !Convert.IsDBNull(p["SUMMA"])) summa += Convert.ToDecimal(p["SUMMA"]);
-                if (!summa.Equals(r["SUMMA"])) r["SUMMA"] = summa;
-                if (r.RowState == DataRowState.Modified)
-                {
-                    r["USER_ID"] = user;
-                    r["DT_CHANGE"] = DateTime.Now;
-                }
+                head["USER_ID"] = user;
+                head["DT_CHANGE"] = DateTime.Now;
             }
         }
 
@@ -117,21 +120,6 @@ namespace RepairApartment
 
         #region Обработка событий в форме
 
-        private void kONTRACTBindingSource_CurrentChanged(object sender, EventArgs e)
-        {
-            if (kONTRACTBindingSource.Current != null)
-            {
-                DataRowView updCurrent = (DataRowView)kONTRACTBindingSource.Current;
-                if (Convert.IsDBNull(updCurrent["DT"]))
-                {
-                    updCurrent["DT"] = date;
-                    updCurrent["USER_ID"] = user;
-                    updCurrent["DT_CHANGE"] = DateTime.Now;
-                    kONTRACTBindingSource.EndEdit();
-                }
-            }
-        }
-
         private void dgKontract_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
             string column = dgKontract.Columns[e.ColumnIndex].DataPropertyName;
@@ -144,11 +132,12 @@ namespace RepairApartment
 
         private void butAddProd_Click(object sender, EventArgs e)
         {
-            // AddNew goes through the FK relation source, so the line belongs to the current contract.
             if (kONTRACTBindingSource.Current != null)
             {
-                kONTRACTPRODUCTBindingSource.AddNew();
-                kONTRACTPRODUCTBindingSource.EndEdit();
+                DataRow line = repairDataSet.KONTRACTPRODUCT.NewRow();
+                line["KONTRACT_ID"] = ((DataRowView)kONTRACTBindingSource.Current)["KONTRACT_ID"];
+                repairDataSet.KONTRACTPRODUCT.Rows.Add(line);
+                kONTRACTPRODUCTBindingSource.MoveLast();
             }
         }
 

@@ -46,10 +46,15 @@ namespace RepairApartment
                 }
                 else
                 {
-                    // A null DT makes pRIHODBindingSource_CurrentChanged stamp the new row.
-                    pRIHODBindingSource.AddNew();
-                    pRIHODBindingSource.EndEdit();
+                    DataRow row = repairDataSet.PRIHOD.NewRow();
+                    row["DT"] = date;
+                    row["USER_ID"] = user;
+                    row["DT_CHANGE"] = DateTime.Now;
+                    repairDataSet.PRIHOD.Rows.Add(row);
+                    pRIHODBindingSource.MoveLast();
                 }
+                // Mono drops a relation DataMember set in InitializeComponent (the parent source was still initializing).
+                pRIHODPRODUCTBindingSource.DataMember = "FK_PRIHODPRODUCT_PRIHOD";
             }
             catch (Exception er)
             {
@@ -84,8 +89,8 @@ namespace RepairApartment
         }
 
         /// <summary>
-        /// Recomputes the sums of the edited lines (KOL × CEN) and the receipts' totals, gives the
-        /// materials of the edited lines the receipt's price, and stamps the changed receipts.
+        /// Recomputes the sums of the edited lines (KOL × CEN) and the receipt's total, gives the
+        /// materials of the edited lines the receipt's price, and stamps the receipt when changed.
         /// </summary>
         private void SetChanges()
         {
@@ -98,18 +103,16 @@ namespace RepairApartment
                 if (svt != null && !Convert.IsDBNull(r["CEN"]))
                     svt["CEN"] = r["CEN"];
             }
-            foreach (DataRow r in repairDataSet.PRIHOD.Rows)
+            if (pRIHODBindingSource.Current == null) return;
+            DataRow head = ((DataRowView)pRIHODBindingSource.Current).Row;
+            decimal summa = 0;
+            foreach (DataRow p in head.GetChildRows("FK_PRIHODPRODUCT_PRIHOD"))
+                if (p.RowState != DataRowState.Deleted && !Convert.IsDBNull(p["SUMMA"])) summa += Convert.ToDecimal(p["SUMMA"]);
+            if (!summa.Equals(head["SUMMA"])) head["SUMMA"] = summa;
+            if (head.RowState == DataRowState.Modified)
             {
-                if (r.RowState == DataRowState.Deleted) continue;
-                decimal summa = 0;
-                foreach (DataRow p in r.GetChildRows("FK_PRIHODPRODUCT_PRIHOD"))
-                    if (p.RowState != DataRowState.Deleted && !Convert.IsDBNull(p["SUMMA"])) summa += Convert.ToDecimal(p["SUMMA"]);
-                if (!summa.Equals(r["SUMMA"])) r["SUMMA"] = summa;
-                if (r.RowState == DataRowState.Modified)
-                {
-                    r["USER_ID"] = user;
-                    r["DT_CHANGE"] = DateTime.Now;
-                }
+                head["USER_ID"] = user;
+                head["DT_CHANGE"] = DateTime.Now;
             }
         }
 
@@ -124,21 +127,6 @@ namespace RepairApartment
 
         #region Обработка событий в форме
 
-        private void pRIHODBindingSource_CurrentChanged(object sender, EventArgs e)
-        {
-            if (pRIHODBindingSource.Current != null)
-            {
-                DataRowView updCurrent = (DataRowView)pRIHODBindingSource.Current;
-                if (Convert.IsDBNull(updCurrent["DT"]))
-                {
-                    updCurrent["DT"] = date;
-                    updCurrent["USER_ID"] = user;
-                    updCurrent["DT_CHANGE"] = DateTime.Now;
-                    pRIHODBindingSource.EndEdit();
-                }
-            }
-        }
-
         private void dgPrihod_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
             string column = dgPrihod.Columns[e.ColumnIndex].DataPropertyName;
@@ -151,11 +139,12 @@ namespace RepairApartment
 
         private void butAddProd_Click(object sender, EventArgs e)
         {
-            // AddNew goes through the FK relation source, so the line belongs to the current receipt.
             if (pRIHODBindingSource.Current != null)
             {
-                pRIHODPRODUCTBindingSource.AddNew();
-                pRIHODPRODUCTBindingSource.EndEdit();
+                DataRow line = repairDataSet.PRIHODPRODUCT.NewRow();
+                line["PRIHOD_ID"] = ((DataRowView)pRIHODBindingSource.Current)["PRIHOD_ID"];
+                repairDataSet.PRIHODPRODUCT.Rows.Add(line);
+                pRIHODPRODUCTBindingSource.MoveLast();
             }
         }
 
