@@ -111,7 +111,7 @@ namespace RepairApartment.Tests
                         box.DialogResult = DialogResult.Cancel;
                     }
                     else if (onDialog != null)
-                        foreach (Form dialog in open.Where(f => !(f is WorkPanel) && seen.Add(f)))
+                        foreach (Form dialog in open.Where(f => seen.Add(f)))
                             onDialog(dialog);
                 };
                 timer.Start();
@@ -130,47 +130,41 @@ namespace RepairApartment.Tests
         }
 
         [Fact]
-        public void StartAsMainOpensThePanelWithTheOrdersOfTheCurrentMonth()
+        public void MainOpensThePanelWithTheOrdersOfTheCurrentMonthForTheChosenUser()
         {
             using (new TestDatabase())
-            using (new Watch(null))
             {
                 Seed();
                 Sql("INSERT INTO USERS (USER_ID, TITLE) VALUES (2, @p0)", "Петров");
+                string[] sums = null;
+                object user = null;
+                bool ordersChosen = false;
                 try
                 {
-                    using (UserSelect select = new UserSelect())
+                    using (new Watch(dialog =>
                     {
-                        select.Shown += delegate { Get<ListBox>(select, "lbUsers").SelectedValue = 2; Get<Button>(select, "butOk").PerformClick(); };
-                        Assert.Equal(DialogResult.OK, select.ShowDialog());
-                    }
-                    Assert.Equal(2, Properties.Settings.Default.user);
-
-                    string[] sums = null;
-                    object user = null;
-                    bool ordersChosen = false;
-                    DialogResult result;
-                    using (WorkPanel panel = new WorkPanel())
-                    {
-                        panel.Shown += delegate
+                        if (dialog is UserSelect)
                         {
-                            sums = Column(Get<DataGridView>(panel, "dgWork"), "SUMMA");
-                            ordersChosen = Get<Button>(panel, "butOrder").BackColor == System.Drawing.Color.Gold;
-                            user = Get<object>(panel, "user");
-                            panel.DialogResult = DialogResult.Abort;
-                        };
-                        result = panel.ShowDialog();
-                    }
-                    Assert.Equal(DialogResult.Abort, result);
-                    Assert.True(ordersChosen);
-                    Assert.Equal(2, Convert.ToInt32(user));
-                    // Newest first, the order two months ago is outside the period.
-                    Assert.Equal(new[] { "200", "300" }, sums.Select(s => Convert.ToDecimal(s).ToString("0")));
+                            Get<ListBox>(dialog, "lbUsers").SelectedValue = 2;
+                            Get<Button>(dialog, "butOk").PerformClick();
+                            return;
+                        }
+                        sums = Column(Get<DataGridView>(dialog, "dgWork"), "SUMMA");
+                        ordersChosen = Get<Button>(dialog, "butOrder").BackColor == System.Drawing.Color.Gold;
+                        user = Get<object>(dialog, "user");
+                        // Neither OK (change user) nor Retry (update): Main ends.
+                        dialog.DialogResult = DialogResult.Abort;
+                    }))
+                        typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
                 }
                 finally
                 {
                     Properties.Settings.Default.user = 1;
                 }
+                Assert.True(ordersChosen);
+                Assert.Equal(2, Convert.ToInt32(user));
+                // Newest first; the order of two months ago is outside the period.
+                Assert.Equal(new[] { "200", "300" }, sums.Select(x => Convert.ToDecimal(x).ToString("0")));
             }
         }
 
