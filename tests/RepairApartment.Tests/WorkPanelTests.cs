@@ -266,5 +266,33 @@ namespace RepairApartment.Tests
                 Assert.Equal(0, Count("TASKS"));
             });
         }
+
+        [Fact]
+        public void WorkTabCopiesAnOrderToADateWithItsItemsMaterialsAndWorks()
+        {
+            WithPanel(panel =>
+            {
+                Sql("INSERT INTO [TYPE] (TYPE_ID, TITLE) VALUES (1, @p0)", "Окна");
+                Sql("INSERT INTO RASHOD (RASHOD_ID, ORDER_ID, TYPE_ID, TEMPLATE_ID, WIDTH, HEIGHT, COUNT, NUM, NOMER) VALUES (1, 1, 1, 1, 2000, 800, 3, '7', 1)");
+                Sql("INSERT INTO RASHODPRODUCT (RASHOD_ID, SVOISTVAPRODUCT_ID, KOL, KOLF) VALUES (1, 1, 2, 2)");
+                Sql("INSERT INTO RASHODWORK (RASHOD_ID, WORK_ID, KOL, CEN, SUMMA) VALUES (1, 1, 1, 50, 50)");
+                Sql("UPDATE [ORDER] SET DT_CLOSE = DT");
+                Call(panel, "RefreshData");
+                BindingSource orders = Get<BindingSource>(panel, "oRDERBindingSource");
+                orders.Position = orders.Find("ORDER_ID", 1);
+                Call(panel, "копироватьНаДатуToolStripMenuItem_Click", null, EventArgs.Empty);
+
+                object copy = Sql("SELECT MAX(ORDER_ID) FROM [ORDER]");
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(Sql("SELECT DT FROM [ORDER] WHERE ORDER_ID = @p0", copy)));
+                object item = Sql("SELECT RASHOD_ID FROM RASHOD WHERE ORDER_ID = @p0 AND COUNT = 3", copy);
+                Assert.Equal(2m, Convert.ToDecimal(Sql("SELECT KOLF FROM RASHODPRODUCT WHERE RASHOD_ID = @p0", item)));
+                Assert.Equal(50m, Convert.ToDecimal(Sql("SELECT SUMMA FROM RASHODWORK WHERE RASHOD_ID = @p0", item)));
+                Assert.Equal(3, Get<DataGridView>(panel, "dgWork").Rows.Count);
+            }, dialog =>
+            {
+                ((CopyForm)dialog).dtCopy.Value = DateTime.Today;
+                ((Button)dialog.Controls.Find("butOk", true)[0]).PerformClick();
+            });
+        }
     }
 }
