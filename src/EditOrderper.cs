@@ -54,6 +54,9 @@ namespace RepairApartment
                     oRDERPERBindingSource.ResetBindings(false);
                 }
                 tEMPLATEPERBindingSource.Sort = "TYPE_ID, NOMER";
+                // Mono binds grid columns only when the grid gets its source, before the data was loaded.
+                dgTemplateper.DataSource = null;
+                dgTemplateper.DataSource = tEMPLATEPERBindingSource;
             }
             catch (Exception ex)
             {
@@ -132,6 +135,8 @@ namespace RepairApartment
                 // works grid opens.
                 if (cbxPodrazd.SelectedIndex != -1)
                 {
+                    // Mono does not validate a focused combo box as it is disabled, so its choice is written here.
+                    this.ValidateChildren();
                     dgTemplateper.Enabled = true;
                     dgTemplateper.BackgroundColor = Color.AliceBlue;
                     butAddOrg.Enabled = false;

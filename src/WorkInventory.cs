@@ -53,6 +53,9 @@ namespace RepairApartment
                     iNVENTORYBindingSource_CurrentChanged(sender, e);
                     iNVENTORYBindingSource.ResetBindings(false);
                 }
+                // Mono binds grid columns only when the grid gets its source, before the data was loaded.
+                dgInventory.DataSource = null;
+                dgInventory.DataSource = iNVENTORYPRODUCTBindingSource;
             }
             catch (Exception er)
             {
@@ -176,6 +179,8 @@ namespace RepairApartment
         {
             if (cbxOrg.SelectedIndex != -1)
             {
+                // Mono does not validate a focused combo box as it is disabled, so its choice is written here.
+                this.ValidateChildren();
                 // The organization is locked once chosen, because the lines were built from its
                 // balances.
                 cbxOrg.Enabled = false;

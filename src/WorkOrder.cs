@@ -1847,6 +1847,9 @@ namespace RepairApartment
                 this.rASHODPRODUCTBindingSource.DataMember = "FK_RASHODPRODUCT_RASHOD";
                 this.rASHODWORKBindingSource.DataMember = "FK_RASHODWORK_RASHOD";
                 this.rASHODBindingSource.Sort = "TYPE_ID, NOMER";
+                // Mono binds grid columns only when the grid gets its source, before the data was loaded.
+                this.dgBlud.DataSource = null;
+                this.dgBlud.DataSource = this.rASHODBindingSource;
                 this.cbxOrderper.SelectedIndex = -1;
             }
             catch (Exception ex)
