@@ -1017,7 +1017,8 @@ namespace RepairApartment
                                     drv["NOMER"] = nomer;
                                     // Committing the new line leaves it current, and the material
                                     // and work sources are chained to the current line.
-                                    rASHODBindingSource.EndEdit();
+                                    // Mono's AddNew does not make the new row current, so each new row commits itself.
+                                    drv.EndEdit();
 
 
 
@@ -1044,7 +1045,7 @@ namespace RepairApartment
                                             // template's KOLF.
                                             dovv2["KOL"] = temp.GetKolByFormula(drvvv["FORMULA_ID"], drvv["WIDTH"], drvv["HEIGHT"],dr["WIDTH"], dr["HEIGHT"], dove["KOL"]);
                                             dovv2["KOLF"] = temp.GetKolByFormula(drvvv["FORMULA_ID"], drvv["WIDTH"], drvv["HEIGHT"], dr["WIDTH"], dr["HEIGHT"], dove["KOLF"]);
-                                            rASHODPRODUCTBindingSource.EndEdit();
+                                            dovv2.EndEdit();
 
                                         }
                                     }
@@ -1066,7 +1067,7 @@ namespace RepairApartment
                                             dovv["KOL"] = dove["KOL"];
                                             dovv["CEN"] = dove["CEN"];
                                             dovv["SUMMA"] = dove["SUMMA"];
-                                            rASHODWORKBindingSource.EndEdit();
+                                            dovv.EndEdit();
                                         }
                                     }
                                     // Each size consumes one number, even when the template has no
@@ -1096,7 +1097,7 @@ namespace RepairApartment
                                     drv["COUNT"] = dr["COUNT"];
                                     drv["NUM"] = table.Rows[i]["NUM"];
                                     drv["NOMER"] = nomer;
-                                    tEMPLATEPERBindingSource.EndEdit();
+                                    drv.EndEdit();
                                     nomer++;
                                 }
 

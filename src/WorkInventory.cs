@@ -87,8 +87,12 @@ namespace RepairApartment
                 addNewRow["KOL"] = repairDataSet.SALDO.Rows[i]["SALDO"];
                 addNewRow["CEN"] = repairDataSet.SALDO.Rows[i]["CEN"];
                 addNewRow["SUMMA"] = repairDataSet.SALDO.Rows[i]["SUMMA"];
+                // Mono's AddNew does not make the new row current, so each new row commits itself.
+                addNewRow.EndEdit();
             }
             iNVENTORYPRODUCTBindingSource.EndEdit();
+            // Mono's grid shows an extra empty row for each row added from code.
+            iNVENTORYPRODUCTBindingSource.ResetBindings(false);
         }
 
         private void butOk_Click(object sender, EventArgs e)

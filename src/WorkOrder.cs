@@ -1437,7 +1437,8 @@ namespace RepairApartment
                     drvRashod["NUM"] = drvPer["NUM"];
                     drvRashod["NOMER"] = drvPer["NOMER"];
 
-                    rASHODBindingSource.EndEdit();
+                    // Mono's AddNew does not make the new row current, so each new row commits itself.
+                    drvRashod.EndEdit();
 
                     // Moving tEMPLATEBindingSource makes the TEMPLATEPRODUCT and TEMPLATEWORK
                     // child sources list this template's rows.
@@ -1467,7 +1468,7 @@ namespace RepairApartment
                             // stored in the ready-made set, and the template quantity.
                             drv4["KOL"] = temp.GetKolByFormula(drv3["FORMULA_ID"], drvTemp["WIDTH"], drvTemp["HEIGHT"], drvPer["WIDTH"], drvPer["HEIGHT"], drv["KOL"]);
                             drv4["KOLF"] = temp.GetKolByFormula(drv3["FORMULA_ID"], drvTemp["WIDTH"], drvTemp["HEIGHT"], drvPer["WIDTH"], drvPer["HEIGHT"], drv["KOLF"]);
-                            rASHODPRODUCTBindingSource.EndEdit();
+                            drv4.EndEdit();
                         }
 
                         for (int k = 0; k < tEMPLATEWORKBindingSource.Count; k++)
@@ -1481,10 +1482,12 @@ namespace RepairApartment
                             drv1["KOL"] = drv["KOL"];
                             drv1["CEN"] = drv["CEN"];
                             drv1["SUMMA"] = drv["SUMMA"];
-                            rASHODWORKBindingSource.EndEdit();
+                            drv1.EndEdit();
                         }
                     }
                 }
+                // Mono's grid shows an extra empty row for each row added from code.
+                rASHODBindingSource.ResetBindings(false);
             }
         }
 

@@ -1,0 +1,227 @@
+using System;
+using System.Data.SqlServerCe;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RepairApartment.Tests
+{
+    public class ExistingDialogTests
+    {
+        private static readonly DateTime Day = new DateTime(2026, 3, 10), Beg = new DateTime(2026, 3, 1), End = new DateTime(2026, 3, 31);
+
+        private static object Sql(string sql, params object[] values)
+        {
+            using (SqlCeConnection conn = new SqlCeConnection(Properties.Settings.Default.RepairConnectionString))
+            using (SqlCeCommand cmd = new SqlCeCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                conn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Организация, подразделение, заказчик, вид работ; шаблон «Дверь» 2000×800: краска (м², по площади) 2 / 2,5 и окраска на 50.</summary>
+        private static void Seed()
+        {
+            Sql("INSERT INTO ORG (ORG_ID, TITLE) VALUES (1, @p0)", "Север");
+            Sql("INSERT INTO PODRAZD (PODRAZD_ID, TITLE) VALUES (1, @p0)", "Цех");
+            Sql("INSERT INTO CLIENT (CLIENT_ID, TITLE) VALUES (1, @p0)", "Иванов");
+            Sql("INSERT INTO [TYPE] (TYPE_ID, TITLE) VALUES (1, @p0)", "Покраска");
+            Sql("INSERT INTO EDIZM (EDIZM_ID, TITLE, OKR, FORMULA_ID) VALUES (1, @p0, 2, 3)", "м2");
+            Sql("INSERT INTO PRODUCT (PRODUCT_ID, TITLE, KOD) VALUES (1, @p0, @p1)", "Краска", "K1");
+            Sql("INSERT INTO SVOISTVAPRODUCT (SVOISTVAPRODUCT_ID, PRODUCT_ID, EDIZM_ID, CEN, OTHOD) VALUES (1, 1, 1, @p0, 0)", 10m);
+            Sql("INSERT INTO WORK (WORK_ID, TITLE, CEN) VALUES (1, @p0, 50)", "Окраска");
+            Sql("INSERT INTO TEMPLATE (TEMPLATE_ID, PODRAZD_ID, TITLE, WIDTH, HEIGHT, NUM, TEHKARTA) VALUES (1, 1, @p0, 2000, 800, '7', @p1)", "Дверь", "Грунт, два слоя");
+            Sql("INSERT INTO TEMPLATEPRODUCT (TEMPLATE_ID, SVOISTVAPRODUCT_ID, KOL, KOLF) VALUES (1, 1, @p0, @p1)", 2m, 2.5m);
+            Sql("INSERT INTO TEMPLATEWORK (TEMPLATE_ID, WORK_ID, KOL, CEN, SUMMA) VALUES (1, 1, 1, 50, 50)");
+        }
+
+        private static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static void Show(Form form)
+        {
+            form.Show();
+            form.Activate();
+            Application.DoEvents();
+        }
+
+        /// <summary>Выбор в списках так, как это делает пользователь: фокус, затем значение.</summary>
+        private static void Choose(params ComboBox[] boxes)
+        {
+            foreach (ComboBox box in boxes)
+            {
+                box.Focus();
+                box.SelectedIndex = 0;
+                Application.DoEvents();
+            }
+        }
+
+        private static void ChooseHeader(WorkOrder order)
+        {
+            Choose(order.cbxOrg, order.cbxPodrazd, Get<ComboBox>(order, "cbxClient"));
+        }
+
+        /// <summary>Нажимает кнопку, открывающую AddTemplates; в нём выбирает вид работ, отмечает шаблон, меняет ширину размера на 1000 и жмёт «Добавить».</summary>
+        private static void AddTemplate(Button opener)
+        {
+            Exception error = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                AddTemplates add = Application.OpenForms.OfType<AddTemplates>().FirstOrDefault();
+                if (add == null || !add.Visible) return;
+                timer.Stop();
+                try
+                {
+                    add.cbxType.SelectedIndex = 0;
+                    add.dgTemplate.CurrentCell = add.dgTemplate.Rows[0].Cells[7];
+                    add.dgTemplate.BeginEdit(true);
+                    ((IDataGridViewEditingCell)add.dgTemplate.CurrentCell).EditingCellFormattedValue = true;
+                    add.dgTemplate.NotifyCurrentCellDirty(true);
+                    add.dgTemplate.EndEdit();
+                    add.dgSize.Rows[0].Cells[2].Value = 1000;
+                    Get<Button>(add, "butOk").PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                    add.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            opener.PerformClick();
+            timer.Dispose();
+            if (error != null) throw error;
+        }
+
+        private static string Print(Form form, string item, string title)
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", title + ".html");
+            if (File.Exists(file)) File.Delete(file);
+            Get<Button>(form, "butPrint").PerformClick();
+            Get<ToolStripMenuItem>(form, item).PerformClick();
+            Get<ContextMenuStrip>(form, "cmPrint").Close();
+            return File.ReadAllText(file);
+        }
+
+        [Fact]
+        public void NewOrderGetsWorkRowFromTemplatesAndIsSaved()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                int id;
+                using (WorkOrder order = new WorkOrder(Beg, End, Day, null, 1))
+                {
+                    Show(order);
+                    ChooseHeader(order);
+                    AddTemplate(Get<Button>(order, "butAddWork"));
+                    Assert.Equal(1, order.dgBlud.Rows.Count);
+                    Get<Button>(order, "butOk").PerformClick();
+                    id = Convert.ToInt32(Sql("SELECT ORDER_ID FROM [ORDER] WHERE DT = @p0 AND ORG_ID = 1 AND PODRAZD_ID = 1 AND CLIENT_ID = 1", Day));
+                }
+                // Ключи, выданные базой заказу и строке, дошли до их строк материалов и работ.
+                object rashod = Sql("SELECT RASHOD_ID FROM RASHOD WHERE ORDER_ID = @p0 AND WIDTH = 1000 AND NOMER = 1 AND TYPE_ID = 1", id);
+                Assert.Equal("1|1.25", Sql("SELECT KOL || '|' || KOLF FROM RASHODPRODUCT WHERE RASHOD_ID = @p0", rashod));
+                Assert.Equal(50m, Convert.ToDecimal(Sql("SELECT SUMMA FROM RASHODWORK WHERE RASHOD_ID = @p0", rashod)));
+                using (WorkOrder order = new WorkOrder(Beg, End, Day, id, 1))
+                {
+                    Show(order);
+                    Assert.Equal(1000, order.dgBlud.Rows.Cast<DataGridViewRow>().Single().Cells[4].Value);
+                }
+            }
+        }
+
+        [Fact]
+        public void OrderHeaderLocksOnlyWhenChosenThenTakesReadyMadeSet()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                Sql("INSERT INTO ORDERPER (ORDERPER_ID, TITLE, PODRAZD_ID, ORG_ID) VALUES (1, @p0, 1, 1)", "Две двери");
+                Sql("INSERT INTO TEMPLATEPER (ORDERPER_ID, TYPE_ID, TEMPLATE_ID, WIDTH, HEIGHT, COUNT, NUM, NOMER) VALUES (1, 1, 1, 1000, 800, 2, '7', 1), (1, 1, 1, 2000, 800, 1, '7', 2)");
+                using (WorkOrder order = new WorkOrder(Beg, End, Day, null, 1))
+                {
+                    Show(order);
+                    Choose(order.cbxOrg, order.cbxPodrazd);
+                    Assert.True(order.cbxOrg.Enabled);
+                    Assert.False(order.dgBlud.Enabled);
+                    Assert.False(order.butAddTemplateper.Enabled);
+                    Choose(Get<ComboBox>(order, "cbxClient"));
+                    Assert.False(order.cbxOrg.Enabled || order.cbxPodrazd.Enabled || order.butAddClient.Enabled);
+                    Assert.True(order.butAddTemplateper.Enabled);
+                    Choose(order.cbxOrderper);
+                    order.butAddTemplateper.PerformClick();
+                    Assert.Equal(2, order.dgBlud.Rows.Count);
+                    order.dgBlud.CurrentCell = order.dgBlud.Rows[0].Cells[4];
+                    Get<Button>(order, "butDown").PerformClick();
+                    Get<Button>(order, "butOk").PerformClick();
+                    Assert.Contains("Иванов", Print(order, "составЗаказаToolStripMenuItem", "Состав заказа"));
+                }
+                Assert.Equal("2000|1|2|2.5;1000|2|1|1.25", Sql("SELECT GROUP_CONCAT(x, ';') FROM (SELECT r.WIDTH || '|' || r.NOMER || '|' || p.KOL || '|' || p.KOLF AS x FROM RASHOD r JOIN RASHODPRODUCT p ON p.RASHOD_ID = r.RASHOD_ID ORDER BY r.NOMER)"));
+            }
+        }
+
+        [Fact]
+        public void NewStockCountIsBuiltFromBalancesAndSaved()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                Sql("INSERT INTO POSTAVSHIK (POSTAVSHIK_ID, TITLE) VALUES (1, @p0)", "Стройторг");
+                Sql("INSERT INTO INVENTORY (INVENTORY_ID, DT, ORG_ID) VALUES (1, @p0, 1)", new DateTime(2026, 2, 1));
+                Sql("INSERT INTO INVENTORYPRODUCT (INVENTORY_ID, SVOISTVAPRODUCT_ID, KOL, CEN, SUMMA) VALUES (1, 1, 2, 10, 20)");
+                Sql("INSERT INTO PRIHOD (PRIHOD_ID, DT, ORG_ID, POSTAVSHIK_ID) VALUES (1, @p0, 1, 1)", new DateTime(2026, 3, 5));
+                Sql("INSERT INTO SVOISTVAPRODUCT (SVOISTVAPRODUCT_ID, PRODUCT_ID, EDIZM_ID, CEN, OTHOD) VALUES (2, 1, 1, 4, 0)");
+                Sql("INSERT INTO PRIHODPRODUCT (PRIHOD_ID, SVOISTVAPRODUCT_ID, KOL, CEN, SUMMA) VALUES (1, 1, 5, 10, 50), (1, 2, 3, 4, 12)");
+                using (WorkInventory inv = new WorkInventory(Beg, End, Day, null, 1))
+                {
+                    Show(inv);
+                    Choose(Get<ComboBox>(inv, "cbxOrg"));
+                    Assert.False(Get<ComboBox>(inv, "cbxOrg").Enabled);
+                    DataGridView grid = Get<DataGridView>(inv, "dgInventory");
+                    // Остаток на дату: 2 по прошлой инвентаризации и 5 поступивших после неё; второй материал только поступил.
+                    Assert.Equal("1|7;2|3", string.Join(";", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value + "|" + r.Cells[3].Value)));
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[0].Cells[3];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "6";
+                    grid.CurrentCell = grid.Rows[0].Cells[4];
+                    Assert.Equal(60m, Convert.ToDecimal(grid.Rows[0].Cells[5].Value));
+                    Get<Button>(inv, "butOk").PerformClick();
+                }
+                Assert.Equal("1|6|60;2|3|12", Sql("SELECT GROUP_CONCAT(x, ';') FROM (SELECT p.SVOISTVAPRODUCT_ID || '|' || p.KOL || '|' || p.SUMMA AS x FROM INVENTORYPRODUCT p JOIN INVENTORY i ON i.INVENTORY_ID = p.INVENTORY_ID WHERE i.DT = @p0 AND i.ORG_ID = 1 ORDER BY 1)", Day));
+            }
+        }
+
+        [Fact]
+        public void NewReadyMadeSetGetsTemplatesAndPrintsItsCard()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                using (EditOrderper set = new EditOrderper(null))
+                {
+                    Show(set);
+                    TextBox title = (TextBox)set.Controls.Find("tITLETextBox", true)[0];
+                    title.Focus();
+                    title.Text = "Дверь в цех";
+                    Choose(Get<ComboBox>(set, "cbxOrg"), Get<ComboBox>(set, "cbxPodrazd"));
+                    Assert.False(Get<ComboBox>(set, "cbxOrg").Enabled);
+                    AddTemplate(Get<Button>(set, "butAddWork"));
+                    Assert.Equal(1000, Get<DataGridView>(set, "dgTemplateper").Rows[0].Cells[4].Value);
+                    Assert.Contains("Грунт, два слоя", Print(set, "технологическаяКартаToolStripMenuItem", "Технологическая карта"));
+                    Get<Button>(set, "butOk").PerformClick();
+                }
+                Assert.Equal("Дверь в цех|1|1", Sql("SELECT TITLE || '|' || ORG_ID || '|' || PODRAZD_ID FROM ORDERPER"));
+                Assert.Equal(1000, Convert.ToInt32(Sql("SELECT t.WIDTH FROM TEMPLATEPER t JOIN ORDERPER o ON o.ORDERPER_ID = t.ORDERPER_ID WHERE t.TYPE_ID = 1 AND t.TEMPLATE_ID = 1 AND t.NOMER = 1")));
+            }
+        }
+    }
+}
