@@ -53,6 +53,9 @@ namespace RepairApartment
                     iNVENTORYBindingSource_CurrentChanged(sender, e);
                     iNVENTORYBindingSource.ResetBindings(false);
                 }
+                // Mono binds grid columns only when the grid gets its source, before the data was loaded.
+                dgInventory.DataSource = null;
+                dgInventory.DataSource = iNVENTORYPRODUCTBindingSource;
             }
             catch (Exception er)
             {
@@ -84,8 +87,12 @@ namespace RepairApartment
                 addNewRow["KOL"] = repairDataSet.SALDO.Rows[i]["SALDO"];
                 addNewRow["CEN"] = repairDataSet.SALDO.Rows[i]["CEN"];
                 addNewRow["SUMMA"] = repairDataSet.SALDO.Rows[i]["SUMMA"];
+                // Mono's AddNew does not make the new row current, so each new row commits itself.
+                addNewRow.EndEdit();
             }
             iNVENTORYPRODUCTBindingSource.EndEdit();
+            // Mono's grid shows an extra empty row for each row added from code.
+            iNVENTORYPRODUCTBindingSource.ResetBindings(false);
         }
 
         private void butOk_Click(object sender, EventArgs e)
@@ -176,6 +183,8 @@ namespace RepairApartment
         {
             if (cbxOrg.SelectedIndex != -1)
             {
+                // Mono does not validate a focused combo box as it is disabled, so its choice is written here.
+                this.ValidateChildren();
                 // The organization is locked once chosen, because the lines were built from its
                 // balances.
                 cbxOrg.Enabled = false;
