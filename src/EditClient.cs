@@ -30,6 +30,7 @@ namespace RepairApartment
                 else
                 {
                     cLIENTBindingSource.AddNew();
+                    cLIENTBindingSource.MoveLast();
                 }
             }
             catch (Exception ex)

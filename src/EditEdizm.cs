@@ -31,6 +31,7 @@ namespace RepairApartment
                 else
                 {
                     eDIZMBindingSource.AddNew();
+                    eDIZMBindingSource.MoveLast();
                     ((DataRowView)eDIZMBindingSource.Current)["OKR"] = 0;
                 }
             }

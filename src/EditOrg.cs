@@ -30,6 +30,7 @@ namespace RepairApartment
                 else
                 {
                     oRGBindingSource.AddNew();
+                    oRGBindingSource.MoveLast();
                 }
             }
             catch (Exception ex)

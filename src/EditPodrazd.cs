@@ -30,6 +30,7 @@ namespace RepairApartment
                 else
                 {
                     pODRAZDBindingSource.AddNew();
+                    pODRAZDBindingSource.MoveLast();
                 }
             }
             catch (Exception ex)

@@ -30,6 +30,7 @@ namespace RepairApartment
                 else
                 {
                     pOSTAVSHIKBindingSource.AddNew();
+                    pOSTAVSHIKBindingSource.MoveLast();
                 }
             }
             catch (Exception ex)

@@ -30,6 +30,7 @@ namespace RepairApartment
                 else
                 {
                     pRODUCTBindingSource.AddNew();
+                    pRODUCTBindingSource.MoveLast();
                 }
             }
             catch (Exception ex)

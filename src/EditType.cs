@@ -30,6 +30,7 @@ namespace RepairApartment
                 else
                 {
                     tYPEBindingSource.AddNew();
+                    tYPEBindingSource.MoveLast();
                 }
             }
             catch (Exception ex)

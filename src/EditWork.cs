@@ -30,6 +30,7 @@ namespace RepairApartment
                 else
                 {
                     wORKBindingSource.AddNew();
+                    wORKBindingSource.MoveLast();
                     ((DataRowView)wORKBindingSource.Current)["CEN"] = 0;
                 }
             }

@@ -200,11 +200,13 @@ namespace RepairApartment.Tests
                 Assert.Equal(3, Count("ORG"));
             }, dialog =>
             {
-                // Typed as a user does: the focused box pushes its text into the binding on OK.
+                // Typed as a user does: clicking OK takes the focus, so the box pushes its text into the binding.
                 Control title = dialog.Controls.Find("tITLETextBox", true)[0];
                 title.Focus();
                 title.Text = "Восток";
-                ((Button)dialog.Controls.Find("butOk", true)[0]).PerformClick();
+                Button ok = (Button)dialog.Controls.Find("butOk", true)[0];
+                ok.Focus();
+                ok.PerformClick();
             });
         }
 
@@ -291,7 +293,9 @@ namespace RepairApartment.Tests
             }, dialog =>
             {
                 ((CopyForm)dialog).dtCopy.Value = DateTime.Today;
-                ((Button)dialog.Controls.Find("butOk", true)[0]).PerformClick();
+                Button ok = (Button)dialog.Controls.Find("butOk", true)[0];
+                ok.Focus();
+                ok.PerformClick();
             });
         }
     }
