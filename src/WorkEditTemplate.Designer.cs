@@ -473,7 +473,6 @@ namespace RepairApartment {
             this.dgWork.AllowUserToResizeColumns = false;
             this.dgWork.AllowUserToResizeRows = false;
             this.dgWork.AutoGenerateColumns = false;
-            this.dgWork.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgWork.BackgroundColor = System.Drawing.Color.AliceBlue;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.White;
@@ -492,6 +491,7 @@ namespace RepairApartment {
             this.cENDataGridViewNumericBoxColumn,
             this.sUMMADataGridViewNumericBoxColumn});
             this.dgWork.DataSource = this.rASHODWORKBindingSource;
+            this.dgWork.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.Azure;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
@@ -509,7 +509,7 @@ namespace RepairApartment {
             this.dgWork.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgWork.Size = new System.Drawing.Size(724, 104);
             this.dgWork.TabIndex = 2;
-            this.dgWork.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgWork_CellValidated);
+            this.dgWork.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgWork_CellValidated);
             this.dgWork.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgWork_DataError);
             // 
             // rASHODWORKIDDataGridViewTextBoxColumn
@@ -629,7 +629,6 @@ namespace RepairApartment {
             this.dgRashodproduct.AllowUserToResizeColumns = false;
             this.dgRashodproduct.AllowUserToResizeRows = false;
             this.dgRashodproduct.AutoGenerateColumns = false;
-            this.dgRashodproduct.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgRashodproduct.BackgroundColor = System.Drawing.Color.AliceBlue;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle7.BackColor = System.Drawing.Color.White;
@@ -647,6 +646,7 @@ namespace RepairApartment {
             this.kOLDataGridViewTextBoxColumn,
             this.kOLFDataGridViewTextBoxColumn});
             this.dgRashodproduct.DataSource = this.rASHODPRODUCTBindingSource;
+            this.dgRashodproduct.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle8.BackColor = System.Drawing.Color.AliceBlue;
             dataGridViewCellStyle8.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold);
@@ -664,7 +664,7 @@ namespace RepairApartment {
             this.dgRashodproduct.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgRashodproduct.Size = new System.Drawing.Size(724, 189);
             this.dgRashodproduct.TabIndex = 2;
-            this.dgRashodproduct.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgRashodproduct_CellValidated);
+            this.dgRashodproduct.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgRashodproduct_CellValidated);
             this.dgRashodproduct.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgRashodproduct_CellValidating);
             this.dgRashodproduct.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgWork_DataError);
             // 
@@ -807,7 +807,7 @@ namespace RepairApartment {
             // 
             // cOUNTNumericUpDown
             // 
-            this.cOUNTNumericUpDown.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.rASHODBindingSource, "COUNT", true));
+            this.cOUNTNumericUpDown.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.rASHODBindingSource, "COUNT", true) { FormattingEnabled = true });
             this.cOUNTNumericUpDown.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.cOUNTNumericUpDown.Location = new System.Drawing.Point(637, 8);
             this.cOUNTNumericUpDown.Maximum = new decimal(new int[] {

@@ -1043,7 +1043,7 @@ namespace RepairApartment
             // 
             // sUMMANumericUpDown
             // 
-            this.sUMMANumericUpDown.DataBindings.Add(new Binding("Value", this.oRDERBindingSource, "SUMMA", true));
+            this.sUMMANumericUpDown.DataBindings.Add(new Binding("Value", this.oRDERBindingSource, "SUMMA", true) { FormattingEnabled = true });
             this.sUMMANumericUpDown.DecimalPlaces = 2;
             this.sUMMANumericUpDown.Font = new Font("Tahoma", 12F);
             this.sUMMANumericUpDown.Location = new Point(242, 149);
@@ -1716,7 +1716,6 @@ namespace RepairApartment
                     drv["DT_CLOSE"] = date;
                     drv["USER_ID"] = user;
                     drv["DT_CHANGE"] = System.DateTime.Now;
-                    drv["SUMMA"] = 0;
                     oRDERBindingSource.EndEdit();
                 }
             }

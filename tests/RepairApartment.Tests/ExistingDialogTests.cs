@@ -67,37 +67,46 @@ namespace RepairApartment.Tests
             Choose(order.cbxOrg, order.cbxPodrazd, Get<ComboBox>(order, "cbxClient"));
         }
 
-        /// <summary>Нажимает кнопку, открывающую AddTemplates; в нём выбирает вид работ, отмечает шаблон, меняет ширину размера на 1000 и жмёт «Добавить».</summary>
-        private static void AddTemplate(Button opener)
+        /// <summary>Нажимает кнопку, открывающую модальный диалог T, и работает в нём, пока тот открыт.</summary>
+        private static void Modal<T>(Button opener, Action<T> work) where T : Form
         {
             Exception error = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                AddTemplates add = Application.OpenForms.OfType<AddTemplates>().FirstOrDefault();
-                if (add == null || !add.Visible) return;
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dialog == null || !dialog.Visible) return;
                 timer.Stop();
                 try
                 {
-                    add.cbxType.SelectedIndex = 0;
-                    add.dgTemplate.CurrentCell = add.dgTemplate.Rows[0].Cells[7];
-                    add.dgTemplate.BeginEdit(true);
-                    ((IDataGridViewEditingCell)add.dgTemplate.CurrentCell).EditingCellFormattedValue = true;
-                    add.dgTemplate.NotifyCurrentCellDirty(true);
-                    add.dgTemplate.EndEdit();
-                    add.dgSize.Rows[0].Cells[2].Value = 1000;
-                    Get<Button>(add, "butOk").PerformClick();
+                    work(dialog);
                 }
                 catch (Exception ex)
                 {
                     error = ex;
-                    add.DialogResult = DialogResult.Cancel;
+                    dialog.DialogResult = DialogResult.Cancel;
                 }
             };
             timer.Start();
             opener.PerformClick();
             timer.Dispose();
             if (error != null) throw error;
+        }
+
+        /// <summary>В AddTemplates: вид работ, отметка шаблона, ширина размера 1000, «Добавить».</summary>
+        private static void AddTemplate(Button opener)
+        {
+            Modal<AddTemplates>(opener, add =>
+            {
+                add.cbxType.SelectedIndex = 0;
+                add.dgTemplate.CurrentCell = add.dgTemplate.Rows[0].Cells[7];
+                add.dgTemplate.BeginEdit(true);
+                ((IDataGridViewEditingCell)add.dgTemplate.CurrentCell).EditingCellFormattedValue = true;
+                add.dgTemplate.NotifyCurrentCellDirty(true);
+                add.dgTemplate.EndEdit();
+                add.dgSize.Rows[0].Cells[2].Value = 1000;
+                Get<Button>(add, "butOk").PerformClick();
+            });
         }
 
         private static string Print(Form form, string item, string title)
@@ -123,13 +132,24 @@ namespace RepairApartment.Tests
                     ChooseHeader(order);
                     AddTemplate(Get<Button>(order, "butAddWork"));
                     Assert.Equal(1, order.dgBlud.Rows.Count);
+                    // В WorkEditTemplate количество работы 3: сумма по цене 50.
+                    Modal<WorkEditTemplate>(Get<Button>(order, "butEditWork"), edit =>
+                    {
+                        DataGridView works = Get<DataGridView>(edit, "dgWork");
+                        works.Focus();
+                        works.CurrentCell = works.Rows[0].Cells[3];
+                        works.BeginEdit(true);
+                        ((NumericUpDown)works.EditingControl).Value = 3;
+                        works.CurrentCell = works.Rows[0].Cells[4];
+                        Get<Button>(edit, "butOk").PerformClick();
+                    });
                     Get<Button>(order, "butOk").PerformClick();
                     id = Convert.ToInt32(Sql("SELECT ORDER_ID FROM [ORDER] WHERE DT = @p0 AND ORG_ID = 1 AND PODRAZD_ID = 1 AND CLIENT_ID = 1", Day));
                 }
                 // Ключи, выданные базой заказу и строке, дошли до их строк материалов и работ.
                 object rashod = Sql("SELECT RASHOD_ID FROM RASHOD WHERE ORDER_ID = @p0 AND WIDTH = 1000 AND NOMER = 1 AND TYPE_ID = 1", id);
                 Assert.Equal("1|1.25", Sql("SELECT KOL || '|' || KOLF FROM RASHODPRODUCT WHERE RASHOD_ID = @p0", rashod));
-                Assert.Equal(50m, Convert.ToDecimal(Sql("SELECT SUMMA FROM RASHODWORK WHERE RASHOD_ID = @p0", rashod)));
+                Assert.Equal("3|150", Sql("SELECT KOL || '|' || SUMMA FROM RASHODWORK WHERE RASHOD_ID = @p0", rashod));
                 using (WorkOrder order = new WorkOrder(Beg, End, Day, id, 1))
                 {
                     Show(order);
