@@ -19,6 +19,10 @@ namespace RepairApartment
 
         private void WorkEditTemplate_Load(object sender, EventArgs e)
         {
+            // Mono asks a line list that was empty (first order without lines) for its Current as the order moves,
+            // and binds grid columns only when the grid gets its source: relations and grids are set after the move.
+            dgRashodproduct.DataSource = dgWork.DataSource = null;
+            rASHODPRODUCTBindingSource.DataMember = rASHODWORKBindingSource.DataMember = "";
             if (order != null)
             {
                 oRDERBindingSource.Position = oRDERBindingSource.Find("ORDER_ID", order);
@@ -27,6 +31,10 @@ namespace RepairApartment
             {
                 rASHODBindingSource.Position = rASHODBindingSource.Find("RASHOD_ID", rashod);
             }
+            rASHODPRODUCTBindingSource.DataMember = "FK_RASHODPRODUCT_RASHOD";
+            rASHODWORKBindingSource.DataMember = "FK_RASHODWORK_RASHOD";
+            dgRashodproduct.DataSource = rASHODPRODUCTBindingSource;
+            dgWork.DataSource = rASHODWORKBindingSource;
         }
 
         private void butOk_Click(object sender, EventArgs e)

@@ -243,5 +243,38 @@ namespace RepairApartment.Tests
                 Assert.Equal(1000, Convert.ToInt32(Sql("SELECT t.WIDTH FROM TEMPLATEPER t JOIN ORDERPER o ON o.ORDERPER_ID = t.ORDERPER_ID WHERE t.TYPE_ID = 1 AND t.TEMPLATE_ID = 1 AND t.NOMER = 1")));
             }
         }
+            [Fact]
+        public void EditTemplateShowsAndEditsChosenLineOfSecondOrder()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                // Первый заказ периода без строк; у второго строка 1 с двумя материалами и работами и строка 2 с одним материалом 3 и работой 3.
+                Sql("INSERT INTO [ORDER] (ORDER_ID, DT, ORG_ID, CLIENT_ID, PODRAZD_ID, DT_CLOSE, SUMMA, USER_ID, DT_CHANGE) VALUES (1, @p0, 1, 1, 1, @p0, 0, 1, @p0), (2, @p1, 1, 1, 1, @p1, 350, 1, @p1)", new DateTime(2026, 3, 5), Day);
+                Sql("INSERT INTO RASHOD (RASHOD_ID, ORDER_ID, TYPE_ID, TEMPLATE_ID, WIDTH, HEIGHT, COUNT, NUM, NOMER) VALUES (1, 2, 1, 1, 1000, 800, 1, '7', 1), (2, 2, 1, 1, 2000, 800, 1, '7', 2)");
+                Sql("INSERT INTO RASHODPRODUCT (RASHOD_ID, SVOISTVAPRODUCT_ID, KOL, KOLF) VALUES (1, 1, 1, 1), (1, 1, 2, 2), (2, 1, 3, 3)");
+                Sql("INSERT INTO RASHODWORK (RASHOD_ID, WORK_ID, KOL, CEN, SUMMA) VALUES (1, 1, 1, 50, 50), (1, 1, 2, 50, 100), (2, 1, 3, 50, 150)");
+                using (WorkOrder order = new WorkOrder(Beg, End, Day, 2, 1))
+                {
+                    Show(order);
+                    order.dgBlud.CurrentCell = order.dgBlud.Rows[1].Cells[4];
+                    // В WorkEditTemplate только материал и работа строки 2; количество работы 5: сумма по цене 50.
+                    Modal<WorkEditTemplate>(Get<Button>(order, "butEditWork"), edit =>
+                    {
+                        DataGridView works = Get<DataGridView>(edit, "dgWork");
+                        foreach (DataGridView grid in new[] { Get<DataGridView>(edit, "dgRashodproduct"), works })
+                            Assert.Equal("2|3", string.Join(";", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value + "|" + r.Cells[3].Value)));
+                        works.Focus();
+                        works.CurrentCell = works.Rows[0].Cells[3];
+                        works.BeginEdit(true);
+                        ((NumericUpDown)works.EditingControl).Value = 5;
+                        works.CurrentCell = works.Rows[0].Cells[4];
+                        Get<Button>(edit, "butOk").PerformClick();
+                    });
+                    Get<Button>(order, "butOk").PerformClick();
+                }
+                Assert.Equal("1|1|50;1|2|100;2|5|250", Sql("SELECT GROUP_CONCAT(x, ';') FROM (SELECT RASHOD_ID || '|' || KOL || '|' || SUMMA AS x FROM RASHODWORK ORDER BY RASHOD_ID, KOL)"));
+            }
+        }
     }
 }
