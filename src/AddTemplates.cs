@@ -942,6 +942,8 @@ namespace RepairApartment
         public AddTemplates(RepairDataSet repairDataSet ,object order, object podrazd, bool isorder)
         {
             InitializeComponent(repairDataSet);
+            // Mono: combo-box cells show the title, not the key.
+            temp.ComboCells(dgProduct);
             this.order = order;
             this.podrazd = podrazd;
             this.isorder = isorder;

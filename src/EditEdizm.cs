@@ -15,6 +15,7 @@ namespace RepairApartment
         public EditEdizm(object id)
         {
             InitializeComponent();
+            temp.EditNumbers(this);
             this.id = id;
         }
 

@@ -19,6 +19,8 @@ namespace RepairApartment
         public EditOrderper(object orderper)
         {
             InitializeComponent();
+            // Mono: combo-box cells show the title, not the key.
+            temp.ComboCells(dgTemplateper);
             this.orderper = orderper;
         }
         private void EditOrderper_Load(object sender, EventArgs e)

@@ -14,6 +14,7 @@ namespace RepairApartment
         public EditSvtProd(object id)
         {
             InitializeComponent();
+            temp.EditNumbers(this);
             this.id = id;
         }
 

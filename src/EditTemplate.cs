@@ -13,6 +13,9 @@ namespace RepairApartment
         public EditTemplate(object template)
         {
             InitializeComponent();
+            temp.EditNumbers(this);
+            temp.ComboCells(dgProduct);
+            temp.ComboCells(dgWork);
             this.template = template;
         }
 

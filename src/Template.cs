@@ -138,6 +138,51 @@ namespace RepairApartment
         }
 
         /// <summary>
+        /// Mono: правка поля NumericUpDown одной клавишей теряется (Value не читает текст), текст переносится в Value при уходе из поля
+        /// </summary>
+        public void EditNumbers(Control parent) {
+            foreach (Control c in parent.Controls) {
+                NumericUpDown n = c as NumericUpDown;
+                if (n != null)
+                    n.Leave += (sender, e) => {
+                        decimal d;
+                        if (decimal.TryParse(n.Text, out d))
+                            n.Value = Math.Min(n.Maximum, Math.Max(n.Minimum, d));
+                    };
+                EditNumbers(c);
+            }
+        }
+
+        /// <summary>
+        /// Mono: ячейка-список показывает ключ и не переводит выбранный текст в ключ; название берётся из списка столбца, выбор пишется в ячейку
+        /// </summary>
+        public void ComboCells(DataGridView grid) {
+            grid.CellFormatting += (sender, e) => {
+                DataGridViewComboBoxColumn column = grid.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+                BindingSource list = column == null ? null : column.DataSource as BindingSource;
+                int i = list == null || e.Value == null || e.Value is DBNull ? -1 : list.Find(column.ValueMember, e.Value);
+                if (i < 0)
+                    return;
+                e.Value = ((DataRowView)list[i])[column.DisplayMember];
+                e.FormattingApplied = true;
+            };
+            grid.EditingControlShowing += (sender, e) => {
+                ComboBox box = e.Control as ComboBox;
+                if (box == null || box.Tag == grid)
+                    return;
+                box.Tag = grid;
+                box.SelectionChangeCommitted += (s, a) => {
+                    DataGridViewCell cell = grid.CurrentCell;
+                    object value = box.SelectedValue;
+                    if (cell == null || value == null)
+                        return;
+                    grid.CancelEdit();
+                    cell.Value = value;
+                };
+            };
+        }
+
+        /// <summary>
         /// Отправка задачи с признаком IS_MAIL письмом пользователю, IMPORT_ID - идентификатор письма
         /// </summary>
         public bool ImportTask(DataRow task, DataRowView user) {

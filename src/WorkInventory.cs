@@ -16,6 +16,8 @@ namespace RepairApartment
         public WorkInventory(DateTime dtBeg, DateTime dtEnd, Object date, Object invetory, Object user)
         {
             InitializeComponent();
+            // Mono: combo-box cells show the title, not the key.
+            temp.ComboCells(dgInventory);
             this.date = date;
             this.invetory = invetory;
             this.user = user;

@@ -14,6 +14,8 @@ namespace RepairApartment
         public WorkKontract(DateTime dtBeg, DateTime dtEnd, Object date, Object kontract, Object user)
         {
             InitializeComponent();
+            temp.EditNumbers(this);
+            temp.ComboCells(dgKontract);
             this.date = date;
             this.kontract = kontract;
             this.user = user;

@@ -131,6 +131,8 @@ namespace RepairApartment
         public WorkOrder(DateTime dtBeg, DateTime dtEnd, object date, object order, object user)
         {
             this.InitializeComponent();
+            // Mono: combo-box cells show the title, not the key.
+            temp.ComboCells(dgBlud);
             this.date = date;
             this.order = order;
             this.user = user;

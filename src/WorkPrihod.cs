@@ -14,6 +14,7 @@ namespace RepairApartment
         public WorkPrihod(DateTime dtBeg, DateTime dtEnd, Object date, Object prihod, Object user)
         {
             InitializeComponent();
+            temp.ComboCells(dgPrihod);
             this.date = date;
             this.prihod = prihod;
             this.user = user;

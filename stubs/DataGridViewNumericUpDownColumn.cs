@@ -97,10 +97,22 @@ namespace DataGridViewNumericUpDownElements
             }
         }
 
+        bool selectAll;
+
         public void PrepareEditingControlForEdit(bool selectAll)
+        {
+            // Mono loses this selection before it passes on the key that started the edit: it is made
+            // again at that key, so that a typed first digit replaces the value.
+            if (this.selectAll = selectAll)
+                Select(0, Text.Length);
+        }
+
+        protected override void OnTextBoxKeyPress(object source, KeyPressEventArgs e)
         {
             if (selectAll)
                 Select(0, Text.Length);
+            selectAll = false;
+            base.OnTextBoxKeyPress(source, e);
         }
 
         protected override void OnValueChanged(EventArgs e)

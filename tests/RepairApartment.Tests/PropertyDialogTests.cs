@@ -42,6 +42,16 @@ namespace RepairApartment.Tests
             return (DataRowView)((BindingSource)Find<DataGridView>(f, grid).DataSource).Current;
         }
 
+        // Picks a value from the list of a combo-box cell of the current line, as a user does.
+        static void Choose(DataGridView grid, int column, object value)
+        {
+            grid.CurrentCell = grid.Rows[((BindingSource)grid.DataSource).Position].Cells[column];
+            grid.BeginEdit(true);
+            ComboBox box = (ComboBox)grid.EditingControl;
+            box.SelectedValue = value;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
         // Types into a cell of the current line and moves on, which validates the cell.
         static void Type(DataGridView grid, int column, string text)
         {
@@ -69,7 +79,9 @@ namespace RepairApartment.Tests
                     Enter(Find<TextBox>(f, "tITLETextBox"), "Text", "Стена");
                     Enter(Find<ComboBox>(f, "cbxPodrazd"), "SelectedValue", podrazd);
                     DataRowView p = AddLine(f, "butAddProduct", "dgProduct");
-                    p["SVOISTVAPRODUCT_ID"] = svt;
+                    Choose(Find<DataGridView>(f, "dgProduct"), 0, svt);
+                    Assert.Equal(svt, p["SVOISTVAPRODUCT_ID"]);
+                    Assert.Equal("Краска, л", Find<DataGridView>(f, "dgProduct").Rows[0].Cells[0].FormattedValue);
                     Type(Find<DataGridView>(f, "dgProduct"), 1, "2");
                     DataRowView w = AddLine(f, "butAddWork", "dgWork");
                     w["WORK_ID"] = work;

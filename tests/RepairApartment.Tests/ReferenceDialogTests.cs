@@ -32,7 +32,8 @@ namespace RepairApartment.Tests
                 {
                     form.Show();
                     Get<TextBox>(form, "tITLETextBox").Text = "м2";
-                    Get<NumericUpDown>(form, "oKRNumericUpDown").Value = 2;
+                    // Typed as one key: Mono keeps such an edit only in the text until the field is left.
+                    Get<NumericUpDown>(form, "oKRNumericUpDown").Text = "2";
                     Get<ComboBox>(form, "fORMULA_IDComboBox").SelectedValue = 3;
                     Get<Button>(form, "butOk").PerformClick();
                 }
