@@ -194,6 +194,7 @@ namespace RepairApartment
             dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = Color.White;
             dataGridViewCellStyle1.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            dataGridViewCellStyle1.ForeColor = SystemColors.WindowText;
             dataGridViewCellStyle1.SelectionBackColor = Color.Gold;
             dataGridViewCellStyle1.SelectionForeColor = SystemColors.ControlText;
             dataGridViewCellStyle1.WrapMode = DataGridViewTriState.True;
@@ -219,7 +220,7 @@ namespace RepairApartment
             this.dgKontract.RowTemplate.ErrorText = "Ошибка ввода значения!";
             this.dgKontract.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgKontract.TabIndex = 0;
-            this.dgKontract.CellValidated += new DataGridViewCellEventHandler(this.dgKontract_CellValidated);
+            this.dgKontract.CellEndEdit += new DataGridViewCellEventHandler(this.dgKontract_CellValidated);
             this.dgKontract.DataError += new DataGridViewDataErrorEventHandler(this.dgKontract_DataError);
             // 
             // kONTRACTPRODUCTIDDataGridViewTextBoxColumn

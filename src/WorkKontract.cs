@@ -55,6 +55,9 @@ namespace RepairApartment
                 }
                 // Mono drops a relation DataMember set in InitializeComponent (the parent source was still initializing).
                 kONTRACTPRODUCTBindingSource.DataMember = "FK_KONTRACTPRODUCT_KONTRACT";
+                // Mono binds grid columns only when the grid gets its source: without this the grid keeps its edits to itself.
+                dgKontract.DataSource = null;
+                dgKontract.DataSource = kONTRACTPRODUCTBindingSource;
             }
             catch (Exception er)
             {

@@ -196,6 +196,7 @@ namespace RepairApartment
             dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = Color.White;
             dataGridViewCellStyle1.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            dataGridViewCellStyle1.ForeColor = SystemColors.WindowText;
             dataGridViewCellStyle1.SelectionBackColor = Color.Gold;
             dataGridViewCellStyle1.SelectionForeColor = SystemColors.ControlText;
             dataGridViewCellStyle1.WrapMode = DataGridViewTriState.True;
@@ -221,7 +222,7 @@ namespace RepairApartment
             this.dgPrihod.RowTemplate.ErrorText = "Ошибка ввода значения!";
             this.dgPrihod.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgPrihod.TabIndex = 0;
-            this.dgPrihod.CellValidated += new DataGridViewCellEventHandler(this.dgPrihod_CellValidated);
+            this.dgPrihod.CellEndEdit += new DataGridViewCellEventHandler(this.dgPrihod_CellValidated);
             this.dgPrihod.DataError += new DataGridViewDataErrorEventHandler(this.dgPrihod_DataError);
             // 
             // pRIHODPRODUCTIDDataGridViewTextBoxColumn

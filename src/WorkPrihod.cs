@@ -56,6 +56,9 @@ namespace RepairApartment
                 }
                 // Mono drops a relation DataMember set in InitializeComponent (the parent source was still initializing).
                 pRIHODPRODUCTBindingSource.DataMember = "FK_PRIHODPRODUCT_PRIHOD";
+                // Mono binds grid columns only when the grid gets its source: without this the grid keeps its edits to itself.
+                dgPrihod.DataSource = null;
+                dgPrihod.DataSource = pRIHODPRODUCTBindingSource;
             }
             catch (Exception er)
             {

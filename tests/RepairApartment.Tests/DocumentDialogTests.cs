@@ -54,6 +54,16 @@ namespace RepairApartment.Tests
             }
         }
 
+        // Types into a cell of a line and moves to the next column, as a user does; returns the line's sum.
+        static object TypeCell(DataGridView dg, int row, string column, string text)
+        {
+            dg.CurrentCell = dg.Rows[row].Cells[column];
+            dg.BeginEdit(true);
+            dg.EditingControl.Text = text;
+            dg.CurrentCell = dg.Rows[row].Cells[dg.Columns[column].Index + 1];
+            return ((DataRowView)dg.Rows[row].DataBoundItem)["SUMMA"];
+        }
+
         [Fact]
         public void ReceiptSavesLinesTotalAndNewPrices()
         {
@@ -63,14 +73,16 @@ namespace RepairApartment.Tests
                 using (WorkPrihod f = new WorkPrihod(DateTime.Today, DateTime.Today, DateTime.Today, null, 1))
                 {
                     FillDocument(f, "dgPrihod", new[] { 1m, 2m, 12.5m }, new[] { 2m, 3m, 4m });
+                    // A price typed into the grid gives its line the sum at once.
+                    Assert.Equal(18m, TypeCell(Get<DataGridView>(f, "dgPrihod"), 1, "cENDataGridViewTextBoxColumn", "6"));
                     Get<TextBox>(f, "nUMNAKLTextBox").Text = "15";
                     Get<Button>(f, "butOk").PerformClick();
                 }
                 Assert.Equal("15|1|1|1", Sql("SELECT NUMNAKL || '|' || ORG_ID || '|' || POSTAVSHIK_ID || '|' || USER_ID FROM PRIHOD"));
-                Assert.Equal(37m, Convert.ToDecimal(Sql("SELECT SUMMA FROM PRIHOD")));
-                Assert.Equal(37m, Convert.ToDecimal(Sql("SELECT SUM(SUMMA) FROM PRIHODPRODUCT WHERE PRIHOD_ID = (SELECT PRIHOD_ID FROM PRIHOD)")));
+                Assert.Equal(43m, Convert.ToDecimal(Sql("SELECT SUMMA FROM PRIHOD")));
+                Assert.Equal(43m, Convert.ToDecimal(Sql("SELECT SUM(SUMMA) FROM PRIHODPRODUCT WHERE PRIHOD_ID = (SELECT PRIHOD_ID FROM PRIHOD)")));
                 Assert.Equal(12.5m, Convert.ToDecimal(Sql("SELECT CEN FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 1")));
-                Assert.Equal(4m, Convert.ToDecimal(Sql("SELECT CEN FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 2")));
+                Assert.Equal(6m, Convert.ToDecimal(Sql("SELECT CEN FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 2")));
             }
         }
 
@@ -82,7 +94,8 @@ namespace RepairApartment.Tests
                 Seed();
                 using (WorkKontract f = new WorkKontract(DateTime.Today, DateTime.Today, DateTime.Today, null, 1))
                 {
-                    FillDocument(f, "dgKontract", new[] { 2m, 10m, 3m });
+                    FillDocument(f, "dgKontract", new[] { 2m, 1m, 3m });
+                    Assert.Equal(30m, TypeCell(Get<DataGridView>(f, "dgKontract"), 0, "kOLDataGridViewTextBoxColumn", "10"));
                     Get<TextBox>(f, "nUMKONTRTextBox").Text = "K-7";
                     Get<NumericUpDown>(f, "pROCENTNumericUpDown").Value = 5;
                     Get<Button>(f, "butOk").PerformClick();
