@@ -168,7 +168,12 @@ namespace RepairApartment
             };
             grid.EditingControlShowing += (sender, e) => {
                 ComboBox box = e.Control as ComboBox;
-                if (box == null || box.Tag == grid)
+                if (box == null)
+                    return;
+                // Mono shows the first item of the list in a cell that has no value yet.
+                if (grid.CurrentCell != null && (grid.CurrentCell.Value == null || grid.CurrentCell.Value is DBNull))
+                    box.SelectedIndex = -1;
+                if (box.Tag == grid)
                     return;
                 box.Tag = grid;
                 box.SelectionChangeCommitted += (s, a) => {
@@ -178,7 +183,13 @@ namespace RepairApartment
                         return;
                     grid.CancelEdit();
                     cell.Value = value;
+                    grid.Focus();
                 };
+            };
+            // A cell left without a choice stays in edit and fails again on each try: the edit is dropped.
+            grid.DataError += (sender, e) => {
+                if ((e.Context & DataGridViewDataErrorContexts.Commit) != 0 && grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn)
+                    grid.CancelEdit();
             };
         }
 
