@@ -48,6 +48,7 @@ namespace RepairApartment.Tests
             grid.CurrentCell = grid.Rows[((BindingSource)grid.DataSource).Position].Cells[column];
             grid.BeginEdit(true);
             ComboBox box = (ComboBox)grid.EditingControl;
+            Assert.Equal(-1, box.SelectedIndex);
             box.SelectedValue = value;
             typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
         }
