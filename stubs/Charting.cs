@@ -70,7 +70,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 if (n == 0 || area.Width <= 0 || area.Height <= 0) continue;
                 double max = 0;
                 foreach (var p in s.Points) max = Math.Max(max, p.Value);
-                if (max <= 0) max = 1;
+                // A tenth of room above the highest value, so that a line at the top is not hidden by the frame.
+                max = max <= 0 ? 1 : max * 1.1;
                 float step = (float)area.Width / n;
                 PointF? last = null;
                 for (int i = 0; i < n; i++)
