@@ -132,6 +132,8 @@ namespace RepairApartment
             {
                 kONTRACTPRODUCTBindingSource.EndEdit();
                 SetChanges();
+                // Mono does not show a total written from code until the box reads it again.
+                sUMMATextBox.DataBindings[0].ReadValue();
             }
         }
 

@@ -138,6 +138,8 @@ namespace RepairApartment
             {
                 pRIHODPRODUCTBindingSource.EndEdit();
                 SetChanges();
+                // Mono does not show a total written from code until the box reads it again.
+                sUMMATextBox.DataBindings[0].ReadValue();
             }
         }
 

@@ -75,6 +75,7 @@ namespace RepairApartment.Tests
                     FillDocument(f, "dgPrihod", new[] { 1m, 2m, 12.5m }, new[] { 2m, 3m, 4m });
                     // A price typed into the grid gives its line the sum at once.
                     Assert.Equal(18m, TypeCell(Get<DataGridView>(f, "dgPrihod"), 1, "cENDataGridViewTextBoxColumn", "6"));
+                    Assert.Equal(43m, Convert.ToDecimal(f.Controls.Find("sUMMATextBox", true)[0].Text));
                     Get<TextBox>(f, "nUMNAKLTextBox").Text = "15";
                     Get<Button>(f, "butOk").PerformClick();
                 }
