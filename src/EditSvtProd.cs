@@ -32,7 +32,11 @@ namespace RepairApartment
                 }
                 else
                 {
-                    repairDataSet.SVOISTVAPRODUCT.Rows.Add(repairDataSet.SVOISTVAPRODUCT.NewRow());
+                    // Price and waste start at the 0 the fields show: the order copy and WorkEditTemplate read OTHOD as a number.
+                    System.Data.DataRow row = repairDataSet.SVOISTVAPRODUCT.NewRow();
+                    row["CEN"] = 0;
+                    row["OTHOD"] = 0;
+                    repairDataSet.SVOISTVAPRODUCT.Rows.Add(row);
                     sVOISTVAPRODUCTBindingSource.MoveLast();
                 }
             }

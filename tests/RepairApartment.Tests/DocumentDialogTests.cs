@@ -121,12 +121,12 @@ namespace RepairApartment.Tests
                     Get<ComboBox>(f, "cbxProduct").SelectedIndex = 1;
                     Get<ComboBox>(f, "cbxEdizm").SelectedIndex = 0;
                     Get<NumericUpDown>(f, "cENNumericUpDown").Value = 7.5m;
-                    Get<NumericUpDown>(f, "oTHODNumericUpDown").Value = 3;
                     Get<Button>(f, "butOk").PerformClick();
                 }
                 Assert.Equal("2|1", Sql("SELECT PRODUCT_ID || '|' || EDIZM_ID FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 3"));
                 Assert.Equal(7.5m, Convert.ToDecimal(Sql("SELECT CEN FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 3")));
-                Assert.Equal(3m, Convert.ToDecimal(Sql("SELECT OTHOD FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 3")));
+                // Waste left as shown is stored as 0, not as NULL.
+                Assert.Equal(0m, Sql("SELECT OTHOD FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 3"));
             }
         }
     }
