@@ -14,6 +14,8 @@ namespace RepairApartment
         public WorkKontract(DateTime dtBeg, DateTime dtEnd, Object date, Object kontract, Object user)
         {
             InitializeComponent();
+            temp.EditNumbers(this);
+            temp.ComboCells(dgKontract);
             this.date = date;
             this.kontract = kontract;
             this.user = user;
@@ -53,6 +55,9 @@ namespace RepairApartment
                 }
                 // Mono drops a relation DataMember set in InitializeComponent (the parent source was still initializing).
                 kONTRACTPRODUCTBindingSource.DataMember = "FK_KONTRACTPRODUCT_KONTRACT";
+                // Mono binds grid columns only when the grid gets its source: without this the grid keeps its edits to itself.
+                dgKontract.DataSource = null;
+                dgKontract.DataSource = kONTRACTPRODUCTBindingSource;
             }
             catch (Exception er)
             {
@@ -127,6 +132,8 @@ namespace RepairApartment
             {
                 kONTRACTPRODUCTBindingSource.EndEdit();
                 SetChanges();
+                // Mono does not show a total written from code until the box reads it again.
+                sUMMATextBox.DataBindings[0].ReadValue();
             }
         }
 

@@ -14,6 +14,7 @@ namespace RepairApartment
         public WorkPrihod(DateTime dtBeg, DateTime dtEnd, Object date, Object prihod, Object user)
         {
             InitializeComponent();
+            temp.ComboCells(dgPrihod);
             this.date = date;
             this.prihod = prihod;
             this.user = user;
@@ -55,6 +56,9 @@ namespace RepairApartment
                 }
                 // Mono drops a relation DataMember set in InitializeComponent (the parent source was still initializing).
                 pRIHODPRODUCTBindingSource.DataMember = "FK_PRIHODPRODUCT_PRIHOD";
+                // Mono binds grid columns only when the grid gets its source: without this the grid keeps its edits to itself.
+                dgPrihod.DataSource = null;
+                dgPrihod.DataSource = pRIHODPRODUCTBindingSource;
             }
             catch (Exception er)
             {
@@ -134,6 +138,8 @@ namespace RepairApartment
             {
                 pRIHODPRODUCTBindingSource.EndEdit();
                 SetChanges();
+                // Mono does not show a total written from code until the box reads it again.
+                sUMMATextBox.DataBindings[0].ReadValue();
             }
         }
 
