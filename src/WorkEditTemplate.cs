@@ -11,6 +11,10 @@ namespace RepairApartment
         {
             // The caller's dataset is used, so edits stay in the caller's tables.
             InitializeComponent(repairDataSet);
+            // Mono: combo-box cells show the title, not the key; a number typed with one key is kept.
+            temp.ComboCells(dgRashodproduct);
+            temp.ComboCells(dgWork);
+            temp.EditNumbers(this);
             this.order = order;
             this.rashod = rashod;
         }

@@ -306,10 +306,10 @@ namespace RepairApartment
                                     if (!Convert.IsDBNull(drvRashodProduct["KOL"]))
                                     {
                                         newRowRashodProduct.KOL = Convert.ToDecimal(drvRashodProduct["KOL"]);
-                                        // KOLF is KOL less OTHOD percent of it, for example KOL 10
-                                        // and OTHOD 5 give 10 - 10*5/100 = 9.5. KOLF is set only
+                                        // KOLF is KOL plus OTHOD percent of it, as in WorkEditTemplate: KOL 10
+                                        // and OTHOD 5 give 10 + 10*5/100 = 10.5. KOLF is set only
                                         // when KOL has a value.
-                                        newRowRashodProduct.KOLF = Convert.ToDecimal(drvRashodProduct["KOL"]) - (Convert.ToDecimal(drvRashodProduct["KOL"]) * Convert.ToDecimal(drvSvi["OTHOD"])) / 100;
+                                        newRowRashodProduct.KOLF = Convert.ToDecimal(drvRashodProduct["KOL"]) + (Convert.ToDecimal(drvRashodProduct["KOL"]) * Convert.ToDecimal(drvSvi["OTHOD"])) / 100;
                                     }
                                     repairDataSet.RASHODPRODUCT.AddRASHODPRODUCTRow(newRowRashodProduct);
                                 }

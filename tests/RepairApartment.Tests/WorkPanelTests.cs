@@ -253,6 +253,21 @@ namespace RepairApartment.Tests
         }
 
         [Fact]
+        public void TurnoverOfAllOrganisationsMergesTheirMaterials()
+        {
+            WithPanel(panel =>
+            {
+                // Org 1 receives material 1; org 2 receives material 1 and material 2, which the merge adds as a new row.
+                Sql("INSERT INTO SVOISTVAPRODUCT (SVOISTVAPRODUCT_ID, PRODUCT_ID, EDIZM_ID, CEN, OTHOD) VALUES (2, 1, 1, 20, 0)");
+                Sql("INSERT INTO PRIHOD (PRIHOD_ID, DT, ORG_ID, POSTAVSHIK_ID, USER_ID) VALUES (10, @p0, 1, 1, 1), (11, @p0, 2, 1, 1)", Month.AddDays(4));
+                Sql("INSERT INTO PRIHODPRODUCT (PRIHOD_ID, SVOISTVAPRODUCT_ID, KOL) VALUES (10, 1, 5), (11, 1, 3), (11, 2, 4)");
+                DataTable turnover = (DataTable)Call(panel, "GetOborotVed");
+                Assert.Equal(8m, turnover.Select("SVOISTVAPRODUCT_ID = 1").Single()["KOL_IN"]);
+                Assert.Equal(4m, turnover.Select("SVOISTVAPRODUCT_ID = 2").Single()["KOL_IN"]);
+            });
+        }
+
+        [Fact]
         public void CalendarTabSavesACreatedItemAndDeletesIt()
         {
             WithPanel(panel =>
@@ -276,7 +291,9 @@ namespace RepairApartment.Tests
             {
                 Sql("INSERT INTO [TYPE] (TYPE_ID, TITLE) VALUES (1, @p0)", "Окна");
                 Sql("INSERT INTO RASHOD (RASHOD_ID, ORDER_ID, TYPE_ID, TEMPLATE_ID, WIDTH, HEIGHT, COUNT, NUM, NOMER) VALUES (1, 1, 1, 1, 2000, 800, 3, '7', 1)");
-                Sql("INSERT INTO RASHODPRODUCT (RASHOD_ID, SVOISTVAPRODUCT_ID, KOL, KOLF) VALUES (1, 1, 2, 2)");
+                // With 10 % waste the material's actual quantity is 2 + 0.2, in the copy as in the order.
+                Sql("UPDATE SVOISTVAPRODUCT SET OTHOD = 10");
+                Sql("INSERT INTO RASHODPRODUCT (RASHOD_ID, SVOISTVAPRODUCT_ID, KOL, KOLF) VALUES (1, 1, 2, 2.2)");
                 Sql("INSERT INTO RASHODWORK (RASHOD_ID, WORK_ID, KOL, CEN, SUMMA) VALUES (1, 1, 1, 50, 50)");
                 Sql("UPDATE [ORDER] SET DT_CLOSE = DT");
                 Call(panel, "RefreshData");
@@ -287,7 +304,7 @@ namespace RepairApartment.Tests
                 object copy = Sql("SELECT MAX(ORDER_ID) FROM [ORDER]");
                 Assert.Equal(DateTime.Today, Convert.ToDateTime(Sql("SELECT DT FROM [ORDER] WHERE ORDER_ID = @p0", copy)));
                 object item = Sql("SELECT RASHOD_ID FROM RASHOD WHERE ORDER_ID = @p0 AND COUNT = 3", copy);
-                Assert.Equal(2m, Convert.ToDecimal(Sql("SELECT KOLF FROM RASHODPRODUCT WHERE RASHOD_ID = @p0", item)));
+                Assert.Equal(2.2m, Convert.ToDecimal(Sql("SELECT KOLF FROM RASHODPRODUCT WHERE RASHOD_ID = @p0", item)));
                 Assert.Equal(50m, Convert.ToDecimal(Sql("SELECT SUMMA FROM RASHODWORK WHERE RASHOD_ID = @p0", item)));
                 Assert.Equal(3, Get<DataGridView>(panel, "dgWork").Rows.Count);
             }, dialog =>
