@@ -94,7 +94,7 @@ namespace Reports
         #region Склад (таблица SALDO, собранная панелью)
         public void OborotVed(DateTime beg, DateTime end, string orgTitle, DataTable data)
         {
-            Write("Оборотная ведомость", Pick(data, "TITLE", "TITLE,KOD,KOL_IN,KOL_OUT,SALDO,CEN,SUMMA", "Материал,Код,Приход,Расход,Остаток,Цена,Сумма"), Sum, Period(beg, end), "Организация: " + All(orgTitle));
+            Write("Оборотная ведомость", Pick(data, "TITLE", "TITLE,KOD,SALDO,KOL_IN,KOL_OUT,CEN,SUMMA", "Материал,Код,Остаток на начало,Приход,Расход,Цена,Сумма на конец"), new[] { "Сумма на конец" }, Period(beg, end), "Организация: " + All(orgTitle));
         }
 
         public void SaldoVed(DateTime date, string orgTitle, DataTable data)

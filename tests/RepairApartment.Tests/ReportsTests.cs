@@ -96,11 +96,12 @@ namespace RepairApartment.Tests
             DataTable data = new DataTable();
             foreach (string col in "SVOISTVAPRODUCT_ID,TITLE,KOD,SALDO,KOL_IN,KOL_OUT,CEN,SUMMA,DT".Split(','))
                 data.Columns.Add(col, col == "TITLE" || col == "KOD" ? typeof(string) : col == "DT" ? typeof(DateTime) : typeof(decimal));
-            data.Rows.Add(1, "Лак", "L1", 3m, 10m, 7m, 5m, 15m);
-            data.Rows.Add(2, "Клей", "G1", 1.5m, 2m, 0.5m, 4m, 6m);
+            // SALDO is the balance at the start of the period, SUMMA the value of the balance at its end.
+            data.Rows.Add(1, "Лак", "L1", 1m, 10m, 8m, 5m, 15m);
+            data.Rows.Add(2, "Клей", "G1", 0m, 2m, 0.5m, 4m, 6m);
             string html = Report(() => call.OborotVed(Beg, End, "", data));
-            Assert.Contains("<tr><td>Клей</td><td>G1</td><td>2</td><td>0,5</td><td>1,5</td><td>4</td><td>6</td></tr>", html);
-            Assert.Contains("<td>Лак</td><td>L1</td><td>10</td><td>7</td><td>3</td><td>5</td><td>15</td>", html);
+            Assert.Contains("<tr><td>Клей</td><td>G1</td><td>0</td><td>2</td><td>0,5</td><td>4</td><td>6</td></tr>", html);
+            Assert.Contains("<td>Лак</td><td>L1</td><td>1</td><td>10</td><td>8</td><td>5</td><td>15</td>", html);
             Assert.Contains("<th>21</th></tr>", html);
         }
 
