@@ -113,7 +113,8 @@ namespace RepairApartment
             drv["DT_BEG"] = item.StartDate;
             drv["DT_END"] = item.EndDate;
             drv["IS_MAIL"] = false;
-            tasks.EndEdit();
+            // The new row itself is committed: under Mono AddNew does not make it the current row.
+            drv.EndEdit();
         }
 
         private int FindTask(CalendarItem item, BindingSource tasks) {

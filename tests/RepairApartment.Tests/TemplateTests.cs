@@ -73,17 +73,21 @@ namespace RepairApartment.Tests
                 DateTime beg = DateTime.Today.AddDays(1).AddHours(9);
                 temp.InsertItem(new CalendarItem(calendar, beg, beg.AddHours(1), "Замер"), tasks, 1);
                 adapter.Update(ds.TASKS);
+                // A second item is added while the list already has a current row.
+                temp.InsertItem(new CalendarItem(calendar, beg.AddDays(1), beg.AddDays(1).AddHours(1), "Монтаж"), tasks, 1);
+                adapter.Update(ds.TASKS);
 
                 adapter.FillUser(ds.TASKS, 1);
                 temp.LoadItems(calendar, tasks);
-                CalendarItem item = calendar.Items.Single();
+                Assert.Equal(2, calendar.Items.Count);
+                CalendarItem item = calendar.Items.Single(i => i.Text == "Замер");
                 Assert.Equal(new object[] { "Замер", beg, false }, new[] { ds.TASKS.Rows[0]["TITLE"], ds.TASKS.Rows[0]["DT_BEG"], ds.TASKS.Rows[0]["IS_MAIL"] });
                 Assert.Equal(ds.TASKS.Rows[0]["TASK_ID"], item.Tag);
 
                 temp.DeleteItem(item, tasks);
                 adapter.Update(ds.TASKS);
                 adapter.FillUser(ds.TASKS, 1);
-                Assert.Equal(0, ds.TASKS.Rows.Count);
+                Assert.Equal("Монтаж", ds.TASKS.Rows.Cast<DataRow>().Single()["TITLE"]);
             }
         }
     }
