@@ -90,7 +90,10 @@ namespace RepairApartment
 
         private void butAdd_Click(object sender, EventArgs e)
         {
-            (sender == butAddProduct ? tEMPLATEPRODUCTBindingSource : tEMPLATEWORKBindingSource).AddNew();
+            BindingSource lines = sender == butAddProduct ? tEMPLATEPRODUCTBindingSource : tEMPLATEWORKBindingSource;
+            lines.AddNew();
+            // Under Mono AddNew does not make the new line current.
+            lines.MoveLast();
         }
 
         private void butDel_Click(object sender, EventArgs e)

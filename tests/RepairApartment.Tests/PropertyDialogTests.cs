@@ -84,6 +84,11 @@ namespace RepairApartment.Tests
                     Assert.Equal(svt, p["SVOISTVAPRODUCT_ID"]);
                     Assert.Equal("Краска, л", Find<DataGridView>(f, "dgProduct").Rows[0].Cells[0].FormattedValue);
                     Type(Find<DataGridView>(f, "dgProduct"), 1, "2");
+                    // A second material becomes a line of its own.
+                    DataRowView p2 = AddLine(f, "butAddProduct", "dgProduct");
+                    Assert.NotSame(p.Row, p2.Row);
+                    Choose(Find<DataGridView>(f, "dgProduct"), 0, svt);
+                    Type(Find<DataGridView>(f, "dgProduct"), 1, "4");
                     DataRowView w = AddLine(f, "butAddWork", "dgWork");
                     w["WORK_ID"] = work;
                     Type(Find<DataGridView>(f, "dgWork"), 1, "3");
@@ -93,7 +98,8 @@ namespace RepairApartment.Tests
                 Assert.Equal(t, Convert.ToInt32(Query("SELECT TEMPLATE_ID FROM TEMPLATEPRODUCT WHERE SVOISTVAPRODUCT_ID = @p0", svt)));
                 Assert.Equal(t, Convert.ToInt32(Query("SELECT TEMPLATE_ID FROM TEMPLATEWORK WHERE WORK_ID = @p0", work)));
                 // KOLF adds the material's 10 % waste; the work takes its list price 50 for 3 units.
-                Assert.Equal(2.2m, Convert.ToDecimal(Query("SELECT KOLF FROM TEMPLATEPRODUCT")));
+                Assert.Equal(2.2m, Convert.ToDecimal(Query("SELECT KOLF FROM TEMPLATEPRODUCT WHERE KOL = 2")));
+                Assert.Equal(4.4m, Convert.ToDecimal(Query("SELECT KOLF FROM TEMPLATEPRODUCT WHERE KOL = 4")));
                 Assert.Equal(150m, Convert.ToDecimal(Query("SELECT SUMMA FROM TEMPLATEWORK")));
             }
         }
