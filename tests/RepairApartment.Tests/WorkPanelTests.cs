@@ -65,14 +65,14 @@ namespace RepairApartment.Tests
 
         /// <summary>
         /// The seeded database and a shown panel; any result but OK, Cancel and Retry closes the panel
-        /// without a question.
+        /// without a question. The message boxes expected are answered with the replies given.
         /// </summary>
-        private static void WithPanel(Action<WorkPanel> test, Action<Form> onDialog = null)
+        private static void WithPanel(Action<WorkPanel> test, Action<Form> onDialog = null, params DialogResult[] replies)
         {
             using (new TestDatabase())
             {
                 Seed();
-                using (new Watch(onDialog))
+                using (new Watch(onDialog, replies))
                 {
                     WorkPanel panel = new WorkPanel();
                     panel.Show();
@@ -90,17 +90,19 @@ namespace RepairApartment.Tests
 
         /// <summary>
         /// Acts once on each dialog the panel opens, inside the dialog's own message loop. A message box
-        /// is closed with Cancel (nothing is sent) and its text kept, so an error path fails the test
-        /// instead of blocking it.
+        /// takes the next reply, or Cancel (nothing is sent) beyond them, and its text is kept, so an
+        /// unexpected box fails the test instead of blocking it.
         /// </summary>
         private sealed class Watch : IDisposable
         {
             private readonly Timer timer = new Timer { Interval = 100 };
             private readonly HashSet<Form> seen = new HashSet<Form>();
             public readonly List<string> Boxes = new List<string>();
+            private readonly DialogResult[] replies;
 
-            public Watch(Action<Form> onDialog)
+            public Watch(Action<Form> onDialog, params DialogResult[] replies)
             {
+                this.replies = replies;
                 timer.Tick += delegate
                 {
                     Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToArray();
@@ -108,7 +110,7 @@ namespace RepairApartment.Tests
                     if (box != null)
                     {
                         Boxes.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box)));
-                        box.DialogResult = DialogResult.Cancel;
+                        box.DialogResult = Boxes.Count <= replies.Length ? replies[Boxes.Count - 1] : DialogResult.Cancel;
                     }
                     else if (onDialog != null)
                         foreach (Form dialog in open.Where(f => seen.Add(f)))
@@ -120,7 +122,7 @@ namespace RepairApartment.Tests
             public void Dispose()
             {
                 timer.Dispose();
-                Assert.Empty(Boxes);
+                Assert.Empty(Boxes.Skip(replies.Length));
             }
         }
 
@@ -314,6 +316,31 @@ namespace RepairApartment.Tests
                 ok.Focus();
                 ok.PerformClick();
             });
+        }
+
+        [Fact]
+        public void WorkTabDeletesAReceiptWithItsLinesAndRefusesAContractInUse()
+        {
+            WithPanel(panel =>
+            {
+                Sql("INSERT INTO KONTRACT (KONTRACT_ID, DT, ORG_ID, POSTAVSHIK_ID, USER_ID) VALUES (1, @p0, 1, 1, 1)", Month.AddDays(3));
+                Sql("INSERT INTO KONTRACTPRODUCT (KONTRACT_ID, SVOISTVAPRODUCT_ID, KOL) VALUES (1, 1, 5)");
+                Sql("UPDATE PRIHOD SET KONTRACT_ID = 1");
+                Sql("INSERT INTO PRIHOD (PRIHOD_ID, DT, ORG_ID, POSTAVSHIK_ID, USER_ID) VALUES (10, @p0, 1, 1, 1)", Month.AddDays(4));
+                Sql("INSERT INTO PRIHODPRODUCT (PRIHOD_ID, SVOISTVAPRODUCT_ID, KOL) VALUES (10, 1, 5), (10, 1, 3)");
+                Call(panel, "RefreshData");
+                Call(panel, "butPrihod_Click", null, EventArgs.Empty);
+                BindingSource receipts = Get<BindingSource>(panel, "pRIHODBindingSource");
+                receipts.Position = receipts.Find("PRIHOD_ID", 10);
+                Call(panel, "butDel_Click", null, EventArgs.Empty);
+                Assert.Equal(1, Count("PRIHOD"));
+                Assert.Equal(0, Count("PRIHODPRODUCT"));
+
+                Call(panel, "butKontract_Click", null, EventArgs.Empty);
+                Call(panel, "butDel_Click", null, EventArgs.Empty);
+                Assert.Equal(1, Count("KONTRACT"));
+                Assert.Equal(1, Count("KONTRACTPRODUCT"));
+            }, null, DialogResult.OK, DialogResult.OK, DialogResult.OK);
         }
     }
 }
