@@ -318,16 +318,15 @@ namespace RepairApartment
 
         private void обновлениеПрограммыToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // This value has to be set before Close so FormClosing knows which question to ask.
+            // Setting this value closes the modal form, and FormClosing reads it to know which
+            // question to ask. A Close() after it would ask again under Mono once the user declines.
             // The code that opened the form also reads it afterward.
             this.DialogResult = DialogResult.Retry;
-            this.Close();
         }
 
         private void сменитьПользователяToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.OK;
-            this.Close();
         }
 
         private void DisposeDataGrids()

@@ -533,6 +533,10 @@ namespace RepairApartment
                 txtSearchSpr.Text = "";
                 txtSvtSearch.Text = "";
                 txtNumSearch.Text = "";
+                // Under Mono a refilled combo raises SelectedIndexChanged at its first item, so the
+                // grid is rebuilt filtered by it, and then drops back to -1 without the event; the
+                // -1 set above then raise nothing, so the current tab is rebuilt here.
+                Filter_IndexChanged(sender, e);
             }
             catch
             { }

@@ -250,7 +250,8 @@ namespace System.Windows.Forms.Calendar
     /// </summary>
     public class MonthView : MonthCalendar
     {
-        public MonthView() { MaxSelectionCount = 1; }
+        // At the default 8.25 pt Mono's MonthCalendar draws no day names or numbers; at 8 pt it draws the day grid.
+        public MonthView() { MaxSelectionCount = 1; Font = new Font(Font.FontFamily, 8f); }
 
         public event EventHandler SelectionChanged;
 

@@ -315,5 +315,47 @@ namespace RepairApartment.Tests
                 ok.PerformClick();
             });
         }
+
+        [Fact]
+        public void DecliningTheChangeOfUserKeepsThePanelOpen()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                Watch watch = null;
+                string[] boxes = null;
+                bool open = false;
+                // Shown modal as Main shows it; the menu is clicked from the panel's own loop, where the watch answers Cancel.
+                using (watch = new Watch(dialog => dialog.BeginInvoke((Action)(() =>
+                {
+                    Get<ToolStripMenuItem>(dialog, "сменитьПользователяToolStripMenuItem").PerformClick();
+                    boxes = watch.Boxes.ToArray();
+                    watch.Boxes.Clear();
+                    open = dialog.Visible;
+                    dialog.DialogResult = DialogResult.Abort;
+                }))))
+                using (WorkPanel panel = new WorkPanel())
+                    panel.ShowDialog();
+                Assert.Equal(new[] { "Сменить пользователя?" }, boxes);
+                Assert.True(open);
+            }
+        }
+
+        [Fact]
+        public void DayChosenInTheMonthViewIsTheDayTheCalendarShows()
+        {
+            WithPanel(panel =>
+            {
+                Get<TabControl>(panel, "tabGeneral").SelectedIndex = 4;
+                MonthCalendar month = Get<MonthCalendar>(panel, "monthView");
+                DateTime day = Month.AddDays(20);
+                System.Drawing.Point at = (from x in Enumerable.Range(0, month.Width) from y in Enumerable.Range(0, month.Height)
+                                           let hit = month.HitTest(x, y) where hit.HitArea == MonthCalendar.HitArea.Date && hit.Time == day
+                                           select new System.Drawing.Point(x, y)).First();
+                Call(month, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                Call(month, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
+                Assert.Equal(day, Get<Calendar>(panel, "dgTasks").ViewStart);
+            });
+        }
     }
 }
