@@ -130,8 +130,9 @@ namespace RepairApartment
         private void SelectChange(object sender, EventArgs e)
         {
             // SelectedIndexChanged also fires while the combos are being bound and filled during
-            // Load. Those calls are ignored, and Shown makes one explicit call instead.
-            if (this.ContainsFocus==true)
+            // Load. Those calls are ignored, and Shown makes one explicit call instead. Mono may
+            // report no focus as a drop-down list closes, so an active control also counts.
+            if (this.ContainsFocus==true || this.ActiveControl != null)
             {
                 // Once a department is picked, the organisation and department are locked, and the
                 // works grid opens.
@@ -246,6 +247,8 @@ namespace RepairApartment
 
         private void EditOrderper_Shown(object sender, EventArgs e)
         {
+            // Mono raises Shown before the form holds the focus.
+            this.Focus();
             this.SelectChange(sender, e);
         }
 

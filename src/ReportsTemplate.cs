@@ -144,7 +144,7 @@ namespace Reports
         #region Документы по заказам
         public void SostavOrders(DateTime date, object orderId, object orgId, object podrazdId, string orgTitle, string podrazdTitle)
         {
-            Write("Состав заказа", Orders("SELECT o.ORDER_ID AS [№ заказа], c.TITLE AS [Клиент], r.NOMER AS [№ п/п], t.TITLE AS [Вид работ], tp.TITLE AS [Макет], r.NUM AS [Номер], r.WIDTH AS [Ширина], r.HEIGHT AS [Высота], r.COUNT AS [Количество]"
+            Write("Состав заказа", Orders("SELECT o.ORDER_ID AS [№ заказа], c.TITLE AS [Клиент], r.NOMER AS [№ п/п], t.TITLE AS [Вид работ], tp.TITLE AS [Макет], r.NUM AS [Номер], r.WIDTH AS [Длина], r.HEIGHT AS [Ширина], r.COUNT AS [Количество]"
                 + Lines + " LEFT JOIN CLIENT c ON c.CLIENT_ID = o.CLIENT_ID LEFT JOIN [TYPE] t ON t.TYPE_ID = r.TYPE_ID LEFT JOIN TEMPLATE tp ON tp.TEMPLATE_ID = r.TEMPLATE_ID" + Where + " ORDER BY o.ORDER_ID, r.NOMER", date, date, orderId, orgId, null, podrazdId, null),
                 new[] { "Количество" }, "Дата: " + Text(date), "Организация: " + All(orgTitle), "Подразделение: " + All(podrazdTitle));
         }

@@ -1045,7 +1045,8 @@ namespace RepairApartment
             // 
             // sUMMANumericUpDown
             // 
-            this.sUMMANumericUpDown.DataBindings.Add(new Binding("Value", this.oRDERBindingSource, "SUMMA", true) { FormattingEnabled = true });
+            // Mono leaves the previous order's cost in the box for an empty SUMMA, so a new order shows 0.
+            this.sUMMANumericUpDown.DataBindings.Add(new Binding("Value", this.oRDERBindingSource, "SUMMA", true) { FormattingEnabled = true, NullValue = 0m });
             this.sUMMANumericUpDown.DecimalPlaces = 2;
             this.sUMMANumericUpDown.Font = new Font("Tahoma", 12F);
             this.sUMMANumericUpDown.Location = new Point(242, 149);
@@ -1750,9 +1751,9 @@ namespace RepairApartment
         private void SelectChange(object sender, EventArgs e)
         {
             // Bound combo boxes raise SelectedIndexChanged while data is loaded and bound. Those
-            // calls are ignored until the form has focus, and WorkOrder_Shown runs the check once
-            // on display.
-            if (ContainsFocus)
+            // calls are ignored until the form has focus or an active control (Mono may report no
+            // focus as a drop-down list closes), and WorkOrder_Shown runs the check once on display.
+            if (ContainsFocus || ActiveControl != null)
             {
                 // Once organization, department and client are all chosen, they are locked and
                 // work rows become usable.
@@ -1888,6 +1889,8 @@ namespace RepairApartment
 
         private void WorkOrder_Shown(object sender, EventArgs e)
         {
+            // Mono raises Shown before the form holds the focus.
+            this.Focus();
             this.SelectChange(sender, e);
         }
 

@@ -276,5 +276,50 @@ namespace RepairApartment.Tests
                 Assert.Equal("1|1|50;1|2|100;2|5|250", Sql("SELECT GROUP_CONCAT(x, ';') FROM (SELECT RASHOD_ID || '|' || KOL || '|' || SUMMA AS x FROM RASHODWORK ORDER BY RASHOD_ID, KOL)"));
             }
         }
+
+        [Fact]
+        public void OrderHeaderChosenFromListsAfterWarningOpensLinesGrid()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                using (WorkOrder order = new WorkOrder(Beg, End, Day, null, 1))
+                {
+                    Show(order);
+                    // «Добавить (F3)» с пустой шапкой: предупреждение закрывают «OK», после него Mono не отдаёт форме фокус.
+                    Timer ok = new Timer { Interval = 100 };
+                    ok.Tick += delegate { Form box = Application.OpenForms.Cast<Form>().Last(); if (box != order) { ok.Stop(); box.Controls.OfType<Button>().First().PerformClick(); } };
+                    ok.Start();
+                    Get<Button>(order, "butAddWork").PerformClick();
+                    ok.Dispose();
+                    // Щелчок мышью делает список активным, затем выбор строки в раскрытом списке.
+                    foreach (ComboBox box in new[] { order.cbxOrg, order.cbxPodrazd, Get<ComboBox>(order, "cbxClient") })
+                    {
+                        box.Select();
+                        box.SelectedIndex = 0;
+                        Application.DoEvents();
+                    }
+                    Assert.False(order.cbxOrg.Enabled);
+                    Assert.True(order.dgBlud.Enabled);
+                }
+            }
+        }
+
+        [Fact]
+        public void SavedOrderOpenedForEditingHasHeaderLocked()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                Sql("INSERT INTO [ORDER] (ORDER_ID, DT, ORG_ID, CLIENT_ID, PODRAZD_ID, DT_CLOSE, SUMMA, USER_ID, DT_CHANGE) VALUES (1, @p0, 1, 1, 1, @p0, 500, 1, @p0)", Day);
+                Sql("INSERT INTO RASHOD (ORDER_ID, TYPE_ID, TEMPLATE_ID, WIDTH, HEIGHT, COUNT, NUM, NOMER) VALUES (1, 1, 1, 1000, 800, 1, '7', 1)");
+                using (WorkOrder order = new WorkOrder(Beg, End, Day, 1, 1))
+                {
+                    Show(order);
+                    Assert.False(order.cbxOrg.Enabled || order.cbxPodrazd.Enabled || Get<ComboBox>(order, "cbxClient").Enabled);
+                    Assert.True(order.dgBlud.Enabled);
+                }
+            }
+        }
     }
 }
