@@ -286,13 +286,13 @@ namespace RepairApartment.Tests
                 using (WorkOrder order = new WorkOrder(Beg, End, Day, null, 1))
                 {
                     Show(order);
-                    // «Добавить (F3)» с пустой шапкой: предупреждение закрывают «OK», после него Mono не отдаёт форме фокус.
+                    // «Добавить (F3)» with an empty header: the warning is closed with OK, after which Mono gives the form no focus.
                     Timer ok = new Timer { Interval = 100 };
                     ok.Tick += delegate { Form box = Application.OpenForms.Cast<Form>().Last(); if (box != order) { ok.Stop(); box.Controls.OfType<Button>().First().PerformClick(); } };
                     ok.Start();
                     Get<Button>(order, "butAddWork").PerformClick();
                     ok.Dispose();
-                    // Щелчок мышью делает список активным, затем выбор строки в раскрытом списке.
+                    // A click makes the list active, then a row is chosen in the dropped-down list.
                     foreach (ComboBox box in new[] { order.cbxOrg, order.cbxPodrazd, Get<ComboBox>(order, "cbxClient") })
                     {
                         box.Select();
