@@ -43,6 +43,8 @@ namespace RepairApartment
                 if (invetory != null)
                 {
                     iNVENTORYBindingSource.Position = iNVENTORYBindingSource.Find("INVENTORY_ID", invetory);
+                    // Mono's relation source begins an edit of the first line as the lines load; left open, committing that line rebuilds the grid's rows mid cell change.
+                    fKINVENTORYPRODUCTINVENTORYBindingSource.EndEdit();
                 }
                 else
                 {

@@ -212,6 +212,7 @@ namespace RepairApartment
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleRight;
             dataGridViewCellStyle2.BackColor = Color.Azure;
             dataGridViewCellStyle2.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            dataGridViewCellStyle2.ForeColor = SystemColors.ControlText;
             dataGridViewCellStyle2.SelectionBackColor = Color.Gold;
             dataGridViewCellStyle2.SelectionForeColor = SystemColors.ControlText;
             this.dgPrihod.DefaultCellStyle = dataGridViewCellStyle2;

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Data.SqlServerCe;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -127,6 +129,32 @@ namespace RepairApartment.Tests
                 Assert.Equal(7.5m, Convert.ToDecimal(Sql("SELECT CEN FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 3")));
                 // Waste left as shown is stored as 0, not as NULL.
                 Assert.Equal(0m, Sql("SELECT OTHOD FROM SVOISTVAPRODUCT WHERE SVOISTVAPRODUCT_ID = 3"));
+            }
+        }
+
+        [Fact]
+        public void ReceiptOpenedForEditingShowsEveryLine()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                Sql("INSERT INTO PRIHOD (DT, ORG_ID, POSTAVSHIK_ID, SUMMA, USER_ID) VALUES ('2026-03-02 00:00:00', 1, 1, 70, 1);" +
+                    "INSERT INTO PRIHODPRODUCT (PRIHOD_ID, SVOISTVAPRODUCT_ID, KOL, CEN, SUMMA) VALUES (1, 1, 4, 10, 40), (1, 2, 6, 5, 30)");
+                using (WorkPrihod f = new WorkPrihod(DateTime.Today, DateTime.Today, DateTime.Today, 1, 1))
+                {
+                    f.Show();
+                    DataGridView dg = Get<DataGridView>(f, "dgPrihod");
+                    using (Bitmap shot = new Bitmap(dg.Width, dg.Height))
+                    {
+                        dg.DrawToBitmap(shot, new Rectangle(Point.Empty, dg.Size));
+                        // The quantity of the current line and of the other one is drawn in dark text.
+                        foreach (DataGridViewRow r in dg.Rows)
+                        {
+                            Rectangle cell = dg.GetCellDisplayRectangle(3, r.Index, false);
+                            Assert.Contains(Enumerable.Range(cell.Left, cell.Width).SelectMany(x => Enumerable.Range(cell.Top, cell.Height).Select(y => shot.GetPixel(x, y).GetBrightness())), b => b < 0.3f);
+                        }
+                    }
+                }
             }
         }
     }

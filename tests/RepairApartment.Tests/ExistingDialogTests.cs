@@ -276,5 +276,29 @@ namespace RepairApartment.Tests
                 Assert.Equal("1|1|50;1|2|100;2|5|250", Sql("SELECT GROUP_CONCAT(x, ';') FROM (SELECT RASHOD_ID || '|' || KOL || '|' || SUMMA AS x FROM RASHODWORK ORDER BY RASHOD_ID, KOL)"));
             }
         }
+
+        [Fact]
+        public void SavedStockCountOpenedFromPanelTakesChangedQuantity()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                Sql("INSERT INTO INVENTORY (INVENTORY_ID, DT, ORG_ID, USER_ID, DT_CHANGE) VALUES (1, @p0, 1, 1, @p0)", Day);
+                Sql("INSERT INTO INVENTORYPRODUCT (INVENTORY_ID, SVOISTVAPRODUCT_ID, KOL, CEN, SUMMA) VALUES (1, 1, 2, 10, 20)");
+                // Как «Изменить» панели: ключ сохранённой инвентаризации.
+                using (WorkInventory inv = new WorkInventory(Beg, End, Day, 1, 1))
+                {
+                    Show(inv);
+                    DataGridView grid = Get<DataGridView>(inv, "dgInventory");
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[0].Cells[3];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "6";
+                    grid.CurrentCell = grid.Rows[0].Cells[4];
+                    Get<Button>(inv, "butOk").PerformClick();
+                }
+                Assert.Equal("6|60", Sql("SELECT KOL || '|' || SUMMA FROM INVENTORYPRODUCT"));
+            }
+        }
     }
 }
