@@ -476,6 +476,8 @@ namespace RepairApartment
             this.dgSize.Size = new System.Drawing.Size(723, 90);
             this.dgSize.TabIndex = 6;
             this.dgSize.TabStop = false;
+            this.dgSize.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgSize_CellEnter);
+            this.dgSize.Leave += new System.EventHandler(this.dgSize_Leave);
             // 
             // tEMPLATESIZEIDDataGridViewTextBoxColumn
             // 
@@ -944,6 +946,13 @@ namespace RepairApartment
             InitializeComponent(repairDataSet);
             // Mono: combo-box cells show the title, not the key.
             temp.ComboCells(dgProduct);
+            // Mono hands the sizes grid the next template's sizes while their position still
+            // points into the last template's: a position past them is set back first.
+            tEMPLATESIZESBindingSource.CurrencyManager.MetaDataChanged += delegate
+            {
+                if (tEMPLATESIZESBindingSource.Position >= tEMPLATESIZESBindingSource.Count)
+                    tEMPLATESIZESBindingSource.ResetBindings(false);
+            };
             this.order = order;
             this.podrazd = podrazd;
             this.isorder = isorder;
@@ -1226,6 +1235,37 @@ namespace RepairApartment
                     drvv["HEIGHT"] = drv["HEIGHT"];
                     tEMPLATESIZESBindingSource.EndEdit();
                     dgSize.AllowUserToAddRows = true;
+                    // Mono's grid shows an extra empty row for each row added from code.
+                    tEMPLATESIZESBindingSource.ResetBindings(false);
+                }
+            }
+        }
+
+        private void dgSize_CellEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            // Mono's grid adds its row for new entries twice, the first one empty, and leaves a
+            // row of no size below: the size row is added here from code and typed into.
+            if (e.RowIndex == dgSize.NewRowIndex)
+            {
+                dgSize.AllowUserToAddRows = false;
+                ((DataRowView)tEMPLATESIZESBindingSource.AddNew()).EndEdit();
+                dgSize.AllowUserToAddRows = true;
+                tEMPLATESIZESBindingSource.ResetBindings(false);
+                dgSize.CurrentCell = dgSize[e.ColumnIndex, e.RowIndex];
+            }
+        }
+
+        private void dgSize_Leave(object sender, EventArgs e)
+        {
+            // A size row entered and left empty is dropped, as a row for new entries left
+            // untouched. No cell stays current in it: Mono would move into the row for new entries.
+            for (int i = tEMPLATESIZESBindingSource.Count - 1; i >= 0; i--)
+            {
+                DataRowView drv = (DataRowView)tEMPLATESIZESBindingSource[i];
+                if (Convert.IsDBNull(drv["WIDTH"]) && Convert.IsDBNull(drv["HEIGHT"]) && Convert.IsDBNull(drv["COUNT"]))
+                {
+                    dgSize.CurrentCell = null;
+                    tEMPLATESIZESBindingSource.RemoveAt(i);
                 }
             }
         }

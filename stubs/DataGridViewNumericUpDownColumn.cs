@@ -84,7 +84,8 @@ namespace DataGridViewNumericUpDownElements
         public void ApplyCellStyleToEditingControl(DataGridViewCellStyle dataGridViewCellStyle)
         {
             Font = dataGridViewCellStyle.Font;
-            TextAlign = HorizontalAlignment.Right;
+            // Mono draws only part of the digits typed into a right-aligned text box.
+            TextAlign = Type.GetType("Mono.Runtime") == null ? HorizontalAlignment.Right : HorizontalAlignment.Left;
         }
 
         public bool EditingControlWantsInputKey(Keys keyData, bool dataGridViewWantsInputKey)

@@ -276,5 +276,35 @@ namespace RepairApartment.Tests
                 Assert.Equal("1|1|50;1|2|100;2|5|250", Sql("SELECT GROUP_CONCAT(x, ';') FROM (SELECT RASHOD_ID || '|' || KOL || '|' || SUMMA AS x FROM RASHODWORK ORDER BY RASHOD_ID, KOL)"));
             }
         }
+
+        [Fact]
+        public void TwoTemplatesTickedInAddTemplatesGiveTwoLines()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                Sql("INSERT INTO TEMPLATE (TEMPLATE_ID, PODRAZD_ID, TITLE, WIDTH, HEIGHT, NUM) VALUES (2, 1, @p0, 1500, 1200, '8')", "Окно");
+                using (WorkOrder order = new WorkOrder(Beg, End, Day, null, 1))
+                {
+                    Show(order);
+                    ChooseHeader(order);
+                    // Шаблон без размеров получает при отметке свой размер; второй шаблон отмечается после первого.
+                    Modal<AddTemplates>(Get<Button>(order, "butAddWork"), add =>
+                    {
+                        add.cbxType.SelectedIndex = 0;
+                        foreach (DataGridViewRow row in add.dgTemplate.Rows)
+                        {
+                            add.dgTemplate.CurrentCell = row.Cells[7];
+                            add.dgTemplate.BeginEdit(true);
+                            ((IDataGridViewEditingCell)add.dgTemplate.CurrentCell).EditingCellFormattedValue = true;
+                            add.dgTemplate.NotifyCurrentCellDirty(true);
+                            add.dgTemplate.EndEdit();
+                        }
+                        Get<Button>(add, "butOk").PerformClick();
+                    });
+                    Assert.Equal("2000|1500", string.Join("|", order.dgBlud.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value)));
+                }
+            }
+        }
     }
 }
