@@ -345,5 +345,35 @@ namespace RepairApartment.Tests
                 Assert.Equal("6|60", Sql("SELECT KOL || '|' || SUMMA FROM INVENTORYPRODUCT"));
             }
         }
+
+        [Fact]
+        public void TwoTemplatesTickedInAddTemplatesGiveTwoLines()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                Sql("INSERT INTO TEMPLATE (TEMPLATE_ID, PODRAZD_ID, TITLE, WIDTH, HEIGHT, NUM) VALUES (2, 1, @p0, 1500, 1200, '8')", "Окно");
+                using (WorkOrder order = new WorkOrder(Beg, End, Day, null, 1))
+                {
+                    Show(order);
+                    ChooseHeader(order);
+                    // A template without sizes gets its own size when ticked; the second one is ticked after the first.
+                    Modal<AddTemplates>(Get<Button>(order, "butAddWork"), add =>
+                    {
+                        add.cbxType.SelectedIndex = 0;
+                        foreach (DataGridViewRow row in add.dgTemplate.Rows)
+                        {
+                            add.dgTemplate.CurrentCell = row.Cells[7];
+                            add.dgTemplate.BeginEdit(true);
+                            ((IDataGridViewEditingCell)add.dgTemplate.CurrentCell).EditingCellFormattedValue = true;
+                            add.dgTemplate.NotifyCurrentCellDirty(true);
+                            add.dgTemplate.EndEdit();
+                        }
+                        Get<Button>(add, "butOk").PerformClick();
+                    });
+                    Assert.Equal("2000|1500", string.Join("|", order.dgBlud.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value)));
+                }
+            }
+        }
     }
 }
