@@ -946,13 +946,14 @@ namespace RepairApartment
             InitializeComponent(repairDataSet);
             // Mono: combo-box cells show the title, not the key.
             temp.ComboCells(dgProduct);
-            // Mono hands the sizes grid the next template's sizes while their position still
-            // points into the last template's: a position past them is set back first.
-            tEMPLATESIZESBindingSource.CurrencyManager.MetaDataChanged += delegate
-            {
-                if (tEMPLATESIZESBindingSource.Position >= tEMPLATESIZESBindingSource.Count)
-                    tEMPLATESIZESBindingSource.ResetBindings(false);
-            };
+            // Mono hands the sizes and materials grids the next template's rows while their position
+            // still points into the last template's: a position past them is set back first.
+            foreach (BindingSource rows in new[] { tEMPLATESIZESBindingSource, tEMPLATEPRODUCTBindingSource })
+                rows.CurrencyManager.MetaDataChanged += delegate
+                {
+                    if (rows.Position >= rows.Count)
+                        rows.ResetBindings(false);
+                };
             this.order = order;
             this.podrazd = podrazd;
             this.isorder = isorder;

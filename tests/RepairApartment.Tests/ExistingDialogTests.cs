@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
@@ -353,6 +354,11 @@ namespace RepairApartment.Tests
             {
                 Seed();
                 Sql("INSERT INTO TEMPLATE (TEMPLATE_ID, PODRAZD_ID, TITLE, WIDTH, HEIGHT, NUM) VALUES (2, 1, @p0, 1500, 1200, '8')", "Окно");
+                // The first template has two materials and the second one: moving to the second
+                // leaves the materials grid on a row its list lacks.
+                Sql("INSERT INTO TEMPLATEPRODUCT (TEMPLATE_ID, SVOISTVAPRODUCT_ID, KOL, KOLF) VALUES (1, 1, 1, 1)");
+                Sql("INSERT INTO TEMPLATEPRODUCT (TEMPLATE_ID, SVOISTVAPRODUCT_ID, KOL, KOLF) VALUES (2, 1, 1, 1)");
+                Sql("INSERT INTO TEMPLATEWORK (TEMPLATE_ID, WORK_ID, KOL, CEN, SUMMA) VALUES (2, 1, 1, 50, 50)");
                 using (WorkOrder order = new WorkOrder(Beg, End, Day, null, 1))
                 {
                     Show(order);
@@ -372,6 +378,8 @@ namespace RepairApartment.Tests
                         Get<Button>(add, "butOk").PerformClick();
                     });
                     Assert.Equal("2000|1500", string.Join("|", order.dgBlud.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value)));
+                    RepairDataSet data = Get<RepairDataSet>(order, "repairDataSet");
+                    Assert.Equal("2/1|1/1", string.Join("|", data.RASHOD.Rows.Cast<DataRow>().Select(r => r.GetChildRows("FK_RASHODPRODUCT_RASHOD").Length + "/" + r.GetChildRows("FK_RASHODWORK_RASHOD").Length)));
                 }
             }
         }
