@@ -1003,7 +1003,8 @@ namespace RepairApartment
                     int nomer = GetNextNum(cbxType.SelectedValue);
                     for (int i = 0; i < table.Rows.Count; i++)
                     {
-                        if (!Convert.IsDBNull(table.Rows[i]["VIBOR"]))
+                        // A template ticked and then unticked is modified too, with false.
+                        if (!Convert.IsDBNull(table.Rows[i]["VIBOR"]) && Convert.ToBoolean(table.Rows[i]["VIBOR"]))
                         {
                             if (isorder)
                             {
@@ -1200,9 +1201,9 @@ namespace RepairApartment
             if (podrazd != null)
             {
                 // The filter is rebuilt from the PODRAZD_ID part on each keystroke. Single quotes
-                // are doubled so the text stays inside the filter's string literal.
+                // are doubled and *, %, [ and ] bracketed, so the text is searched as typed.
                 tEMPLATEBindingSource.Filter = "PODRAZD_ID = " + podrazd;
-                tEMPLATEBindingSource.Filter += " AND TITLE LIKE '%" + SEARCHTextBox.Text.Replace("'", "''") + "%'";
+                tEMPLATEBindingSource.Filter += " AND TITLE LIKE '%" + temp.LikeText(SEARCHTextBox.Text) + "%'";
             }
         }
 

@@ -77,14 +77,16 @@ namespace RepairApartment
                 this.Validate();
                 this.oRDERPERBindingSource.EndEdit();
                 this.tEMPLATEPERBindingSource.EndEdit();
-                // A handler is added on every click, and each one rewrites the key of an inserted
+                // The handler is attached once, and it rewrites the key of an inserted
                 // ORDERPER row with the value from GetIDOrderper, so the row carries the key the
                 // database assigned.
+                oRDERPERTableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 oRDERPERTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 this.tableAdapterManager.UpdateAll(this.repairDataSet);
             }
             catch (Exception ex)
             {
+                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(ex.Message, ex.StackTrace);
@@ -120,6 +122,7 @@ namespace RepairApartment
                     repairDataSet.TEMPLATE.RejectChanges();
                     repairDataSet.TEMPLATESIZES.RejectChanges();
                 }
+                add.Dispose();
             }
             else
             {
@@ -254,14 +257,16 @@ namespace RepairApartment
 
         private void EditOrderper_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyPreview is on, so these keys reach the form before the focused control.
+            // KeyPreview is on, so these keys reach the form before the focused control. Delete in a
+            // text or number field stays with the field.
             switch(e.KeyData)
             {
                 case Keys.F3:
                     this.butAddWork_Click(sender, e);
                     break;
                 case Keys.Delete:
-                    this.butDelWork_Click(sender, e);
+                    if (!(ActiveControl is TextBoxBase || ActiveControl is UpDownBase))
+                        this.butDelWork_Click(sender, e);
                     break;
             }
         }

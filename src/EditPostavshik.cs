@@ -52,6 +52,7 @@ namespace RepairApartment
             }
             catch (Exception ex)
             {
+                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(ex.Message, ex.StackTrace);

@@ -41,11 +41,13 @@ namespace RepairApartment
             {
                 this.Validate();
                 this.tASKSBindingSource.EndEdit();
+                tASKSTableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 tASKSTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 this.tASKSTableAdapter.Update(this.repairDataSet.TASKS);
             }
             catch (Exception ex)
             {
+                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(ex.Message, ex.StackTrace);

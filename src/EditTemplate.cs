@@ -68,11 +68,13 @@ namespace RepairApartment
                 this.tEMPLATEBindingSource.EndEdit();
                 this.tEMPLATEPRODUCTBindingSource.EndEdit();
                 this.tEMPLATEWORKBindingSource.EndEdit();
+                tEMPLATETableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 tEMPLATETableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 this.tableAdapterManager.UpdateAll(this.repairDataSet);
             }
             catch (Exception ex)
             {
+                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(ex.Message, ex.StackTrace);

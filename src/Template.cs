@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Net.Configuration;
 using System.Net.Mail;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Windows.Forms.Calendar;
 
@@ -55,6 +56,13 @@ namespace RepairApartment
         public void RefreshButt(Button[] buttons, object tag) {
             foreach (Button but in buttons)
                 but.BackColor = Equals(but.Tag, tag) ? Color.Gold : Color.White;
+        }
+
+        /// <summary>
+        /// Текст поиска внутри LIKE '%...%' фильтра: кавычки удваиваются, знаки шаблона (*, %, [, ]) берутся в скобки и ищутся как есть
+        /// </summary>
+        public string LikeText(string text) {
+            return Regex.Replace(text.Replace("'", "''"), @"[*%\[\]]", "[$0]");
         }
 
         private static decimal Num(object value) {

@@ -80,8 +80,8 @@ namespace RepairApartment
         private void dgRashodproduct_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             // This compares a grid column index with the KOL position in the TEMPLATEPRODUCT
-            // table, so the two column orders must match.
-            if (e.ColumnIndex == this.repairDataSet.TEMPLATEPRODUCT.Columns.IndexOf("KOL") && e.FormattedValue!=null)
+            // table, so the two column orders must match. A cleared cell is no new quantity.
+            if (e.ColumnIndex == this.repairDataSet.TEMPLATEPRODUCT.Columns.IndexOf("KOL") && !string.IsNullOrEmpty(Convert.ToString(e.FormattedValue)))
             {
                 DataRowView dr = (DataRowView)this.rASHODPRODUCTBindingSource.Current;
                 if (!Convert.IsDBNull(dr["KOL"]) && !Convert.IsDBNull(dr["SVOISTVAPRODUCT_ID"]))
@@ -126,7 +126,8 @@ namespace RepairApartment
                         this.wORKBindingSource.Position = this.wORKBindingSource.Find("WORK_ID", dr["WORK_ID"]);
                         DataRowView drw = (DataRowView)this.wORKBindingSource.Current;
                         dr["CEN"] = drw["CEN"];
-                        dr["SUMMA"] = Convert.ToDecimal(dr["KOL"]) * Convert.ToDecimal(drw["CEN"]);
+                        // With no quantity yet the total stays 0 until one is entered.
+                        dr["SUMMA"] = Convert.IsDBNull(dr["KOL"]) ? 0 : Convert.ToDecimal(dr["KOL"]) * Convert.ToDecimal(drw["CEN"]);
                     }
                     else if (!Convert.IsDBNull(dr["KOL"]))
                     {

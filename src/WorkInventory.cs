@@ -114,12 +114,14 @@ namespace RepairApartment
                 this.iNVENTORYPRODUCTBindingSource.EndEdit();
 
                 // The handler must be attached before UpdateAll, because it runs during the save
-                // itself.
+                // itself; once only, also when a failed save is repeated.
+                iNVENTORYTableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 iNVENTORYTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 this.tableAdapterManager.UpdateAll(this.repairDataSet);
             }
             catch (Exception er)
             {
+                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(er.Message, er.StackTrace);

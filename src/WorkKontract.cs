@@ -77,11 +77,13 @@ namespace RepairApartment
                 this.kONTRACTPRODUCTBindingSource.EndEdit();
                 SetChanges();
 
+                kONTRACTTableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 kONTRACTTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 this.tableAdapterManager.UpdateAll(this.repairDataSet);
             }
             catch (Exception er)
             {
+                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(er.Message, er.StackTrace);

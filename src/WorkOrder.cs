@@ -1448,8 +1448,8 @@ namespace RepairApartment
                     tEMPLATEBindingSource.Position = tEMPLATEBindingSource.Find("TEMPLATE_ID", drvPer["TEMPLATE_ID"]);
                     DataRowView drvTemp = (DataRowView)tEMPLATEBindingSource.Current;
 
-                    // A template with no material rows also gets no work rows, because the works
-                    // loop sits inside this check.
+                    // A template with no material rows still gets its work rows: the works loop
+                    // runs after this check.
                     if (tEMPLATEPRODUCTBindingSource.Current != null)
                     {
                         for (int j = 0; j < tEMPLATEPRODUCTBindingSource.Count; j++)
@@ -1473,20 +1473,20 @@ namespace RepairApartment
                             drv4["KOLF"] = temp.GetKolByFormula(drv3["FORMULA_ID"], drvTemp["WIDTH"], drvTemp["HEIGHT"], drvPer["WIDTH"], drvPer["HEIGHT"], drv["KOLF"]);
                             drv4.EndEdit();
                         }
+                    }
 
-                        for (int k = 0; k < tEMPLATEWORKBindingSource.Count; k++)
-                        {
-                            tEMPLATEWORKBindingSource.Position = k;
-                            DataRowView drv = (DataRowView)tEMPLATEWORKBindingSource.Current;
+                    for (int k = 0; k < tEMPLATEWORKBindingSource.Count; k++)
+                    {
+                        tEMPLATEWORKBindingSource.Position = k;
+                        DataRowView drv = (DataRowView)tEMPLATEWORKBindingSource.Current;
 
-                            DataRowView drv1 = (DataRowView)rASHODWORKBindingSource.AddNew();
-                            drv1["RASHOD_ID"] = drvRashod["RASHOD_ID"];
-                            drv1["WORK_ID"] = drv["WORK_ID"];
-                            drv1["KOL"] = drv["KOL"];
-                            drv1["CEN"] = drv["CEN"];
-                            drv1["SUMMA"] = drv["SUMMA"];
-                            drv1.EndEdit();
-                        }
+                        DataRowView drv1 = (DataRowView)rASHODWORKBindingSource.AddNew();
+                        drv1["RASHOD_ID"] = drvRashod["RASHOD_ID"];
+                        drv1["WORK_ID"] = drv["WORK_ID"];
+                        drv1["KOL"] = drv["KOL"];
+                        drv1["CEN"] = drv["CEN"];
+                        drv1["SUMMA"] = drv["SUMMA"];
+                        drv1.EndEdit();
                     }
                 }
                 // Mono's grid shows an extra empty row for each row added from code.
@@ -1515,6 +1515,7 @@ namespace RepairApartment
                     repairDataSet.TEMPLATE.RejectChanges();
                     repairDataSet.TEMPLATESIZES.RejectChanges();
                 }
+                template.Dispose();
             }
             else
             {
@@ -1595,10 +1596,13 @@ namespace RepairApartment
                 this.oRDERBindingSource.EndEdit();
                 this.rASHODBindingSource.EndEdit();
                 this.rASHODPRODUCTBindingSource.EndEdit();
-                // These handlers are attached on every save click, so a second click adds another
-                // set. Each one runs after a row is written and, for inserts only, overwrites the
+                // These handlers are attached once, also when a failed save is repeated. Each one
+                // runs after a row is written and, for inserts only, overwrites the
                 // row's key with the value the adapter's GetID method returns. Children that
                 // copied the temporary key can then be matched to the stored parent.
+                this.oRDERTableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(this.OnRowUpdatedOrder);
+                this.rASHODTableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(this.OnRowUpdatedRashod);
+                this.rASHODPRODUCTTableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(this.OnRowUpdatedRashodproduct);
                 this.oRDERTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(this.OnRowUpdatedOrder);
                 this.rASHODTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(this.OnRowUpdatedRashod);
                 this.rASHODPRODUCTTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(this.OnRowUpdatedRashodproduct);
@@ -1606,6 +1610,8 @@ namespace RepairApartment
             }
             catch (Exception ex)
             {
+                // A failed save keeps the order open, so the caller does not take it as saved.
+                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(ex.Message, ex.StackTrace);
@@ -1627,7 +1633,7 @@ namespace RepairApartment
         }
 
         /// <summary>
-        /// Only rows in the Modified state are stamped here. New orders get their stamp in
+        /// Modified orders and the orders of changed, added or deleted work rows are stamped here. New orders get their stamp in
         /// oRDERBindingSource_CurrentChanged instead. This method moves oRDERBindingSource and
         /// rASHODBindingSource, so the current order or work row may differ afterwards.
         /// </summary>
@@ -1645,12 +1651,14 @@ namespace RepairApartment
                 }
             }
 
-            RepairDataSet.RASHODDataTable rashod = (RepairDataSet.RASHODDataTable)repairDataSet.RASHOD.GetChanges(DataRowState.Modified);
+            // Added and deleted work rows also stamp their order; a deleted row keeps its order
+            // only in its original version.
+            RepairDataSet.RASHODDataTable rashod = (RepairDataSet.RASHODDataTable)repairDataSet.RASHOD.GetChanges();
             if (rashod != null)
             {
                 for (int i = 0; i < rashod.Rows.Count; i++)
                 {
-                    oRDERBindingSource.Position = oRDERBindingSource.Find("ORDER_ID", rashod.Rows[i]["ORDER_ID"]);
+                    oRDERBindingSource.Position = oRDERBindingSource.Find("ORDER_ID", rashod.Rows[i]["ORDER_ID", rashod.Rows[i].RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current]);
                     DataRowView drv = (DataRowView)oRDERBindingSource.Current;
                     drv["USER_ID"] = user;
                     drv["DT_CHANGE"] = System.DateTime.Now;
@@ -1695,6 +1703,7 @@ namespace RepairApartment
                         rASHODPRODUCTBindingSource.EndEdit();
                         rASHODWORKBindingSource.EndEdit();
                     }
+                    template.Dispose();
                 }
             }
             catch (Exception ex)
@@ -1992,7 +2001,8 @@ namespace RepairApartment
 
         #region Горячие клавиши
         /// <summary>
-        /// KeyPreview is on, so these keys reach the form before the focused control.
+        /// KeyPreview is on, so these keys reach the form before the focused control. Delete in a
+        /// text or number field stays with the field.
         /// </summary>
         private void WorkOrder_KeyDown(object sender, KeyEventArgs e)
         {
@@ -2006,7 +2016,8 @@ namespace RepairApartment
                     butEditWork_Click(sender, e);
                     break;
                 case Keys.Delete:
-                    butDelWork_Click(sender, e);
+                    if (!(ActiveControl is TextBoxBase || ActiveControl is UpDownBase))
+                        butDelWork_Click(sender, e);
                     break;
                     #endregion
             }

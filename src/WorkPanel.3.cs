@@ -489,9 +489,10 @@ namespace RepairApartment
                 template = null; //  обнуляем
                 if (this.tEMPLATEBindingSource.Current != null)
                 {
-                    // The handler is added again on every copy and never removed, so after three
-                    // copies each template insert runs OnRowCopyTemplate three times. Every run
-                    // writes the same key, so the result does not change.
+                    // The handler is attached once, however many copies are made, and the bulk
+                    // copy's handler is taken off so it does not also run for this insert.
+                    tEMPLATETableAdapter.Adapter.RowUpdated -= OnRowCopyTemplate;
+                    tEMPLATETableAdapter.Adapter.RowUpdated -= OnRowCopyTemplates;
                     tEMPLATETableAdapter.Adapter.RowUpdated += OnRowCopyTemplate;
                     DataRowView drView = (DataRowView)tEMPLATEBindingSource.Current;
                     RepairDataSet.TEMPLATERow newRow = repairDataSet.TEMPLATE.NewTEMPLATERow();

@@ -31,7 +31,10 @@ namespace RepairApartment
                         tEMPLATEWORKTableAdapter.Fill(repairDataSet.TEMPLATEWORK);
 
                         // After each inserted TEMPLATE row is saved, OnRowCopyTemplates writes the
-                        // key the database assigned back into that row.
+                        // key the database assigned back into that row. It is attached once, and the
+                        // single copy's handler is taken off.
+                        tEMPLATETableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(OnRowCopyTemplates);
+                        tEMPLATETableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(OnRowCopyTemplate);
                         tEMPLATETableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(OnRowCopyTemplates);
                         tEMPLATEBindingSource.Filter = "PODRAZD_ID = " + copy.cbxPodrazdS.SelectedValue;
                         // pb.Value is both the progress bar position and the loop index, so the
@@ -104,8 +107,8 @@ namespace RepairApartment
                         // their database keys. The user's search filter is then rebuilt.
                         tEMPLATETableAdapter.Fill(repairDataSet.TEMPLATE); //перезагружаем таблицу для корректного отображения
                         // Single quotes are doubled so the search text stays inside the LIKE
-                        // string literal of the DataView filter expression.
-                        tEMPLATEBindingSource.Filter = " TITLE LIKE '%" + txtSvtSearch.Text.Replace("'", "''") + "%'";
+                        // string literal of the DataView filter expression; *, %, [ and ] are bracketed.
+                        tEMPLATEBindingSource.Filter = " TITLE LIKE '%" + temp.LikeText(txtSvtSearch.Text) + "%'";
                         if (cbxPodrazd.SelectedIndex != -1) tEMPLATEBindingSource.Filter += " AND PODRAZD_ID = " + cbxPodrazd.SelectedValue;
                     }
                 }
@@ -147,8 +150,12 @@ namespace RepairApartment
                     {
 
                         tEMPLATEPERTableAdapter.Fill(repairDataSet.TEMPLATEPER);
+                        // The items' templates are found by key, so no search or department filter
+                        // may hide them; the templates view sets its filter again when it is shown.
+                        tEMPLATEBindingSource.RemoveFilter();
                         // After each inserted ORDERPER row is saved, OnRowCopyOrderper writes the
-                        // key the database assigned back into that row.
+                        // key the database assigned back into that row. It is attached once.
+                        oRDERPERTableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(OnRowCopyOrderper);
                         oRDERPERTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(OnRowCopyOrderper);
                         oRDERPERBindingSource.Filter = "PODRAZD_ID = " + copy.cbxPodrazdS.SelectedValue;
                         pb.Maximum = oRDERPERBindingSource.Count; pb.Value = 0;
@@ -173,9 +180,9 @@ namespace RepairApartment
                                 tEMPLATEBindingSource.Position = tEMPLATEBindingSource.Find("TEMPLATE_ID", drvTemplatePer["TEMPLATE_ID"]);
                                 // The target template must match the source one on TITLE, WIDTH,
                                 // HEIGHT and NUM within the target department. Quotes in text
-                                // values are doubled for the Select expression.
-                                DataRow[] template = repairDataSet.TEMPLATE.Select("PODRAZD_ID = " + copy.cbxPodrazdNa.SelectedValue + " AND TITLE = '" + Convert.ToString(((DataRowView)tEMPLATEBindingSource.Current)["TITLE"]).Replace("'", "''") + "' AND WIDTH = " + ((DataRowView)tEMPLATEBindingSource.Current)["WIDTH"]
-                                    + " AND HEIGHT = " + ((DataRowView)tEMPLATEBindingSource.Current)["HEIGHT"] + " AND NUM = '" + Convert.ToString(((DataRowView)tEMPLATEBindingSource.Current)["NUM"]).Replace("'", "''") + "'");
+                                // values are doubled for the Select expression; an empty size matches an empty one.
+                                DataRow[] template = repairDataSet.TEMPLATE.Select("PODRAZD_ID = " + copy.cbxPodrazdNa.SelectedValue + " AND TITLE = '" + Convert.ToString(((DataRowView)tEMPLATEBindingSource.Current)["TITLE"]).Replace("'", "''") + "' AND WIDTH " + (((DataRowView)tEMPLATEBindingSource.Current)["WIDTH"] is DBNull ? "IS NULL" : "= " + ((DataRowView)tEMPLATEBindingSource.Current)["WIDTH"])
+                                    + " AND HEIGHT " + (((DataRowView)tEMPLATEBindingSource.Current)["HEIGHT"] is DBNull ? "IS NULL" : "= " + ((DataRowView)tEMPLATEBindingSource.Current)["HEIGHT"]) + " AND NUM = '" + Convert.ToString(((DataRowView)tEMPLATEBindingSource.Current)["NUM"]).Replace("'", "''") + "'");
                                 // When several templates match, only the first one is used.
                                 if (template.Length != 0)
                                 {
@@ -208,7 +215,7 @@ namespace RepairApartment
                         repairDataSet.TEMPLATEPER.Clear();
 
                         oRDERPERTableAdapter.Fill(repairDataSet.ORDERPER);
-                        oRDERPERBindingSource.Filter = "TITLE LIKE '%" + txtSvtSearch.Text.Replace("'", "''") + "%'";
+                        oRDERPERBindingSource.Filter = "TITLE LIKE '%" + temp.LikeText(txtSvtSearch.Text) + "%'";
                         if (cbxOrg.SelectedIndex != -1) oRDERPERBindingSource.Filter += " AND ORG_ID = " + cbxOrg.SelectedValue;
                         if (cbxPodrazd.SelectedIndex != -1) oRDERPERBindingSource.Filter += " AND PODRAZD_ID = " + cbxPodrazd.SelectedValue;
 
@@ -252,9 +259,11 @@ namespace RepairApartment
                             rASHODPRODUCTTableAdapter.FillByDate(repairDataSet.RASHODPRODUCT, dtBeg.Value, dtEnd.Value);
                             rASHODWORKTableAdapter.FillByDate(repairDataSet.RASHODWORK, dtBeg.Value, dtEnd.Value);
 
+                            oRDERTableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(OnRowCopyOrder);
                             oRDERTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(OnRowCopyOrder);
                             // Both the order and its items get their stored keys written back on
-                            // insert, because each level is the parent of the next.
+                            // insert, because each level is the parent of the next. Each handler is attached once.
+                            rASHODTableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(OnRowCopyRashod);
                             rASHODTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(OnRowCopyRashod);
                             pb.Maximum = rASHODBindingSource.Count;
                             DataRowView drvOrder = (DataRowView)oRDERBindingSource.Current;
@@ -271,8 +280,8 @@ namespace RepairApartment
                             // time, not by the author of the source order.
                             newRowOrder.USER_ID = Convert.ToInt32(user);
                             newRowOrder.DT_CHANGE = DateTime.Now;
-                            // DT_CLOSE is copied as is from the source order.
-                            newRowOrder.DT_CLOSE = Convert.ToDateTime(drvOrder["DT_CLOSE"]);
+                            // DT_CLOSE is copied as is from the source order; an open order has none.
+                            if (!Convert.IsDBNull(drvOrder["DT_CLOSE"])) newRowOrder.DT_CLOSE = Convert.ToDateTime(drvOrder["DT_CLOSE"]);
                             repairDataSet.ORDER.AddORDERRow(newRowOrder);
                             pb.Value = 0;
                             while (pb.Value < rASHODBindingSource.Count)

@@ -115,9 +115,9 @@ namespace RepairApartment
             if (txtNumSearch.Text != "")
             {
                 // Single quotes are doubled so the search text stays inside the filter's string
-                // literal. For example, O'Neil becomes O''Neil. The search text matches anywhere
+                // literal. For example, O'Neil becomes O''Neil; *, %, [ and ] are bracketed. The search text matches anywhere
                 // in the number, and an empty box adds no condition.
-                pRIHODBindingSource.Filter += " AND NUMNAKL LIKE '%" + txtNumSearch.Text.Replace("'", "''") + "%'";
+                pRIHODBindingSource.Filter += " AND NUMNAKL LIKE '%" + temp.LikeText(txtNumSearch.Text) + "%'";
             }
             if (cbxOrg.SelectedIndex != -1)
             {
@@ -174,7 +174,7 @@ namespace RepairApartment
             kONTRACTBindingSource.Filter = " DT >= '" + dtBeg.Value + "' AND DT <= '" + dtEnd.Value + "'";
             if (txtNumSearch.Text != "")
             {
-                kONTRACTBindingSource.Filter += " AND NUMKONTR LIKE '%" + txtNumSearch.Text.Replace("'", "''") + "%'";
+                kONTRACTBindingSource.Filter += " AND NUMKONTR LIKE '%" + temp.LikeText(txtNumSearch.Text) + "%'";
             }
             if (cbxOrg.SelectedIndex != -1)
             {
@@ -222,7 +222,7 @@ namespace RepairApartment
             iNVENTORYBindingSource.Filter = " DT >= '" + dtBeg.Value + "' AND DT <= '" + dtEnd.Value + "'";
             if (txtNumSearch.Text != "")
             {
-                iNVENTORYBindingSource.Filter += " AND NUMINV LIKE '%" + txtNumSearch.Text.Replace("'", "''") + "%'";
+                iNVENTORYBindingSource.Filter += " AND NUMINV LIKE '%" + temp.LikeText(txtNumSearch.Text) + "%'";
             }
             if (cbxOrg.SelectedIndex != -1)
             {
@@ -255,7 +255,7 @@ namespace RepairApartment
             // unfiltered after the RemoveFilter above.
             if (txtSvtSearch.Text != "")
             {
-                sVOISTVAPRODUCTBindingSource.Filter = "TITLE LIKE '%" + txtSvtSearch.Text.Replace("'", "''") + "%'";
+                sVOISTVAPRODUCTBindingSource.Filter = "TITLE LIKE '%" + temp.LikeText(txtSvtSearch.Text) + "%'";
             }
         }
         private void loadbutTemplate()
@@ -276,7 +276,7 @@ namespace RepairApartment
             // Unlike the other lists, the TITLE condition is always set, even for empty text. It
             // then reads LIKE '%%', which matches every row except those whose TITLE is null. The
             // department condition is appended to it with " AND ".
-            tEMPLATEBindingSource.Filter = "TITLE LIKE '%" + txtSvtSearch.Text.Replace("'", "''") + "%'";
+            tEMPLATEBindingSource.Filter = "TITLE LIKE '%" + temp.LikeText(txtSvtSearch.Text) + "%'";
             if (cbxPodrazd.SelectedIndex != -1)
             {
                 tEMPLATEBindingSource.Filter += " AND PODRAZD_ID = " + cbxPodrazd.SelectedValue;
@@ -297,7 +297,7 @@ namespace RepairApartment
             dgSvt.Columns["ORDERPER_ID"].Visible = false;
             // As with templates, the TITLE condition is always present, and the organisation and
             // department filters are appended to it.
-            oRDERPERBindingSource.Filter = "TITLE LIKE '%" + txtSvtSearch.Text.Replace("'", "''") + "%'";
+            oRDERPERBindingSource.Filter = "TITLE LIKE '%" + temp.LikeText(txtSvtSearch.Text) + "%'";
             if (cbxOrg.SelectedIndex != -1)
             {
                 oRDERPERBindingSource.Filter += " AND ORG_ID = " + cbxOrg.SelectedValue;
@@ -330,7 +330,7 @@ namespace RepairApartment
             dgSpr.Columns["ORG_ID"].Visible = false;
             if (txtSearchSpr.Text != "")
             {
-                oRGBindingSource.Filter = "TITLE LIKE '%" + txtSearchSpr.Text.Replace("'", "''") + "%'";
+                oRGBindingSource.Filter = "TITLE LIKE '%" + temp.LikeText(txtSearchSpr.Text) + "%'";
             }
         }
         private void loadbutPostavshik()
@@ -350,7 +350,7 @@ namespace RepairApartment
             dgSpr.Columns["POSTAVSHIK_ID"].Visible = false;
             if (txtSearchSpr.Text != "")
             {
-                pOSTAVSHIKBindingSource.Filter = "TITLE LIKE '%" + txtSearchSpr.Text.Replace("'", "''") + "%'";
+                pOSTAVSHIKBindingSource.Filter = "TITLE LIKE '%" + temp.LikeText(txtSearchSpr.Text) + "%'";
             }
         }
         private void loadbutClient()
@@ -369,7 +369,7 @@ namespace RepairApartment
             dgSpr.Columns["CLIENT_ID"].Visible = false;
             if (txtSearchSpr.Text != "")
             {
-                cLIENTBindingSource.Filter = "TITLE LIKE '%" + txtSearchSpr.Text.Replace("'", "''") + "%'";
+                cLIENTBindingSource.Filter = "TITLE LIKE '%" + temp.LikeText(txtSearchSpr.Text) + "%'";
             }
         }
         private void loadbutPodrazd()
@@ -387,7 +387,7 @@ namespace RepairApartment
             dgSpr.Columns["PODRAZD_ID"].Visible = false;
             if (txtSearchSpr.Text != "")
             {
-                pODRAZDBindingSource.Filter = "TITLE LIKE '%" + txtSearchSpr.Text.Replace("'", "''") + "%'";
+                pODRAZDBindingSource.Filter = "TITLE LIKE '%" + temp.LikeText(txtSearchSpr.Text) + "%'";
             }
         }
 
@@ -404,7 +404,7 @@ namespace RepairApartment
             dgSpr.Columns["TYPE_ID"].Visible = false;
             if (txtSearchSpr.Text != "")
             {
-                tYPEBindingSource.Filter = "TITLE LIKE '%" + txtSearchSpr.Text.Replace("'", "''") + "%'";
+                tYPEBindingSource.Filter = "TITLE LIKE '%" + temp.LikeText(txtSearchSpr.Text) + "%'";
             }
         }
         private void loadbutEdizm()
@@ -422,7 +422,7 @@ namespace RepairApartment
             dgSpr.Columns["EDIZM_ID"].Visible = false;
             if (txtSearchSpr.Text != "")
             {
-                eDIZMBindingSource.Filter = "TITLE LIKE '%" + txtSearchSpr.Text.Replace("'", "''") + "%'";
+                eDIZMBindingSource.Filter = "TITLE LIKE '%" + temp.LikeText(txtSearchSpr.Text) + "%'";
             }
         }
         private void loadbutProduct()
@@ -441,7 +441,7 @@ namespace RepairApartment
             dgSpr.Columns["PRODUCT_ID"].Visible = false;
             if (txtSearchSpr.Text != "")
             {
-                pRODUCTBindingSource.Filter = "TITLE LIKE '%" + txtSearchSpr.Text.Replace("'", "''") + "%'";
+                pRODUCTBindingSource.Filter = "TITLE LIKE '%" + temp.LikeText(txtSearchSpr.Text) + "%'";
             }
         }
         private void loadbutWork()
@@ -458,7 +458,7 @@ namespace RepairApartment
             dgSpr.Columns["WORK_ID"].Visible = false;
             if (txtSearchSpr.Text != "")
             {
-                wORKBindingSource.Filter = "TITLE LIKE '%" + txtSearchSpr.Text.Replace("'", "''") + "%'";
+                wORKBindingSource.Filter = "TITLE LIKE '%" + temp.LikeText(txtSearchSpr.Text) + "%'";
             }
         }
 

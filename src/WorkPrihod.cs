@@ -78,6 +78,7 @@ namespace RepairApartment
                 this.pRIHODPRODUCTBindingSource.EndEdit();
                 SetChanges();
 
+                pRIHODTableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 pRIHODTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 this.tableAdapterManager.UpdateAll(this.repairDataSet);
                 // The receipt's prices set by SetChanges become the materials' current prices.
@@ -85,6 +86,7 @@ namespace RepairApartment
             }
             catch (Exception er)
             {
+                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(er.Message, er.StackTrace);
