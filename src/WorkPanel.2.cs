@@ -40,6 +40,7 @@ namespace RepairApartment
                                 RefreshDictionary();
                                 this.oRDERTableAdapter.FillByDate(this.repairDataSet.ORDER, dtBeg.Value, dtEnd.Value);
                             }
+                            fOrder.Dispose();
                         }
 
                         WorkPrihod fPrihod;
@@ -61,6 +62,7 @@ namespace RepairApartment
                                 // can change them.
                                 this.sVOISTVAPRODUCTTableAdapter.Fill(this.repairDataSet.SVOISTVAPRODUCT);
                             }
+                            fPrihod.Dispose();
                         }
 
                         WorkKontract fKontract;
@@ -77,6 +79,7 @@ namespace RepairApartment
                                 this.kONTRACTTableAdapter.Fill(this.repairDataSet.KONTRACT);
                                 this.pRIHODTableAdapter.FillByDate(this.repairDataSet.PRIHOD, dtBeg.Value, dtEnd.Value);
                             }
+                            fKontract.Dispose();
                         }
 
                         WorkInventory fInventory;
@@ -90,6 +93,7 @@ namespace RepairApartment
                                 RefreshDictionary();
                                 this.iNVENTORYTableAdapter.FillByDate(this.repairDataSet.INVENTORY, dtBeg.Value, dtEnd.Value);
                             }
+                            fInventory.Dispose();
                         }
                         butAddWork.BackColor = System.Drawing.Color.White;
                         break;
@@ -111,6 +115,7 @@ namespace RepairApartment
                                 this.eDIZMTableAdapter.Fill(this.repairDataSet.EDIZM);
                                 this.sVOISTVAPRODUCTTableAdapter.Fill(this.repairDataSet.SVOISTVAPRODUCT);
                             }
+                            fSvtProd.Dispose();
                         }
 
                         EditTemplate fTemplate;
@@ -124,6 +129,7 @@ namespace RepairApartment
                                 RefreshDictionary();
                                 this.tEMPLATETableAdapter.Fill(this.repairDataSet.TEMPLATE);
                             }
+                            fTemplate.Dispose();
 
                         }
 
@@ -136,6 +142,7 @@ namespace RepairApartment
                                 RefreshDictionary();
                                 this.oRDERPERTableAdapter.Fill(this.repairDataSet.ORDERPER);
                             }
+                            fOrderper.Dispose();
                         }
                         butAddSvt.BackColor = System.Drawing.Color.White;
                         break;
@@ -291,6 +298,7 @@ namespace RepairApartment
                                 // period, for example if its date was moved outside dtBeg..dtEnd.
                                 oRDERBindingSource.Position = oRDERBindingSource.Find("ORDER_ID", id);
                             }
+                            fOrder.Dispose();
                         }
 
                         Object idPrihod;
@@ -312,6 +320,7 @@ namespace RepairApartment
                                 // later fill of this table would move the current row again.
                                 pRIHODBindingSource.Position = pRIHODBindingSource.Find("PRIHOD_ID", idPrihod);
                             }
+                            fPrihod.Dispose();
                         }
 
                         Object idKontract;
@@ -330,6 +339,7 @@ namespace RepairApartment
                                 this.pRIHODTableAdapter.FillByDate(this.repairDataSet.PRIHOD, dtBeg.Value, dtEnd.Value);
                                 kONTRACTBindingSource.Position = kONTRACTBindingSource.Find("KONTRACT_ID", idKontract);
                             }
+                            fKontract.Dispose();
                         }
 
                         Object idInventory;
@@ -346,6 +356,7 @@ namespace RepairApartment
                                 this.iNVENTORYTableAdapter.FillByDate(this.repairDataSet.INVENTORY, dtBeg.Value, dtEnd.Value);
                                 iNVENTORYBindingSource.Position = iNVENTORYBindingSource.Find("INVENTORY_ID", idInventory);
                             }
+                            fInventory.Dispose();
                         }
                         butKorWork.BackColor = System.Drawing.Color.White;
                         break;
@@ -369,6 +380,7 @@ namespace RepairApartment
                                 // before it, the position would be lost.
                                 sVOISTVAPRODUCTBindingSource.Position = sVOISTVAPRODUCTBindingSource.Find("SVOISTVAPRODUCT_ID", id_svtprod);
                             }
+                            fSvtProd.Dispose();
                         }
 
                         object id_template;
@@ -383,6 +395,7 @@ namespace RepairApartment
                                 this.tEMPLATETableAdapter.Fill(this.repairDataSet.TEMPLATE);
                                 tEMPLATEBindingSource.Position = tEMPLATEBindingSource.Find("TEMPLATE_ID", id_template);
                             }
+                            fTemplate.Dispose();
 
                         }
 
@@ -398,6 +411,7 @@ namespace RepairApartment
                                 this.oRDERPERTableAdapter.Fill(this.repairDataSet.ORDERPER);
                                 oRDERPERBindingSource.Position = oRDERPERBindingSource.Find("ORDERPER_ID", id_orderper);
                             }
+                            fOrderper.Dispose();
                         }
                         butKorSvt.BackColor = System.Drawing.Color.White;
                         break;

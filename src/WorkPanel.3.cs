@@ -567,6 +567,7 @@ namespace RepairApartment
                             // row.
                             this.tEMPLATEBindingSource.Position = this.tEMPLATEBindingSource.Find("TEMPLATE_ID", this.template);
                         }
+                        edit.Dispose();
                     }
                 }
             }

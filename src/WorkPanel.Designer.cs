@@ -576,42 +576,38 @@ namespace RepairApartment
         void AddColumnComboBox(DataGridView data, string id, string value, string head, Object sourse,
             DataGridViewContentAlignment align, bool fill)
         {
-            using (DataGridViewComboBoxColumn dgvColumn = new DataGridViewComboBoxColumn())
-            {
-                dgvColumn.Name = id;
-                dgvColumn.HeaderText = head;
-                dgvColumn.DefaultCellStyle.Alignment = align;
-                dgvColumn.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
+            DataGridViewComboBoxColumn dgvColumn = new DataGridViewComboBoxColumn();
+            dgvColumn.Name = id;
+            dgvColumn.HeaderText = head;
+            dgvColumn.DefaultCellStyle.Alignment = align;
+            dgvColumn.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
 
-                if (fill)
-                    dgvColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            if (fill)
+                dgvColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
-                dgvColumn.DataPropertyName = id;
-                dgvColumn.DataSource = sourse;
-                dgvColumn.DisplayMember = value;
-                dgvColumn.ValueMember = id;
-                data.Columns.Add(dgvColumn);
-            }//using
+            dgvColumn.DataPropertyName = id;
+            dgvColumn.DataSource = sourse;
+            dgvColumn.DisplayMember = value;
+            dgvColumn.ValueMember = id;
+            data.Columns.Add(dgvColumn);
         }
 
         void AddColumnTextBox(DataGridView data, string value, string head,
             DataGridViewContentAlignment align, Object format, bool fill)
         {
-            using (DataGridViewTextBoxColumn dgvColumn = new DataGridViewTextBoxColumn())
-            {
-                dgvColumn.Name = value;
-                dgvColumn.HeaderText = head;
-                dgvColumn.DefaultCellStyle.Alignment = align;
-                
-                if (format != null)
-                    dgvColumn.DefaultCellStyle.Format = format.ToString();
-                
-                if (fill)
-                    dgvColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                
-                dgvColumn.DataPropertyName = value;
-                data.Columns.Add(dgvColumn);
-            }
+            DataGridViewTextBoxColumn dgvColumn = new DataGridViewTextBoxColumn();
+            dgvColumn.Name = value;
+            dgvColumn.HeaderText = head;
+            dgvColumn.DefaultCellStyle.Alignment = align;
+            
+            if (format != null)
+                dgvColumn.DefaultCellStyle.Format = format.ToString();
+            
+            if (fill)
+                dgvColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            
+            dgvColumn.DataPropertyName = value;
+            data.Columns.Add(dgvColumn);
         }
     }
 }

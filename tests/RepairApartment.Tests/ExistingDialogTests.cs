@@ -166,7 +166,10 @@ namespace RepairApartment.Tests
             {
                 Seed();
                 Sql("INSERT INTO ORDERPER (ORDERPER_ID, TITLE, PODRAZD_ID, ORG_ID) VALUES (1, @p0, 1, 1)", "Две двери");
-                Sql("INSERT INTO TEMPLATEPER (ORDERPER_ID, TYPE_ID, TEMPLATE_ID, WIDTH, HEIGHT, COUNT, NUM, NOMER) VALUES (1, 1, 1, 1000, 800, 2, '7', 1), (1, 1, 1, 2000, 800, 1, '7', 2)");
+                // The third item's template has a work and no material.
+                Sql("INSERT INTO TEMPLATE (TEMPLATE_ID, PODRAZD_ID, TITLE, WIDTH, HEIGHT, NUM) VALUES (2, 1, @p0, 1000, 1000, '9')", "Проём");
+                Sql("INSERT INTO TEMPLATEWORK (TEMPLATE_ID, WORK_ID, KOL, CEN, SUMMA) VALUES (2, 1, 2, 50, 100)");
+                Sql("INSERT INTO TEMPLATEPER (ORDERPER_ID, TYPE_ID, TEMPLATE_ID, WIDTH, HEIGHT, COUNT, NUM, NOMER) VALUES (1, 1, 1, 1000, 800, 2, '7', 1), (1, 1, 1, 2000, 800, 1, '7', 2), (1, 1, 2, 1000, 1000, 1, '9', 3)");
                 using (WorkOrder order = new WorkOrder(Beg, End, Day, null, 1))
                 {
                     Show(order);
@@ -179,13 +182,14 @@ namespace RepairApartment.Tests
                     Assert.True(order.butAddTemplateper.Enabled);
                     Choose(order.cbxOrderper);
                     order.butAddTemplateper.PerformClick();
-                    Assert.Equal(2, order.dgBlud.Rows.Count);
+                    Assert.Equal(3, order.dgBlud.Rows.Count);
                     order.dgBlud.CurrentCell = order.dgBlud.Rows[0].Cells[4];
                     Get<Button>(order, "butDown").PerformClick();
                     Get<Button>(order, "butOk").PerformClick();
                     Assert.Contains("Иванов", Print(order, "составЗаказаToolStripMenuItem", "Состав заказа"));
                 }
                 Assert.Equal("2000|1|2|2.5;1000|2|1|1.25", Sql("SELECT GROUP_CONCAT(x, ';') FROM (SELECT r.WIDTH || '|' || r.NOMER || '|' || p.KOL || '|' || p.KOLF AS x FROM RASHOD r JOIN RASHODPRODUCT p ON p.RASHOD_ID = r.RASHOD_ID ORDER BY r.NOMER)"));
+                Assert.Equal(100m, Convert.ToDecimal(Sql("SELECT w.SUMMA FROM RASHODWORK w JOIN RASHOD r ON r.RASHOD_ID = w.RASHOD_ID WHERE r.TEMPLATE_ID = 2")));
             }
         }
 
@@ -381,6 +385,75 @@ namespace RepairApartment.Tests
                     RepairDataSet data = Get<RepairDataSet>(order, "repairDataSet");
                     Assert.Equal("2/1|1/1", string.Join("|", data.RASHOD.Rows.Cast<DataRow>().Select(r => r.GetChildRows("FK_RASHODPRODUCT_RASHOD").Length + "/" + r.GetChildRows("FK_RASHODWORK_RASHOD").Length)));
                 }
+            }
+        }
+
+        [Fact]
+        public void AddTemplatesSearchesSignsAsTypedAndSkipsAnUntickedTemplate()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                Sql("INSERT INTO TEMPLATE (TEMPLATE_ID, PODRAZD_ID, TITLE, WIDTH, HEIGHT, NUM) VALUES (2, 1, @p0, 1500, 1200, '8')", "Окно [50%]");
+                using (WorkOrder order = new WorkOrder(Beg, End, Day, null, 1))
+                {
+                    Show(order);
+                    ChooseHeader(order);
+                    Modal<AddTemplates>(Get<Button>(order, "butAddWork"), add =>
+                    {
+                        add.cbxType.SelectedIndex = 0;
+                        TextBox search = Get<TextBox>(add, "SEARCHTextBox");
+                        search.Text = "[50%]";
+                        Assert.Equal(1, add.dgTemplate.Rows.Count);
+                        search.Text = "";
+                        // Both ticked, then the first one unticked again.
+                        foreach (Tuple<int, bool> tick in new[] { Tuple.Create(0, true), Tuple.Create(1, true), Tuple.Create(0, false) })
+                        {
+                            add.dgTemplate.CurrentCell = add.dgTemplate.Rows[tick.Item1].Cells[7];
+                            add.dgTemplate.BeginEdit(true);
+                            ((IDataGridViewEditingCell)add.dgTemplate.CurrentCell).EditingCellFormattedValue = tick.Item2;
+                            add.dgTemplate.NotifyCurrentCellDirty(true);
+                            add.dgTemplate.EndEdit();
+                        }
+                        Get<Button>(add, "butOk").PerformClick();
+                    });
+                    Assert.Equal("1500", string.Join("|", order.dgBlud.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value)));
+                }
+            }
+        }
+
+        [Fact]
+        public void SavedOrderLosesALineFromTheGridOnlyAndStaysOpenWhileTheSaveFails()
+        {
+            using (new TestDatabase())
+            {
+                Seed();
+                Sql("INSERT INTO USERS (USER_ID, TITLE) VALUES (2, @p0)", "Петров");
+                Sql("INSERT INTO [ORDER] (ORDER_ID, DT, ORG_ID, CLIENT_ID, PODRAZD_ID, DT_CLOSE, SUMMA, USER_ID, DT_CHANGE) VALUES (1, @p0, 1, 1, 1, @p0, 0, 1, @p0)", Day);
+                Sql("INSERT INTO RASHOD (ORDER_ID, TYPE_ID, TEMPLATE_ID, WIDTH, HEIGHT, COUNT, NUM, NOMER) VALUES (1, 1, 1, 1000, 800, 1, '7', 1), (1, 1, 1, 2000, 800, 1, '7', 2)");
+                // The database refuses the first save.
+                Sql("CREATE TRIGGER refuse BEFORE DELETE ON RASHOD BEGIN SELECT RAISE(ABORT, 'refused'); END");
+                using (new WorkPanelTests.Watch(null, DialogResult.Cancel))
+                using (WorkOrder order = new WorkOrder(Beg, End, Day, 1, 2))
+                {
+                    Show(order);
+                    // Delete in the comment box stays there; in the lines grid it takes the line.
+                    foreach (Control control in new Control[] { order.txtComment, order.dgBlud })
+                    {
+                        control.Focus();
+                        Application.DoEvents();
+                        typeof(WorkOrder).GetMethod("WorkOrder_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(order, new object[] { order, new KeyEventArgs(Keys.Delete) });
+                    }
+                    Assert.Equal(1, order.dgBlud.Rows.Count);
+                    Button ok = Get<Button>(order, "butOk");
+                    ok.PerformClick();
+                    Assert.Equal(DialogResult.None, order.DialogResult);
+                    Sql("DROP TRIGGER refuse");
+                    ok.PerformClick();
+                    Assert.Equal(DialogResult.OK, order.DialogResult);
+                }
+                // The user who took the line away is the order's editor.
+                Assert.Equal("1|2", Sql("SELECT COUNT(*) || '|' || (SELECT USER_ID FROM [ORDER]) FROM RASHOD"));
             }
         }
     }

@@ -93,7 +93,7 @@ namespace RepairApartment.Tests
         /// takes the next reply, or Cancel (nothing is sent) beyond them, and its text is kept, so an
         /// unexpected box fails the test instead of blocking it.
         /// </summary>
-        private sealed class Watch : IDisposable
+        internal sealed class Watch : IDisposable
         {
             private readonly Timer timer = new Timer { Interval = 100 };
             private readonly HashSet<Form> seen = new HashSet<Form>();
@@ -179,6 +179,11 @@ namespace RepairApartment.Tests
                 Call(panel, "butPrihod_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "Н-1" }, Column(grid, "NUMNAKL"));
                 Assert.Equal(System.Drawing.Color.White, Get<Button>(panel, "butOrder").BackColor);
+                // Signs of the LIKE pattern are searched as typed.
+                TextBox search = Get<TextBox>(panel, "txtNumSearch");
+                search.Text = "Н-[";
+                Assert.Empty(Column(grid, "NUMNAKL"));
+                search.Text = "";
 
                 Get<ComboBox>(panel, "cbxOrg").SelectedValue = 2;
                 Call(panel, "butOrder_Click", null, EventArgs.Empty);
@@ -229,6 +234,34 @@ namespace RepairApartment.Tests
                 Assert.Equal(50m, Convert.ToDecimal(Sql("SELECT SUMMA FROM TEMPLATEWORK WHERE TEMPLATE_ID = @p0", copy)));
                 Assert.Equal(2, Count("TEMPLATEPRODUCT"));
             }, dialog => dialog.Close());
+        }
+
+        [Fact]
+        public void PropertiesTabCopiesAReadyMadeSetToTheTemplateOfTheOtherDepartment()
+        {
+            WithPanel(panel =>
+            {
+                // The set's template has no width; a search on the templates view hides it when the sets are copied.
+                Sql("INSERT INTO PODRAZD (PODRAZD_ID, TITLE) VALUES (2, @p0)", "Склад");
+                Sql("UPDATE TEMPLATE SET WIDTH = NULL");
+                Sql("INSERT INTO TEMPLATE (TEMPLATE_ID, PODRAZD_ID, TITLE, HEIGHT, NUM) VALUES (2, 2, @p0, 800, '7')", "Дверь");
+                Sql("INSERT INTO ORDERPER (ORDERPER_ID, TITLE, PODRAZD_ID, ORG_ID) VALUES (1, @p0, 1, 1)", "Набор");
+                Sql("INSERT INTO TEMPLATEPER (ORDERPER_ID, TYPE_ID, TEMPLATE_ID, HEIGHT, COUNT, NUM, NOMER) VALUES (1, NULL, 1, 800, 1, '7', 1)");
+                Call(panel, "RefreshData");
+                Get<TabControl>(panel, "tabGeneral").SelectedIndex = 2;
+                Call(panel, "butTemplate_Click", null, EventArgs.Empty);
+                Get<TextBox>(panel, "txtSvtSearch").Text = "Окно";
+                Call(panel, "butOrderper_Click", null, EventArgs.Empty);
+                Call(panel, "копироватьЗаказToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(2, Convert.ToInt32(Sql("SELECT t.TEMPLATE_ID FROM TEMPLATEPER t JOIN ORDERPER o ON o.ORDERPER_ID = t.ORDERPER_ID WHERE o.PODRAZD_ID = 2")));
+            }, dialog =>
+            {
+                ((CopyForm)dialog).cbxPodrazdS.SelectedValue = 1;
+                ((CopyForm)dialog).cbxPodrazdNa.SelectedValue = 2;
+                Button ok = (Button)dialog.Controls.Find("butOk", true)[0];
+                ok.Focus();
+                ok.PerformClick();
+            });
         }
 
         [Fact]
@@ -297,7 +330,6 @@ namespace RepairApartment.Tests
                 Sql("UPDATE SVOISTVAPRODUCT SET OTHOD = 10");
                 Sql("INSERT INTO RASHODPRODUCT (RASHOD_ID, SVOISTVAPRODUCT_ID, KOL, KOLF) VALUES (1, 1, 2, 2.2)");
                 Sql("INSERT INTO RASHODWORK (RASHOD_ID, WORK_ID, KOL, CEN, SUMMA) VALUES (1, 1, 1, 50, 50)");
-                Sql("UPDATE [ORDER] SET DT_CLOSE = DT");
                 Call(panel, "RefreshData");
                 BindingSource orders = Get<BindingSource>(panel, "oRDERBindingSource");
                 orders.Position = orders.Find("ORDER_ID", 1);
@@ -309,6 +341,7 @@ namespace RepairApartment.Tests
                 Assert.Equal(2.2m, Convert.ToDecimal(Sql("SELECT KOLF FROM RASHODPRODUCT WHERE RASHOD_ID = @p0", item)));
                 Assert.Equal(50m, Convert.ToDecimal(Sql("SELECT SUMMA FROM RASHODWORK WHERE RASHOD_ID = @p0", item)));
                 Assert.Equal(3, Get<DataGridView>(panel, "dgWork").Rows.Count);
+                Assert.IsType<DBNull>(Sql("SELECT DT_CLOSE FROM [ORDER] WHERE ORDER_ID = @p0", copy));
             }, dialog =>
             {
                 ((CopyForm)dialog).dtCopy.Value = DateTime.Today;
