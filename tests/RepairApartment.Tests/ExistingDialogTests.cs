@@ -452,7 +452,7 @@ namespace RepairApartment.Tests
                     ok.PerformClick();
                     Assert.Equal(DialogResult.OK, order.DialogResult);
                 }
-                // The user who took the line away is the order's editor.
+                // Saved once the database takes it, with its editor.
                 Assert.Equal("1|2", Sql("SELECT COUNT(*) || '|' || (SELECT USER_ID FROM [ORDER]) FROM RASHOD"));
             }
         }
