@@ -52,10 +52,10 @@ namespace RepairApartment
                 this.Validate();
                 this.eDIZMBindingSource.EndEdit();
                 this.eDIZMTableAdapter.Update(this.repairDataSet.EDIZM);
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
-                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(ex.Message, ex.StackTrace);

@@ -83,10 +83,10 @@ namespace RepairApartment
                 oRDERPERTableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 oRDERPERTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 this.tableAdapterManager.UpdateAll(this.repairDataSet);
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
-                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(ex.Message, ex.StackTrace);

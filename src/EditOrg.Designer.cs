@@ -58,7 +58,6 @@ namespace RepairApartment
             this.Cancel.Text = "Отмена";
             this.Cancel.UseVisualStyleBackColor = false;
             this.butOk.BackColor = Color.White;
-            this.butOk.DialogResult = DialogResult.OK;
             this.butOk.Dock = DockStyle.Left;
             this.butOk.Image = global::RepairApartment.Properties.Resources.ok;
             this.butOk.ImageAlign = ContentAlignment.MiddleLeft;

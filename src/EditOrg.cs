@@ -49,10 +49,10 @@ namespace RepairApartment
                 this.Validate();
                 this.oRGBindingSource.EndEdit();
                 this.oRGTableAdapter.Update(this.repairDataSet.ORG);
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
-                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(ex.Message, ex.StackTrace);

@@ -96,7 +96,6 @@ namespace RepairApartment
             // butOk
             // 
             this.butOk.BackColor = Color.White;
-            this.butOk.DialogResult = DialogResult.OK;
             this.butOk.Dock = DockStyle.Left;
             this.butOk.Image = Properties.Resources.ok;
             this.butOk.ImageAlign = ContentAlignment.MiddleLeft;

@@ -56,10 +56,10 @@ namespace RepairApartment
                 this.Validate();
                 this.sVOISTVAPRODUCTBindingSource.EndEdit();
                 this.sVOISTVAPRODUCTTableAdapter.Update(repairDataSet.SVOISTVAPRODUCT);
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
-                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(ex.Message, ex.StackTrace);

@@ -44,10 +44,10 @@ namespace RepairApartment
                 tASKSTableAdapter.Adapter.RowUpdated -= new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 tASKSTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(OnRowUpdated);
                 this.tASKSTableAdapter.Update(this.repairDataSet.TASKS);
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
-                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(ex.Message, ex.StackTrace);

@@ -146,7 +146,6 @@ namespace RepairApartment
             // butOk
             // 
             this.butOk.BackColor = System.Drawing.Color.White;
-            this.butOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.butOk.Dock = System.Windows.Forms.DockStyle.Left;
             this.butOk.Image = global::RepairApartment.Properties.Resources.ok;
             this.butOk.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;

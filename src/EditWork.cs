@@ -51,10 +51,10 @@ namespace RepairApartment
                 this.Validate();
                 this.wORKBindingSource.EndEdit();
                 this.wORKTableAdapter.Update(this.repairDataSet.WORK);
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
-                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(ex.Message, ex.StackTrace);

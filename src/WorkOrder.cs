@@ -152,8 +152,8 @@ namespace RepairApartment
         /// <summary>
         /// The SUMMA maximum built from int[] {1215752191, 23, 0, 0} is 23 × 4294967296 +
         /// 1215752191 = 99,999,999,999. RASHOD rows are bound through FK_RASHOD_ORDER and sorted by
-        /// TYPE_ID and NOMER, which the up and down buttons rely on. butOk carries DialogResult.OK,
-        /// so a modal form closes after its click handler.
+        /// TYPE_ID and NOMER, which the up and down buttons rely on. butOk_Click gives DialogResult.OK
+        /// once the save went through, so a modal form closes only then.
         /// </summary>
         private void InitializeComponent()
         {
@@ -394,7 +394,6 @@ namespace RepairApartment
             // butOk
             // 
             this.butOk.BackColor = Color.White;
-            this.butOk.DialogResult = DialogResult.OK;
             this.butOk.Dock = DockStyle.Left;
             this.butOk.Image = Properties.Resources.ok;
             this.butOk.ImageAlign = ContentAlignment.MiddleLeft;
@@ -1607,11 +1606,11 @@ namespace RepairApartment
                 this.rASHODTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(this.OnRowUpdatedRashod);
                 this.rASHODPRODUCTTableAdapter.Adapter.RowUpdated += new SqlCeRowUpdatedEventHandler(this.OnRowUpdatedRashodproduct);
                 this.tableAdapterManager.UpdateAll(this.repairDataSet);
+                // Only a save that went through closes the order; after a failed one it stays open.
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
             {
-                // A failed save keeps the order open, so the caller does not take it as saved.
-                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(ex.Message, ex.StackTrace);

@@ -83,10 +83,10 @@ namespace RepairApartment
                 this.tableAdapterManager.UpdateAll(this.repairDataSet);
                 // The receipt's prices set by SetChanges become the materials' current prices.
                 this.sVOISTVAPRODUCTTableAdapter.Update(repairDataSet.SVOISTVAPRODUCT);
+                this.DialogResult = DialogResult.OK;
             }
             catch (Exception er)
             {
-                this.DialogResult = DialogResult.None;
                 if (MessageBox.Show("Ошибка в программе, сообщить разработчикам для исправления?", "Внимание!", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     temp.SendSupport(er.Message, er.StackTrace);

@@ -433,25 +433,36 @@ namespace RepairApartment.Tests
                 Sql("INSERT INTO RASHOD (ORDER_ID, TYPE_ID, TEMPLATE_ID, WIDTH, HEIGHT, COUNT, NUM, NOMER) VALUES (1, 1, 1, 1000, 800, 1, '7', 1), (1, 1, 1, 2000, 800, 1, '7', 2)");
                 // The database refuses the first save.
                 Sql("CREATE TRIGGER refuse BEFORE DELETE ON RASHOD BEGIN SELECT RAISE(ABORT, 'refused'); END");
-                using (new WorkPanelTests.Watch(null, DialogResult.Cancel))
+                int rows = 0;
+                bool open = false;
+                DialogResult result;
+                // Shown modal as the panel shows it; the first save is refused, the second one is taken.
                 using (WorkOrder order = new WorkOrder(Beg, End, Day, 1, 2))
                 {
-                    Show(order);
-                    // Delete in the comment box stays there; in the lines grid it takes the line.
-                    foreach (Control control in new Control[] { order.txtComment, order.dgBlud })
-                    {
-                        control.Focus();
-                        Application.DoEvents();
-                        typeof(WorkOrder).GetMethod("WorkOrder_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(order, new object[] { order, new KeyEventArgs(Keys.Delete) });
-                    }
-                    Assert.Equal(1, order.dgBlud.Rows.Count);
                     Button ok = Get<Button>(order, "butOk");
-                    ok.PerformClick();
-                    Assert.Equal(DialogResult.None, order.DialogResult);
-                    Sql("DROP TRIGGER refuse");
-                    ok.PerformClick();
-                    Assert.Equal(DialogResult.OK, order.DialogResult);
+                    using (new WorkPanelTests.Watch(dialog => dialog.BeginInvoke((Action)(() =>
+                    {
+                        // Delete in the comment box stays there; in the lines grid it takes the line.
+                        foreach (Control control in new Control[] { order.txtComment, order.dgBlud })
+                        {
+                            control.Focus();
+                            Application.DoEvents();
+                            typeof(WorkOrder).GetMethod("WorkOrder_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(order, new object[] { order, new KeyEventArgs(Keys.Delete) });
+                        }
+                        rows = order.dgBlud.Rows.Count;
+                        ok.PerformClick();
+                        order.BeginInvoke((Action)(() =>
+                        {
+                            open = order.Visible;
+                            Sql("DROP TRIGGER refuse");
+                            ok.PerformClick();
+                        }));
+                    })), DialogResult.Cancel))
+                        result = order.ShowDialog();
                 }
+                Assert.Equal(1, rows);
+                Assert.True(open);
+                Assert.Equal(DialogResult.OK, result);
                 // Saved once the database takes it, with its editor.
                 Assert.Equal("1|2", Sql("SELECT COUNT(*) || '|' || (SELECT USER_ID FROM [ORDER]) FROM RASHOD"));
             }
