@@ -9,7 +9,7 @@ using Xunit;
 
 namespace RepairApartment.Tests
 {
-    public class ExistingDialogTests
+    public class OrderDialogTests
     {
         private static readonly DateTime Day = new DateTime(2026, 3, 10), Beg = new DateTime(2026, 3, 1), End = new DateTime(2026, 3, 31);
 
