@@ -1000,7 +1000,7 @@ namespace RepairApartment
                     SEARCHTextBox.Text = "";
                     // Numbers continue per service type. If the last line of the type has NOMER 4
                     // and a template has two sizes, its lines get 5 and 6.
-                    int nomer = GetNextNum(cbxType.SelectedValue);
+                    int nomer = GetNextNomer(cbxType.SelectedValue);
                     for (int i = 0; i < table.Rows.Count; i++)
                     {
                         // A template ticked and then unticked is modified too, with false.
@@ -1137,7 +1137,7 @@ namespace RepairApartment
         /// Returns the NOMER of the last line of the type plus one, or 1 when the type has none.
         /// With the sort removed, MoveLast lands on the last row in table order.
         /// </summary>
-        private int GetNextNum(object type)
+        private int GetNextNomer(object type)
         {
             int nomer = 1;
             if (isorder)

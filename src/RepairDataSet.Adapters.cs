@@ -98,7 +98,7 @@ namespace RepairApartment.RepairDataSetTableAdapters
             return Convert.ToInt32(Scalar("SELECT @@IDENTITY"));
         }
 
-        private SqlCeCommand Parameters(string sql, IEnumerable<string> columns)
+        private SqlCeCommand ColumnCommand(string sql, IEnumerable<string> columns)
         {
             SqlCeCommand cmd = new SqlCeCommand(sql);
             int i = 0;
@@ -112,8 +112,8 @@ namespace RepairApartment.RepairDataSetTableAdapters
             if (Adapter.InsertCommand == null)
             {
                 string[] c = Stored(table).ToArray(), data = c.Skip(1).ToArray();
-                Adapter.InsertCommand = Parameters("INSERT INTO [" + source + "] (" + string.Join(", ", data.Select(n => "[" + n + "]")) + ") VALUES (" + string.Join(", ", data.Select((n, i) => "@p" + i)) + ")", data);
-                Adapter.UpdateCommand = Parameters("UPDATE [" + source + "] SET " + string.Join(", ", data.Select((n, i) => "[" + n + "] = @p" + i)) + " WHERE [" + c[0] + "] = @k", data);
+                Adapter.InsertCommand = ColumnCommand("INSERT INTO [" + source + "] (" + string.Join(", ", data.Select(n => "[" + n + "]")) + ") VALUES (" + string.Join(", ", data.Select((n, i) => "@p" + i)) + ")", data);
+                Adapter.UpdateCommand = ColumnCommand("UPDATE [" + source + "] SET " + string.Join(", ", data.Select((n, i) => "[" + n + "] = @p" + i)) + " WHERE [" + c[0] + "] = @k", data);
                 Adapter.DeleteCommand = new SqlCeCommand("DELETE FROM [" + source + "] WHERE [" + c[0] + "] = @k");
                 foreach (SqlCeCommand cmd in new[] { Adapter.UpdateCommand, Adapter.DeleteCommand })
                     cmd.Parameters.Add(new SqlCeParameter { ParameterName = "@k", SourceColumn = c[0], SourceVersion = DataRowVersion.Original });

@@ -509,7 +509,7 @@ namespace RepairApartment {
             this.dgWork.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgWork.Size = new System.Drawing.Size(724, 104);
             this.dgWork.TabIndex = 2;
-            this.dgWork.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgWork_CellValidated);
+            this.dgWork.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgWork_CellEndEdit);
             this.dgWork.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgWork_DataError);
             // 
             // rASHODWORKIDDataGridViewTextBoxColumn
@@ -664,7 +664,7 @@ namespace RepairApartment {
             this.dgRashodproduct.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgRashodproduct.Size = new System.Drawing.Size(724, 189);
             this.dgRashodproduct.TabIndex = 2;
-            this.dgRashodproduct.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgRashodproduct_CellValidated);
+            this.dgRashodproduct.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgRashodproduct_CellEndEdit);
             this.dgRashodproduct.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgRashodproduct_CellValidating);
             this.dgRashodproduct.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgWork_DataError);
             // 

@@ -49,7 +49,7 @@ namespace RepairApartment
             this.rASHODWORKBindingSource.EndEdit();
         }
 
-        private void dgRashodproduct_CellValidated(object sender, DataGridViewCellEventArgs e)
+        private void dgRashodproduct_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             DataRowView dr = (DataRowView)this.rASHODPRODUCTBindingSource.Current;
             if(!Convert.IsDBNull(dr["KOL"])&&!Convert.IsDBNull(dr["SVOISTVAPRODUCT_ID"]))
@@ -111,7 +111,7 @@ namespace RepairApartment
             }
         }
 
-        private void dgWork_CellValidated(object sender, DataGridViewCellEventArgs e)
+        private void dgWork_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             // This runs only while the form holds focus and a work row is current.
             if (this.ContainsFocus && this.rASHODWORKBindingSource.Current!=null)

@@ -262,7 +262,7 @@ namespace RepairApartment
             this.dgInventory.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgInventory.Size = new System.Drawing.Size(660, 400);
             this.dgInventory.TabIndex = 2;
-            this.dgInventory.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgInventory_CellValidated);
+            this.dgInventory.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgInventory_CellEndEdit);
             this.dgInventory.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgInventory_DataError);
             // 
             // iNVENTORYPRODUCTIDDataGridViewTextBoxColumn
@@ -447,7 +447,7 @@ namespace RepairApartment
             this.cbxOrg.Size = new System.Drawing.Size(250, 24);
             this.cbxOrg.TabIndex = 3;
             this.cbxOrg.ValueMember = "ORG_ID";
-            this.cbxOrg.SelectedIndexChanged += new System.EventHandler(this.oRG_IDComboBox_SelectedIndexChanged);
+            this.cbxOrg.SelectedIndexChanged += new System.EventHandler(this.cbxOrg_SelectedIndexChanged);
             // 
             // oRGBindingSource
             // 

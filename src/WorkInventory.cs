@@ -185,7 +185,7 @@ namespace RepairApartment
 
         #region Обработка событий в форме
 
-        private void oRG_IDComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbxOrg_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cbxOrg.SelectedIndex != -1)
             {
@@ -216,7 +216,7 @@ namespace RepairApartment
             }
         }
 
-        private void dgInventory_CellValidated(object sender, DataGridViewCellEventArgs e)
+        private void dgInventory_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             // The grid column index is compared with the table column index, so the grid columns
             // must keep the table's column order.

@@ -220,7 +220,7 @@ namespace RepairApartment
             this.dgKontract.RowTemplate.ErrorText = "Ошибка ввода значения!";
             this.dgKontract.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgKontract.TabIndex = 0;
-            this.dgKontract.CellEndEdit += new DataGridViewCellEventHandler(this.dgKontract_CellValidated);
+            this.dgKontract.CellEndEdit += new DataGridViewCellEventHandler(this.dgKontract_CellEndEdit);
             this.dgKontract.DataError += new DataGridViewDataErrorEventHandler(this.dgKontract_DataError);
             // 
             // kONTRACTPRODUCTIDDataGridViewTextBoxColumn

@@ -127,7 +127,7 @@ namespace RepairApartment
 
         #region Обработка событий в форме
 
-        private void dgKontract_CellValidated(object sender, DataGridViewCellEventArgs e)
+        private void dgKontract_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             string column = dgKontract.Columns[e.ColumnIndex].DataPropertyName;
             if (column == "KOL" || column == "CEN")

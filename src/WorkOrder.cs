@@ -36,7 +36,7 @@ namespace RepairApartment
         private ToolStripTextBox bindingNavigatorPositionItem;
         private object date;
         private BindingNavigator oRDERBindingNavigator;
-        public DataGridView dgBlud;
+        public DataGridView dgRashod;
         private DateTimePicker dTDateTimePicker;
         private DateTimePicker dT_CHANGEDateTimePicker;
         private DateTimePicker dT_CLOSEDateTimePicker;
@@ -132,7 +132,7 @@ namespace RepairApartment
         {
             this.InitializeComponent();
             // Mono: combo-box cells show the title, not the key.
-            temp.ComboCells(dgBlud);
+            temp.ComboCells(dgRashod);
             this.date = date;
             this.order = order;
             this.user = user;
@@ -222,7 +222,7 @@ namespace RepairApartment
             this.oRDERPERBindingSource = new BindingSource(this.components);
             this.pnlTitle = new Panel();
             this.pnlGrid = new Panel();
-            this.dgBlud = new DataGridView();
+            this.dgRashod = new DataGridView();
             this.rASHODIDDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
             this.oRDERIDDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
             this.tYPEIDDataGridViewComboBoxColumn = new DataGridViewComboBoxColumn();
@@ -287,7 +287,7 @@ namespace RepairApartment
             ((ISupportInitialize)(this.oRDERPERBindingSource)).BeginInit();
             this.pnlTitle.SuspendLayout();
             this.pnlGrid.SuspendLayout();
-            ((ISupportInitialize)(this.dgBlud)).BeginInit();
+            ((ISupportInitialize)(this.dgRashod)).BeginInit();
             ((ISupportInitialize)(this.tYPEBindingSource)).BeginInit();
             ((ISupportInitialize)(this.tEMPLATEBindingSource)).BeginInit();
             ((ISupportInitialize)(this.rASHODBindingSource)).BeginInit();
@@ -838,23 +838,23 @@ namespace RepairApartment
             // pnlGrid
             // 
             this.pnlGrid.BorderStyle = BorderStyle.FixedSingle;
-            this.pnlGrid.Controls.Add(this.dgBlud);
+            this.pnlGrid.Controls.Add(this.dgRashod);
             this.pnlGrid.Dock = DockStyle.Fill;
             this.pnlGrid.Location = new Point(0, 236);
             this.pnlGrid.Name = "pnlGrid";
             this.pnlGrid.Size = new Size(924, 375);
             this.pnlGrid.TabIndex = 14;
             // 
-            // dgBlud
+            // dgRashod
             // 
-            this.dgBlud.AllowUserToAddRows = false;
-            this.dgBlud.AllowUserToDeleteRows = false;
-            this.dgBlud.AllowUserToResizeColumns = false;
-            this.dgBlud.AllowUserToResizeRows = false;
-            this.dgBlud.AutoGenerateColumns = false;
-            this.dgBlud.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-            this.dgBlud.BackgroundColor = Color.LightGray;
-            this.dgBlud.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
+            this.dgRashod.AllowUserToAddRows = false;
+            this.dgRashod.AllowUserToDeleteRows = false;
+            this.dgRashod.AllowUserToResizeColumns = false;
+            this.dgRashod.AllowUserToResizeRows = false;
+            this.dgRashod.AutoGenerateColumns = false;
+            this.dgRashod.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
+            this.dgRashod.BackgroundColor = Color.LightGray;
+            this.dgRashod.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = Color.Azure;
             dataGridViewCellStyle1.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
@@ -862,9 +862,9 @@ namespace RepairApartment
             dataGridViewCellStyle1.SelectionBackColor = Color.Gold;
             dataGridViewCellStyle1.SelectionForeColor = SystemColors.ControlText;
             dataGridViewCellStyle1.WrapMode = DataGridViewTriState.True;
-            this.dgBlud.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.dgBlud.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.dgBlud.Columns.AddRange(new DataGridViewColumn[] {
+            this.dgRashod.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgRashod.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dgRashod.Columns.AddRange(new DataGridViewColumn[] {
             this.rASHODIDDataGridViewTextBoxColumn,
             this.oRDERIDDataGridViewTextBoxColumn,
             this.tYPEIDDataGridViewComboBoxColumn,
@@ -874,7 +874,7 @@ namespace RepairApartment
             this.cOUNTDataGridViewTextBoxColumn,
             this.nUMDataGridViewTextBoxColumn,
             this.nOMERDataGridViewTextBoxColumn});
-            this.dgBlud.DataSource = this.rASHODBindingSource;
+            this.dgRashod.DataSource = this.rASHODBindingSource;
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = Color.Azure;
             dataGridViewCellStyle2.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
@@ -882,19 +882,19 @@ namespace RepairApartment
             dataGridViewCellStyle2.SelectionBackColor = Color.Gold;
             dataGridViewCellStyle2.SelectionForeColor = SystemColors.ControlText;
             dataGridViewCellStyle2.WrapMode = DataGridViewTriState.False;
-            this.dgBlud.DefaultCellStyle = dataGridViewCellStyle2;
-            this.dgBlud.Dock = DockStyle.Fill;
-            this.dgBlud.Location = new Point(0, 0);
-            this.dgBlud.MultiSelect = false;
-            this.dgBlud.Name = "dgBlud";
-            this.dgBlud.ReadOnly = true;
-            this.dgBlud.RowHeadersVisible = false;
-            this.dgBlud.RowTemplate.ErrorText = "Ошибка ввода значения!";
-            this.dgBlud.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgBlud.Size = new Size(922, 373);
-            this.dgBlud.TabIndex = 1;
-            this.dgBlud.TabStop = false;
-            this.dgBlud.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(this.dgBlud_CellMouseDoubleClick);
+            this.dgRashod.DefaultCellStyle = dataGridViewCellStyle2;
+            this.dgRashod.Dock = DockStyle.Fill;
+            this.dgRashod.Location = new Point(0, 0);
+            this.dgRashod.MultiSelect = false;
+            this.dgRashod.Name = "dgRashod";
+            this.dgRashod.ReadOnly = true;
+            this.dgRashod.RowHeadersVisible = false;
+            this.dgRashod.RowTemplate.ErrorText = "Ошибка ввода значения!";
+            this.dgRashod.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dgRashod.Size = new Size(922, 373);
+            this.dgRashod.TabIndex = 1;
+            this.dgRashod.TabStop = false;
+            this.dgRashod.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(this.dgRashod_CellMouseDoubleClick);
             // 
             // rASHODIDDataGridViewTextBoxColumn
             // 
@@ -1345,7 +1345,7 @@ namespace RepairApartment
             ((ISupportInitialize)(this.oRDERPERBindingSource)).EndInit();
             this.pnlTitle.ResumeLayout(false);
             this.pnlGrid.ResumeLayout(false);
-            ((ISupportInitialize)(this.dgBlud)).EndInit();
+            ((ISupportInitialize)(this.dgRashod)).EndInit();
             ((ISupportInitialize)(this.tYPEBindingSource)).EndInit();
             ((ISupportInitialize)(this.tEMPLATEBindingSource)).EndInit();
             ((ISupportInitialize)(this.rASHODBindingSource)).EndInit();
@@ -1681,7 +1681,7 @@ namespace RepairApartment
             }
         }
 
-        private void dgBlud_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        private void dgRashod_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             this.butEditWork_Click(sender, e);
         }
@@ -1769,8 +1769,8 @@ namespace RepairApartment
                 {
                     // Mono does not validate a focused combo box as it is disabled, so its choice is written here.
                     this.ValidateChildren();
-                    this.dgBlud.Enabled = true;
-                    this.dgBlud.BackgroundColor = Color.AliceBlue;
+                    this.dgRashod.Enabled = true;
+                    this.dgRashod.BackgroundColor = Color.AliceBlue;
                     this.cbxOrg.Enabled = false;
                     this.butAddOrg.Enabled = false;
                     this.cbxPodrazd.Enabled = false;
@@ -1799,8 +1799,8 @@ namespace RepairApartment
                 }
                 else
                 {
-                    this.dgBlud.Enabled = false;
-                    this.dgBlud.BackgroundColor = Color.LightGray;
+                    this.dgRashod.Enabled = false;
+                    this.dgRashod.BackgroundColor = Color.LightGray;
                     this.cbxOrg.Enabled = true;
                     this.butAddOrg.Enabled = true;
                     this.cbxPodrazd.Enabled = true;
@@ -1861,8 +1861,8 @@ namespace RepairApartment
                 this.rASHODWORKBindingSource.DataMember = "FK_RASHODWORK_RASHOD";
                 this.rASHODBindingSource.Sort = "TYPE_ID, NOMER";
                 // Mono binds grid columns only when the grid gets its source, before the data was loaded.
-                this.dgBlud.DataSource = null;
-                this.dgBlud.DataSource = this.rASHODBindingSource;
+                this.dgRashod.DataSource = null;
+                this.dgRashod.DataSource = this.rASHODBindingSource;
                 this.cbxOrderper.SelectedIndex = -1;
             }
             catch (Exception ex)

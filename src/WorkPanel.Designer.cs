@@ -189,7 +189,7 @@ namespace RepairApartment
         private Label lbTaskBeg;
         private DateTimePicker dtInfoBeg;
         private TextBox txtInfo;
-        private SplitContainer sсCalendar;
+        private SplitContainer scCalendar;
         private Panel pnlTask;
         private System.Windows.Forms.Calendar.Calendar dgTasks;
         private Panel pnlCalendar;

@@ -222,7 +222,7 @@ namespace RepairApartment
             this.dgPrihod.RowTemplate.ErrorText = "Ошибка ввода значения!";
             this.dgPrihod.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgPrihod.TabIndex = 0;
-            this.dgPrihod.CellEndEdit += new DataGridViewCellEventHandler(this.dgPrihod_CellValidated);
+            this.dgPrihod.CellEndEdit += new DataGridViewCellEventHandler(this.dgPrihod_CellEndEdit);
             this.dgPrihod.DataError += new DataGridViewDataErrorEventHandler(this.dgPrihod_DataError);
             // 
             // pRIHODPRODUCTIDDataGridViewTextBoxColumn

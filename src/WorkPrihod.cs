@@ -133,7 +133,7 @@ namespace RepairApartment
 
         #region Обработка событий в форме
 
-        private void dgPrihod_CellValidated(object sender, DataGridViewCellEventArgs e)
+        private void dgPrihod_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             string column = dgPrihod.Columns[e.ColumnIndex].DataPropertyName;
             if (column == "KOL" || column == "CEN")

@@ -132,7 +132,7 @@ namespace RepairApartment.Tests
                     Show(order);
                     ChooseHeader(order);
                     AddTemplate(Get<Button>(order, "butAddWork"));
-                    Assert.Equal(1, order.dgBlud.Rows.Count);
+                    Assert.Equal(1, order.dgRashod.Rows.Count);
                     // В WorkEditTemplate количество работы 3: сумма по цене 50.
                     Modal<WorkEditTemplate>(Get<Button>(order, "butEditWork"), edit =>
                     {
@@ -154,7 +154,7 @@ namespace RepairApartment.Tests
                 using (WorkOrder order = new WorkOrder(Beg, End, Day, id, 1))
                 {
                     Show(order);
-                    Assert.Equal(1000, order.dgBlud.Rows.Cast<DataGridViewRow>().Single().Cells[4].Value);
+                    Assert.Equal(1000, order.dgRashod.Rows.Cast<DataGridViewRow>().Single().Cells[4].Value);
                 }
             }
         }
@@ -175,15 +175,15 @@ namespace RepairApartment.Tests
                     Show(order);
                     Choose(order.cbxOrg, order.cbxPodrazd);
                     Assert.True(order.cbxOrg.Enabled);
-                    Assert.False(order.dgBlud.Enabled);
+                    Assert.False(order.dgRashod.Enabled);
                     Assert.False(order.butAddTemplateper.Enabled);
                     Choose(Get<ComboBox>(order, "cbxClient"));
                     Assert.False(order.cbxOrg.Enabled || order.cbxPodrazd.Enabled || order.butAddClient.Enabled);
                     Assert.True(order.butAddTemplateper.Enabled);
                     Choose(order.cbxOrderper);
                     order.butAddTemplateper.PerformClick();
-                    Assert.Equal(3, order.dgBlud.Rows.Count);
-                    order.dgBlud.CurrentCell = order.dgBlud.Rows[0].Cells[4];
+                    Assert.Equal(3, order.dgRashod.Rows.Count);
+                    order.dgRashod.CurrentCell = order.dgRashod.Rows[0].Cells[4];
                     Get<Button>(order, "butDown").PerformClick();
                     Get<Button>(order, "butOk").PerformClick();
                     Assert.Contains("Иванов", Print(order, "составЗаказаToolStripMenuItem", "Состав заказа"));
@@ -262,7 +262,7 @@ namespace RepairApartment.Tests
                 using (WorkOrder order = new WorkOrder(Beg, End, Day, 2, 1))
                 {
                     Show(order);
-                    order.dgBlud.CurrentCell = order.dgBlud.Rows[1].Cells[4];
+                    order.dgRashod.CurrentCell = order.dgRashod.Rows[1].Cells[4];
                     // В WorkEditTemplate только материал и работа строки 2; количество работы 5: сумма по цене 50.
                     Modal<WorkEditTemplate>(Get<Button>(order, "butEditWork"), edit =>
                     {
@@ -305,7 +305,7 @@ namespace RepairApartment.Tests
                         Application.DoEvents();
                     }
                     Assert.False(order.cbxOrg.Enabled);
-                    Assert.True(order.dgBlud.Enabled);
+                    Assert.True(order.dgRashod.Enabled);
                 }
             }
         }
@@ -322,7 +322,7 @@ namespace RepairApartment.Tests
                 {
                     Show(order);
                     Assert.False(order.cbxOrg.Enabled || order.cbxPodrazd.Enabled || Get<ComboBox>(order, "cbxClient").Enabled);
-                    Assert.True(order.dgBlud.Enabled);
+                    Assert.True(order.dgRashod.Enabled);
                 }
             }
         }
@@ -381,7 +381,7 @@ namespace RepairApartment.Tests
                         }
                         Get<Button>(add, "butOk").PerformClick();
                     });
-                    Assert.Equal("2000|1500", string.Join("|", order.dgBlud.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value)));
+                    Assert.Equal("2000|1500", string.Join("|", order.dgRashod.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value)));
                     RepairDataSet data = Get<RepairDataSet>(order, "repairDataSet");
                     Assert.Equal("2/1|1/1", string.Join("|", data.RASHOD.Rows.Cast<DataRow>().Select(r => r.GetChildRows("FK_RASHODPRODUCT_RASHOD").Length + "/" + r.GetChildRows("FK_RASHODWORK_RASHOD").Length)));
                 }
@@ -417,7 +417,7 @@ namespace RepairApartment.Tests
                         }
                         Get<Button>(add, "butOk").PerformClick();
                     });
-                    Assert.Equal("1500", string.Join("|", order.dgBlud.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value)));
+                    Assert.Equal("1500", string.Join("|", order.dgRashod.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value)));
                 }
             }
         }
@@ -443,13 +443,13 @@ namespace RepairApartment.Tests
                     using (new WorkPanelTests.Watch(dialog => dialog.BeginInvoke((Action)(() =>
                     {
                         // Delete in the comment box stays there; in the lines grid it takes the line.
-                        foreach (Control control in new Control[] { order.txtComment, order.dgBlud })
+                        foreach (Control control in new Control[] { order.txtComment, order.dgRashod })
                         {
                             control.Focus();
                             Application.DoEvents();
                             typeof(WorkOrder).GetMethod("WorkOrder_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(order, new object[] { order, new KeyEventArgs(Keys.Delete) });
                         }
-                        rows = order.dgBlud.Rows.Count;
+                        rows = order.dgRashod.Rows.Count;
                         ok.PerformClick();
                         order.BeginInvoke((Action)(() =>
                         {
