@@ -1011,7 +1011,7 @@ namespace RepairApartment
                                 // Moving to the template makes the sizes, materials and works
                                 // sources follow it through their relations.
                                 tEMPLATEBindingSource.Position = tEMPLATEBindingSource.Find("TEMPLATE_ID", table.Rows[i]["TEMPLATE_ID"]);
-                                DataRowView drvv = (DataRowView)tEMPLATEBindingSource.Current;
+                                DataRowView drvTemplate = (DataRowView)tEMPLATEBindingSource.Current;
 
                                 //ЗАЧИТЫВАЮ РАЗМЕРЫ
                                 for (int s = 0; s < tEMPLATESIZESBindingSource.Count; s++)
@@ -1041,24 +1041,24 @@ namespace RepairApartment
                                         for (int j = 0; j < tEMPLATEPRODUCTBindingSource.Count; j++)
                                         {
                                             tEMPLATEPRODUCTBindingSource.Position = j;
-                                            DataRowView dove = (DataRowView)tEMPLATEPRODUCTBindingSource.Current;
+                                            DataRowView drvTemplateProduct = (DataRowView)tEMPLATEPRODUCTBindingSource.Current;
 
-                                            sVOISTVAPRODUCTBindingSource.Position = sVOISTVAPRODUCTBindingSource.Find("SVOISTVAPRODUCT_ID", dove["SVOISTVAPRODUCT_ID"]);
-                                            DataRowView dovv = (DataRowView)sVOISTVAPRODUCTBindingSource.Current;
+                                            sVOISTVAPRODUCTBindingSource.Position = sVOISTVAPRODUCTBindingSource.Find("SVOISTVAPRODUCT_ID", drvTemplateProduct["SVOISTVAPRODUCT_ID"]);
+                                            DataRowView drvSvtProd = (DataRowView)sVOISTVAPRODUCTBindingSource.Current;
 
-                                            eDIZMBindingSource.Position = eDIZMBindingSource.Find("EDIZM_ID", dovv["EDIZM_ID"]);
-                                            DataRowView drvvv = (DataRowView)eDIZMBindingSource.Current;
+                                            eDIZMBindingSource.Position = eDIZMBindingSource.Find("EDIZM_ID", drvSvtProd["EDIZM_ID"]);
+                                            DataRowView drvEdizm = (DataRowView)eDIZMBindingSource.Current;
 
-                                            DataRowView dovv2 = (DataRowView)rASHODPRODUCTBindingSource.AddNew();
-                                            dovv2["RASHOD_ID"] = drv["RASHOD_ID"];
-                                            dovv2["SVOISTVAPRODUCT_ID"] = dove["SVOISTVAPRODUCT_ID"];
+                                            DataRowView drvRashodProduct = (DataRowView)rASHODPRODUCTBindingSource.AddNew();
+                                            drvRashodProduct["RASHOD_ID"] = drv["RASHOD_ID"];
+                                            drvRashodProduct["SVOISTVAPRODUCT_ID"] = drvTemplateProduct["SVOISTVAPRODUCT_ID"];
                                             // Quantity comes from the unit's formula, using the
                                             // template's own width and height, the chosen size and
                                             // the template quantity. KOLF repeats this with the
                                             // template's KOLF.
-                                            dovv2["KOL"] = temp.GetKolByFormula(drvvv["FORMULA_ID"], drvv["WIDTH"], drvv["HEIGHT"],dr["WIDTH"], dr["HEIGHT"], dove["KOL"]);
-                                            dovv2["KOLF"] = temp.GetKolByFormula(drvvv["FORMULA_ID"], drvv["WIDTH"], drvv["HEIGHT"], dr["WIDTH"], dr["HEIGHT"], dove["KOLF"]);
-                                            dovv2.EndEdit();
+                                            drvRashodProduct["KOL"] = temp.GetKolByFormula(drvEdizm["FORMULA_ID"], drvTemplate["WIDTH"], drvTemplate["HEIGHT"],dr["WIDTH"], dr["HEIGHT"], drvTemplateProduct["KOL"]);
+                                            drvRashodProduct["KOLF"] = temp.GetKolByFormula(drvEdizm["FORMULA_ID"], drvTemplate["WIDTH"], drvTemplate["HEIGHT"], dr["WIDTH"], dr["HEIGHT"], drvTemplateProduct["KOLF"]);
+                                            drvRashodProduct.EndEdit();
 
                                         }
                                     }
@@ -1070,17 +1070,17 @@ namespace RepairApartment
                                         for (int j = 0; j < tEMPLATEWORKBindingSource.Count; j++)
                                         {
                                             tEMPLATEWORKBindingSource.Position = j;
-                                            DataRowView dove = (DataRowView)tEMPLATEWORKBindingSource.Current;
+                                            DataRowView drvTemplateWork = (DataRowView)tEMPLATEWORKBindingSource.Current;
 
-                                            DataRowView dovv = (DataRowView)rASHODWORKBindingSource.AddNew();
-                                            dovv["RASHOD_ID"] = drv["RASHOD_ID"];
-                                            dovv["WORK_ID"] = dove["WORK_ID"];
+                                            DataRowView drvRashodWork = (DataRowView)rASHODWORKBindingSource.AddNew();
+                                            drvRashodWork["RASHOD_ID"] = drv["RASHOD_ID"];
+                                            drvRashodWork["WORK_ID"] = drvTemplateWork["WORK_ID"];
                                             // Work quantity, price and sum are copied as they are
                                             // and are not scaled by the size.
-                                            dovv["KOL"] = dove["KOL"];
-                                            dovv["CEN"] = dove["CEN"];
-                                            dovv["SUMMA"] = dove["SUMMA"];
-                                            dovv.EndEdit();
+                                            drvRashodWork["KOL"] = drvTemplateWork["KOL"];
+                                            drvRashodWork["CEN"] = drvTemplateWork["CEN"];
+                                            drvRashodWork["SUMMA"] = drvTemplateWork["SUMMA"];
+                                            drvRashodWork.EndEdit();
                                         }
                                     }
                                     // Each size consumes one number, even when the template has no
@@ -1232,9 +1232,9 @@ namespace RepairApartment
                     DataRowView drv = (DataRowView)tEMPLATEBindingSource.Current;
                     // Mono fails to add a row from code to a grid that shows a row for new entries.
                     dgSize.AllowUserToAddRows = false;
-                    DataRowView drvv = (DataRowView)tEMPLATESIZESBindingSource.AddNew();
-                    drvv["WIDTH"] = drv["WIDTH"];
-                    drvv["HEIGHT"] = drv["HEIGHT"];
+                    DataRowView drvSize = (DataRowView)tEMPLATESIZESBindingSource.AddNew();
+                    drvSize["WIDTH"] = drv["WIDTH"];
+                    drvSize["HEIGHT"] = drv["HEIGHT"];
                     tEMPLATESIZESBindingSource.EndEdit();
                     dgSize.AllowUserToAddRows = true;
                     // Mono's grid shows an extra empty row for each row added from code.

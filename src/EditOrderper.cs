@@ -113,8 +113,8 @@ namespace RepairApartment
                 // Commits pending edits of the current set before its ORDERPER_ID is passed to
                 // AddTemplates.
                 oRDERPERBindingSource.EndEdit();
-                DataRowView oR = (DataRowView)oRDERPERBindingSource.Current;
-                AddTemplates add = new AddTemplates(repairDataSet, oR["ORDERPER_ID"], cbxPodrazd.SelectedValue, false);
+                DataRowView drvOrderper = (DataRowView)oRDERPERBindingSource.Current;
+                AddTemplates add = new AddTemplates(repairDataSet, drvOrderper["ORDERPER_ID"], cbxPodrazd.SelectedValue, false);
                 if (add.ShowDialog() != DialogResult.OK)
                 {
                     // AddTemplates works on this same DataSet, so a cancelled dialog must roll
@@ -169,21 +169,21 @@ namespace RepairApartment
                 // The last row has no row below it.
                 if (tEMPLATEPERBindingSource.Position != tEMPLATEPERBindingSource.Count - 1)
                 {
-                    object v=null;
+                    object nomer=null;
                     // Steps to the next row and back to read the neighbour, so Current is the
                     // original row again before the swap.
                     tEMPLATEPERBindingSource.MoveNext();
-                    DataRowView vn = (DataRowView)tEMPLATEPERBindingSource.Current;
+                    DataRowView neighbour = (DataRowView)tEMPLATEPERBindingSource.Current;
                     tEMPLATEPERBindingSource.MovePrevious();
-                    DataRowView v0 = (DataRowView)tEMPLATEPERBindingSource.Current;
+                    DataRowView dr = (DataRowView)tEMPLATEPERBindingSource.Current;
                     // Only rows of the same TYPE_ID swap NOMER. The grid is sorted by "TYPE_ID,
                     // NOMER", so the row below may belong to the next service type, and then
                     // nothing moves. ToString makes DBNull compare as an empty string.
-                    if (v0["TYPE_ID"].ToString() == vn["TYPE_ID"].ToString())
+                    if (dr["TYPE_ID"].ToString() == neighbour["TYPE_ID"].ToString())
                     {
-                        v = v0["NOMER"];
-                        v0["NOMER"] = vn["NOMER"];
-                        vn["NOMER"] = v;
+                        nomer = dr["NOMER"];
+                        dr["NOMER"] = neighbour["NOMER"];
+                        neighbour["NOMER"] = nomer;
                         this.tEMPLATEPERBindingSource.EndEdit();
                     }
                 }
@@ -198,16 +198,16 @@ namespace RepairApartment
                 // The first row has no row above it.
                 if (tEMPLATEPERBindingSource.Position != 0)
                 {
-                    object v = null;
+                    object nomer = null;
                     tEMPLATEPERBindingSource.MovePrevious();
-                    DataRowView vn = (DataRowView)tEMPLATEPERBindingSource.Current;
+                    DataRowView neighbour = (DataRowView)tEMPLATEPERBindingSource.Current;
                     tEMPLATEPERBindingSource.MoveNext();
-                    DataRowView v0 = (DataRowView)tEMPLATEPERBindingSource.Current;
-                    if (v0["TYPE_ID"].ToString() == vn["TYPE_ID"].ToString())
+                    DataRowView dr = (DataRowView)tEMPLATEPERBindingSource.Current;
+                    if (dr["TYPE_ID"].ToString() == neighbour["TYPE_ID"].ToString())
                     {
-                        v = v0["NOMER"];
-                        v0["NOMER"] = vn["NOMER"];
-                        vn["NOMER"] = v;
+                        nomer = dr["NOMER"];
+                        dr["NOMER"] = neighbour["NOMER"];
+                        neighbour["NOMER"] = nomer;
                         this.tEMPLATEPERBindingSource.EndEdit();
                     }
                 }

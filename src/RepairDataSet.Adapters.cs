@@ -52,8 +52,8 @@ namespace RepairApartment.RepairDataSetTableAdapters
         // Строки, у которых дата (DT) документа-владельца лежит в периоде; joins доводит до него как d.
         protected int FillPeriod(DataTable table, string joins, DateTime? beg, DateTime? end)
         {
-            string dt = joins == "" ? "x" : "d";
-            return Query(table, Select(table, "x.") + " " + joins + " WHERE " + dt + ".[DT] >= @beg AND " + dt + ".[DT] <= @end", "@beg", beg, "@end", end);
+            string owner = joins == "" ? "x" : "d";
+            return Query(table, Select(table, "x.") + " " + joins + " WHERE " + owner + ".[DT] >= @beg AND " + owner + ".[DT] <= @end", "@beg", beg, "@end", end);
         }
 
         private SqlCeCommand Command(string sql, object[] args)

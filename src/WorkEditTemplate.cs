@@ -94,15 +94,15 @@ namespace RepairApartment
                         // Ratio of the new quantity to the old one; old 2 and new 3 give 1.5, and
                         // every filled row's KOL and KOLF are scaled by it and rounded to 2
                         // places.
-                        decimal pr = Convert.ToDecimal(e.FormattedValue) / Convert.ToDecimal(dr["KOL"]);
+                        decimal ratio = Convert.ToDecimal(e.FormattedValue) / Convert.ToDecimal(dr["KOL"]);
                         for (int i = 0; i < this.rASHODPRODUCTBindingSource.Count; i++)
                         {
                             this.rASHODPRODUCTBindingSource.Position = i;
                             dr = (DataRowView)this.rASHODPRODUCTBindingSource.Current;
                             if (!Convert.IsDBNull(dr["KOL"]) && !Convert.IsDBNull(dr["SVOISTVAPRODUCT_ID"]))
                             {
-                                dr["KOL"] = Decimal.Round(Convert.ToDecimal(dr["KOL"]) * pr,2);
-                                dr["KOLF"] = Decimal.Round(Convert.ToDecimal(dr["KOLF"]) * pr,2);
+                                dr["KOL"] = Decimal.Round(Convert.ToDecimal(dr["KOL"]) * ratio,2);
+                                dr["KOLF"] = Decimal.Round(Convert.ToDecimal(dr["KOLF"]) * ratio,2);
                                 rASHODPRODUCTBindingSource.EndEdit();
                             }
                         }

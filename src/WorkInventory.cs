@@ -11,15 +11,15 @@ namespace RepairApartment
     {
         Template temp = new Template();
         private DateTime dtBeg, dtEnd;
-        private object date, invetory, user;
+        private object date, inventory, user;
 
-        public WorkInventory(DateTime dtBeg, DateTime dtEnd, Object date, Object invetory, Object user)
+        public WorkInventory(DateTime dtBeg, DateTime dtEnd, Object date, Object inventory, Object user)
         {
             InitializeComponent();
             // Mono: combo-box cells show the title, not the key.
             temp.ComboCells(dgInventory);
             this.date = date;
-            this.invetory = invetory;
+            this.inventory = inventory;
             this.user = user;
             this.dtBeg = dtBeg;
             this.dtEnd = dtEnd;
@@ -35,14 +35,14 @@ namespace RepairApartment
                 this.fORMULATableAdapter.Fill(repairDataSet.FORMULA);
                 this.eDIZMTableAdapter.Fill(repairDataSet.EDIZM);
                 this.sVOISTVAPRODUCTTableAdapter.Fill(this.repairDataSet.SVOISTVAPRODUCT);
-                // Only inventories between dtBeg and dtEnd are loaded, so an invetory outside that
+                // Only inventories between dtBeg and dtEnd are loaded, so an inventory outside that
                 // range is not found by the lookup below.
                 this.iNVENTORYTableAdapter.FillByDate(this.repairDataSet.INVENTORY, dtBeg, dtEnd);
                 this.iNVENTORYPRODUCTTableAdapter.FillByDate(this.repairDataSet.INVENTORYPRODUCT, dtBeg, dtEnd);
 
-                if (invetory != null)
+                if (inventory != null)
                 {
-                    iNVENTORYBindingSource.Position = iNVENTORYBindingSource.Find("INVENTORY_ID", invetory);
+                    iNVENTORYBindingSource.Position = iNVENTORYBindingSource.Find("INVENTORY_ID", inventory);
                     // Mono's relation source begins an edit of the first line as the lines load; left open, committing that line rebuilds the grid's rows mid cell change.
                     fKINVENTORYPRODUCTINVENTORYBindingSource.EndEdit();
                 }
@@ -135,12 +135,12 @@ namespace RepairApartment
             // GetChanges returns a separate table, or null if nothing changed. Each row is
             // therefore found again in the bound table so the stamp lands on the live row. This
             // moves the current inventory.
-            RepairDataSet.INVENTORYDataTable upFactor = (RepairDataSet.INVENTORYDataTable)repairDataSet.INVENTORY.GetChanges(DataRowState.Modified);
-            if (upFactor != null)
+            RepairDataSet.INVENTORYDataTable upInventory = (RepairDataSet.INVENTORYDataTable)repairDataSet.INVENTORY.GetChanges(DataRowState.Modified);
+            if (upInventory != null)
             {
-                for (int i = 0; i < upFactor.Rows.Count; i++)
+                for (int i = 0; i < upInventory.Rows.Count; i++)
                 {
-                    iNVENTORYBindingSource.Position = iNVENTORYBindingSource.Find("INVENTORY_ID", upFactor.Rows[i]["INVENTORY_ID"]);
+                    iNVENTORYBindingSource.Position = iNVENTORYBindingSource.Find("INVENTORY_ID", upInventory.Rows[i]["INVENTORY_ID"]);
                     DataRowView updCurrent = (DataRowView)iNVENTORYBindingSource.Current;
                     updCurrent["USER_ID"] = user;
                     updCurrent["DT_CHANGE"] = DateTime.Now;

@@ -1445,7 +1445,7 @@ namespace RepairApartment
                     // Moving tEMPLATEBindingSource makes the TEMPLATEPRODUCT and TEMPLATEWORK
                     // child sources list this template's rows.
                     tEMPLATEBindingSource.Position = tEMPLATEBindingSource.Find("TEMPLATE_ID", drvPer["TEMPLATE_ID"]);
-                    DataRowView drvTemp = (DataRowView)tEMPLATEBindingSource.Current;
+                    DataRowView drvTemplate = (DataRowView)tEMPLATEBindingSource.Current;
 
                     // A template with no material rows still gets its work rows: the works loop
                     // runs after this check.
@@ -1454,38 +1454,38 @@ namespace RepairApartment
                         for (int j = 0; j < tEMPLATEPRODUCTBindingSource.Count; j++)
                         {
                             tEMPLATEPRODUCTBindingSource.Position = j;
-                            DataRowView drv = (DataRowView)tEMPLATEPRODUCTBindingSource.Current;
-                            sVOISTVAPRODUCTBindingSource.Position = sVOISTVAPRODUCTBindingSource.Find("SVOISTVAPRODUCT_ID", drv["SVOISTVAPRODUCT_ID"]);
-                            DataRowView drv1 = (DataRowView)sVOISTVAPRODUCTBindingSource.Current;
-                            eDIZMBindingSource.Position = eDIZMBindingSource.Find("EDIZM_ID", drv1["EDIZM_ID"]);
-                            DataRowView drv3 = (DataRowView)eDIZMBindingSource.Current;
+                            DataRowView drvTemplateProduct = (DataRowView)tEMPLATEPRODUCTBindingSource.Current;
+                            sVOISTVAPRODUCTBindingSource.Position = sVOISTVAPRODUCTBindingSource.Find("SVOISTVAPRODUCT_ID", drvTemplateProduct["SVOISTVAPRODUCT_ID"]);
+                            DataRowView drvSvtProd = (DataRowView)sVOISTVAPRODUCTBindingSource.Current;
+                            eDIZMBindingSource.Position = eDIZMBindingSource.Find("EDIZM_ID", drvSvtProd["EDIZM_ID"]);
+                            DataRowView drvEdizm = (DataRowView)eDIZMBindingSource.Current;
 
-                            DataRowView drv4 = (DataRowView)rASHODPRODUCTBindingSource.AddNew();
+                            DataRowView drvRashodProduct = (DataRowView)rASHODPRODUCTBindingSource.AddNew();
                             // The key is read after EndEdit, so it is the temporary key of the
                             // newly added work row.
-                            drv4["RASHOD_ID"] = drvRashod["RASHOD_ID"];
-                            drv4["SVOISTVAPRODUCT_ID"] = drv["SVOISTVAPRODUCT_ID"];
+                            drvRashodProduct["RASHOD_ID"] = drvRashod["RASHOD_ID"];
+                            drvRashodProduct["SVOISTVAPRODUCT_ID"] = drvTemplateProduct["SVOISTVAPRODUCT_ID"];
                             // KOL and KOLF are rescaled through the formula tied to the product's
                             // unit of measure. The inputs are the template's own size, the size
                             // stored in the ready-made set, and the template quantity.
-                            drv4["KOL"] = temp.GetKolByFormula(drv3["FORMULA_ID"], drvTemp["WIDTH"], drvTemp["HEIGHT"], drvPer["WIDTH"], drvPer["HEIGHT"], drv["KOL"]);
-                            drv4["KOLF"] = temp.GetKolByFormula(drv3["FORMULA_ID"], drvTemp["WIDTH"], drvTemp["HEIGHT"], drvPer["WIDTH"], drvPer["HEIGHT"], drv["KOLF"]);
-                            drv4.EndEdit();
+                            drvRashodProduct["KOL"] = temp.GetKolByFormula(drvEdizm["FORMULA_ID"], drvTemplate["WIDTH"], drvTemplate["HEIGHT"], drvPer["WIDTH"], drvPer["HEIGHT"], drvTemplateProduct["KOL"]);
+                            drvRashodProduct["KOLF"] = temp.GetKolByFormula(drvEdizm["FORMULA_ID"], drvTemplate["WIDTH"], drvTemplate["HEIGHT"], drvPer["WIDTH"], drvPer["HEIGHT"], drvTemplateProduct["KOLF"]);
+                            drvRashodProduct.EndEdit();
                         }
                     }
 
                     for (int k = 0; k < tEMPLATEWORKBindingSource.Count; k++)
                     {
                         tEMPLATEWORKBindingSource.Position = k;
-                        DataRowView drv = (DataRowView)tEMPLATEWORKBindingSource.Current;
+                        DataRowView drvTemplateWork = (DataRowView)tEMPLATEWORKBindingSource.Current;
 
-                        DataRowView drv1 = (DataRowView)rASHODWORKBindingSource.AddNew();
-                        drv1["RASHOD_ID"] = drvRashod["RASHOD_ID"];
-                        drv1["WORK_ID"] = drv["WORK_ID"];
-                        drv1["KOL"] = drv["KOL"];
-                        drv1["CEN"] = drv["CEN"];
-                        drv1["SUMMA"] = drv["SUMMA"];
-                        drv1.EndEdit();
+                        DataRowView drvRashodWork = (DataRowView)rASHODWORKBindingSource.AddNew();
+                        drvRashodWork["RASHOD_ID"] = drvRashod["RASHOD_ID"];
+                        drvRashodWork["WORK_ID"] = drvTemplateWork["WORK_ID"];
+                        drvRashodWork["KOL"] = drvTemplateWork["KOL"];
+                        drvRashodWork["CEN"] = drvTemplateWork["CEN"];
+                        drvRashodWork["SUMMA"] = drvTemplateWork["SUMMA"];
+                        drvRashodWork.EndEdit();
                     }
                 }
                 // Mono's grid shows an extra empty row for each row added from code.
@@ -1536,20 +1536,20 @@ namespace RepairApartment
             if (rASHODBindingSource.Current != null && rASHODBindingSource.Position != rASHODBindingSource.Count - 1)
             {
                 object nomer = null;
-                // The cursor steps forward and back so that nom is the next row and dr is the
+                // The cursor steps forward and back so that neighbour is the next row and dr is the
                 // original selected row.
                 rASHODBindingSource.MoveNext();
-                DataRowView nom = (DataRowView)rASHODBindingSource.Current;
+                DataRowView neighbour = (DataRowView)rASHODBindingSource.Current;
                 rASHODBindingSource.MovePrevious();
                 DataRowView dr = (DataRowView)rASHODBindingSource.Current;
                 // Rows are sorted by TYPE_ID, then NOMER. Swapping NOMER with the neighbour moves
                 // the row by one place, but only inside its own service type. Across a type
                 // boundary nothing changes. ToString lets two DBNull values compare equal.
-                if (dr["TYPE_ID"].ToString() == nom["TYPE_ID"].ToString())
+                if (dr["TYPE_ID"].ToString() == neighbour["TYPE_ID"].ToString())
                 {
                     nomer = dr["NOMER"];
-                    dr["NOMER"] = nom["NOMER"];
-                    nom["NOMER"] = nomer;
+                    dr["NOMER"] = neighbour["NOMER"];
+                    neighbour["NOMER"] = nomer;
                     rASHODBindingSource.EndEdit();
                 }
             }
@@ -1560,17 +1560,17 @@ namespace RepairApartment
             if (rASHODBindingSource.Current != null && rASHODBindingSource.Position != 0)
             {
                 object nomer = null;
-                // The cursor steps back and forward so that nom is the previous row and dr is the
+                // The cursor steps back and forward so that neighbour is the previous row and dr is the
                 // original selected row.
                 rASHODBindingSource.MovePrevious();
-                DataRowView nom = (DataRowView)rASHODBindingSource.Current;
+                DataRowView neighbour = (DataRowView)rASHODBindingSource.Current;
                 rASHODBindingSource.MoveNext();
                 DataRowView dr = (DataRowView)rASHODBindingSource.Current;
-                if (dr["TYPE_ID"].ToString() == nom["TYPE_ID"].ToString())
+                if (dr["TYPE_ID"].ToString() == neighbour["TYPE_ID"].ToString())
                 {
                     nomer = dr["NOMER"];
-                    dr["NOMER"] = nom["NOMER"];
-                    nom["NOMER"] = nomer;
+                    dr["NOMER"] = neighbour["NOMER"];
+                    neighbour["NOMER"] = nomer;
                     rASHODBindingSource.EndEdit();
                 }
             }
@@ -1928,9 +1928,9 @@ namespace RepairApartment
             {
                 DataRowView drv = (DataRowView)rASHODBindingSource.Current;
                 tEMPLATEBindingSource.Position = tEMPLATEBindingSource.Find("TEMPLATE_ID", drv["TEMPLATE_ID"]);
-                DataRowView drv1 = (DataRowView)tEMPLATEBindingSource.Current;
+                DataRowView drvTemplate = (DataRowView)tEMPLATEBindingSource.Current;
                 // The process card for a template uses the template's own width and height.
-                call.TehKartaTemplate(drv["TEMPLATE_ID"], cbxPodrazd.Text, drv1["TITLE"], drv1["TEHKARTA"], drv1["NUM"], drv1["WIDTH"], drv1["HEIGHT"]);
+                call.TehKartaTemplate(drv["TEMPLATE_ID"], cbxPodrazd.Text, drvTemplate["TITLE"], drvTemplate["TEHKARTA"], drvTemplate["NUM"], drvTemplate["WIDTH"], drvTemplate["HEIGHT"]);
             }
         }
 
@@ -1940,9 +1940,9 @@ namespace RepairApartment
             {
                 DataRowView drv = (DataRowView)rASHODBindingSource.Current;
                 tEMPLATEBindingSource.Position = tEMPLATEBindingSource.Find("TEMPLATE_ID", drv["TEMPLATE_ID"]);
-                DataRowView drv1 = (DataRowView)tEMPLATEBindingSource.Current;
+                DataRowView drvTemplate = (DataRowView)tEMPLATEBindingSource.Current;
                 // The process card for the order uses the width and height stored on the work row.
-                call.TehKartaOrder(drv["RASHOD_ID"], cbxPodrazd.Text, drv1["TITLE"], drv1["TEHKARTA"], drv1["NUM"], drv["WIDTH"], drv["HEIGHT"]);
+                call.TehKartaOrder(drv["RASHOD_ID"], cbxPodrazd.Text, drvTemplate["TITLE"], drvTemplate["TEHKARTA"], drvTemplate["NUM"], drv["WIDTH"], drv["HEIGHT"]);
             }
         }
 
@@ -1963,17 +1963,17 @@ namespace RepairApartment
             {
                 if (oRDERBindingSource.Current != null)
                 {
-                    DataRowView dr = (DataRowView)oRDERBindingSource.Current;
+                    DataRowView drvOrder = (DataRowView)oRDERBindingSource.Current;
                     // Moving these sources to the order's own keys leaves the bound combo boxes on
                     // the values the order already holds. It also makes Current the matching row
                     // whose TITLE is printed.
-                    oRGBindingSource.Position = oRGBindingSource.Find("ORG_ID", dr["ORG_ID"]);
-                    cLIENTBindingSource.Position = cLIENTBindingSource.Find("CLIENT_ID", dr["CLIENT_ID"]);
-                    pODRAZDBindingSource.Position = pODRAZDBindingSource.Find("PODRAZD_ID", dr["PODRAZD_ID"]);
-                    DataRowView drv = (DataRowView)oRGBindingSource.Current;
-                    DataRowView drv1 = (DataRowView)cLIENTBindingSource.Current;
-                    DataRowView drv2 = (DataRowView)pODRAZDBindingSource.Current;
-                    call.NaklGifOrder(dr["ORDER_ID"], null, dr["DT"], drv["TITLE"], drv1["TITLE"], drv2["TITLE"], dr["SUMMA"], dr["DT_CLOSE"], dr["COMMENT"]);
+                    oRGBindingSource.Position = oRGBindingSource.Find("ORG_ID", drvOrder["ORG_ID"]);
+                    cLIENTBindingSource.Position = cLIENTBindingSource.Find("CLIENT_ID", drvOrder["CLIENT_ID"]);
+                    pODRAZDBindingSource.Position = pODRAZDBindingSource.Find("PODRAZD_ID", drvOrder["PODRAZD_ID"]);
+                    DataRowView drvOrg = (DataRowView)oRGBindingSource.Current;
+                    DataRowView drvClient = (DataRowView)cLIENTBindingSource.Current;
+                    DataRowView drvPodrazd = (DataRowView)pODRAZDBindingSource.Current;
+                    call.NaklGifOrder(drvOrder["ORDER_ID"], null, drvOrder["DT"], drvOrg["TITLE"], drvClient["TITLE"], drvPodrazd["TITLE"], drvOrder["SUMMA"], drvOrder["DT_CLOSE"], drvOrder["COMMENT"]);
                 }
             }
             catch (Exception ex)

@@ -181,10 +181,10 @@ namespace RepairApartment
                                 // The target template must match the source one on TITLE, WIDTH,
                                 // HEIGHT and NUM within the target department. Quotes in text
                                 // values are doubled for the Select expression; an empty size matches an empty one.
-                                DataRow[] template = repairDataSet.TEMPLATE.Select("PODRAZD_ID = " + copy.cbxPodrazdNa.SelectedValue + " AND TITLE = '" + Convert.ToString(((DataRowView)tEMPLATEBindingSource.Current)["TITLE"]).Replace("'", "''") + "' AND WIDTH " + (((DataRowView)tEMPLATEBindingSource.Current)["WIDTH"] is DBNull ? "IS NULL" : "= " + ((DataRowView)tEMPLATEBindingSource.Current)["WIDTH"])
+                                DataRow[] targetTemplates = repairDataSet.TEMPLATE.Select("PODRAZD_ID = " + copy.cbxPodrazdNa.SelectedValue + " AND TITLE = '" + Convert.ToString(((DataRowView)tEMPLATEBindingSource.Current)["TITLE"]).Replace("'", "''") + "' AND WIDTH " + (((DataRowView)tEMPLATEBindingSource.Current)["WIDTH"] is DBNull ? "IS NULL" : "= " + ((DataRowView)tEMPLATEBindingSource.Current)["WIDTH"])
                                     + " AND HEIGHT " + (((DataRowView)tEMPLATEBindingSource.Current)["HEIGHT"] is DBNull ? "IS NULL" : "= " + ((DataRowView)tEMPLATEBindingSource.Current)["HEIGHT"]) + " AND NUM = '" + Convert.ToString(((DataRowView)tEMPLATEBindingSource.Current)["NUM"]).Replace("'", "''") + "'");
                                 // When several templates match, only the first one is used.
-                                if (template.Length != 0)
+                                if (targetTemplates.Length != 0)
                                 {
                                     RepairDataSet.TEMPLATEPERRow newRowTemplateper = repairDataSet.TEMPLATEPER.NewTEMPLATEPERRow();
                                     // The item is tied to the new order's key. OnRowCopyOrderper
@@ -193,7 +193,7 @@ namespace RepairApartment
                                     newRowTemplateper.ORDERPER_ID = newRow.ORDERPER_ID;
                                     if (!Convert.IsDBNull(drvTemplatePer["TYPE_ID"])) newRowTemplateper.TYPE_ID = Convert.ToInt32(drvTemplatePer["TYPE_ID"]);
                                     //TEMPLATE_ID
-                                    if (!Convert.IsDBNull(template[0]["TEMPLATE_ID"])) newRowTemplateper.TEMPLATE_ID = Convert.ToInt32(template[0]["TEMPLATE_ID"]);
+                                    if (!Convert.IsDBNull(targetTemplates[0]["TEMPLATE_ID"])) newRowTemplateper.TEMPLATE_ID = Convert.ToInt32(targetTemplates[0]["TEMPLATE_ID"]);
                                     if (!Convert.IsDBNull(drvTemplatePer["WIDTH"])) newRowTemplateper.WIDTH = Convert.ToInt32(drvTemplatePer["WIDTH"]);
                                     if (!Convert.IsDBNull(drvTemplatePer["HEIGHT"])) newRowTemplateper.HEIGHT = Convert.ToInt32(drvTemplatePer["HEIGHT"]);
                                     if (!Convert.IsDBNull(drvTemplatePer["COUNT"])) newRowTemplateper.COUNT = Convert.ToInt32(drvTemplatePer["COUNT"]);
@@ -310,7 +310,7 @@ namespace RepairApartment
                                     // Finds the material's properties so its waste percentage
                                     // OTHOD can be applied.
                                     sVOISTVAPRODUCTBindingSource.Position = sVOISTVAPRODUCTBindingSource.Find("SVOISTVAPRODUCT_ID", drvRashodProduct["SVOISTVAPRODUCT_ID"]);
-                                    DataRowView drvSvi = (DataRowView)sVOISTVAPRODUCTBindingSource.Current;
+                                    DataRowView drvSvtProd = (DataRowView)sVOISTVAPRODUCTBindingSource.Current;
                                     if (!Convert.IsDBNull(drvRashodProduct["SVOISTVAPRODUCT_ID"])) newRowRashodProduct.SVOISTVAPRODUCT_ID = Convert.ToInt32(drvRashodProduct["SVOISTVAPRODUCT_ID"]);
                                     if (!Convert.IsDBNull(drvRashodProduct["KOL"]))
                                     {
@@ -318,7 +318,7 @@ namespace RepairApartment
                                         // KOLF is KOL plus OTHOD percent of it, as in WorkEditTemplate: KOL 10
                                         // and OTHOD 5 give 10 + 10*5/100 = 10.5. KOLF is set only
                                         // when KOL has a value.
-                                        newRowRashodProduct.KOLF = Convert.ToDecimal(drvRashodProduct["KOL"]) + (Convert.ToDecimal(drvRashodProduct["KOL"]) * Convert.ToDecimal(drvSvi["OTHOD"])) / 100;
+                                        newRowRashodProduct.KOLF = Convert.ToDecimal(drvRashodProduct["KOL"]) + (Convert.ToDecimal(drvRashodProduct["KOL"]) * Convert.ToDecimal(drvSvtProd["OTHOD"])) / 100;
                                     }
                                     repairDataSet.RASHODPRODUCT.AddRASHODPRODUCTRow(newRowRashodProduct);
                                 }

@@ -573,7 +573,7 @@ namespace RepairApartment
         }
 
 
-        void AddColumnComboBox(DataGridView data, string id, string value, string head, Object sourse,
+        void AddColumnComboBox(DataGridView data, string id, string value, string head, Object source,
             DataGridViewContentAlignment align, bool fill)
         {
             DataGridViewComboBoxColumn dgvColumn = new DataGridViewComboBoxColumn();
@@ -586,7 +586,7 @@ namespace RepairApartment
                 dgvColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
             dgvColumn.DataPropertyName = id;
-            dgvColumn.DataSource = sourse;
+            dgvColumn.DataSource = source;
             dgvColumn.DisplayMember = value;
             dgvColumn.ValueMember = id;
             data.Columns.Add(dgvColumn);
