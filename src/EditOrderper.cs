@@ -135,7 +135,7 @@ namespace RepairApartment
             // SelectedIndexChanged also fires while the combos are being bound and filled during
             // Load. Those calls are ignored, and Shown makes one explicit call instead. Mono may
             // report no focus as a drop-down list closes, so an active control also counts.
-            if (this.ContainsFocus==true || this.ActiveControl != null)
+            if (this.ContainsFocus || this.ActiveControl != null)
             {
                 // Once a department is picked, the organisation and department are locked, and the
                 // works grid opens.

@@ -74,7 +74,7 @@ namespace RepairApartment
         {
             // ID is null when GetLastInventory finds nothing. In that case balances are filled by
             // organization with FillInventoryAll.
-            object ID = sALDOTableAdapter.GetLastInventory(Convert.ToInt32(cbxOrg.SelectedValue), Convert.ToDateTime(dTDateTimePicker.Value));
+            object ID = sALDOTableAdapter.GetLastInventory(Convert.ToInt32(cbxOrg.SelectedValue), dTDateTimePicker.Value);
 
             if (ID != null)
                 sALDOTableAdapter.FillInventory(repairDataSet.SALDO, Convert.ToInt32(ID), Convert.ToDateTime(date));

@@ -1835,10 +1835,10 @@ namespace RepairApartment
                 // ORDER is filled before its child tables RASHOD, RASHODPRODUCT and RASHODWORK.
                 // With constraints enforced, child rows need their parents already present. All
                 // four use the same date range.
-                this.oRDERTableAdapter.FillByDate(this.repairDataSet.ORDER, new DateTime?(this.dtBeg), new DateTime?(this.dtEnd));
-                this.rASHODTableAdapter.FillByDate(this.repairDataSet.RASHOD, new DateTime?(this.dtBeg), new DateTime?(this.dtEnd));
-                this.rASHODPRODUCTTableAdapter.FillByDate(this.repairDataSet.RASHODPRODUCT, new DateTime?(this.dtBeg), new DateTime?(this.dtEnd));
-                this.rASHODWORKTableAdapter.FillByDate(this.repairDataSet.RASHODWORK, new DateTime?(this.dtBeg), new DateTime?(this.dtEnd));
+                this.oRDERTableAdapter.FillByDate(this.repairDataSet.ORDER, this.dtBeg, this.dtEnd);
+                this.rASHODTableAdapter.FillByDate(this.repairDataSet.RASHOD, this.dtBeg, this.dtEnd);
+                this.rASHODPRODUCTTableAdapter.FillByDate(this.repairDataSet.RASHODPRODUCT, this.dtBeg, this.dtEnd);
+                this.rASHODWORKTableAdapter.FillByDate(this.repairDataSet.RASHODWORK, this.dtBeg, this.dtEnd);
 
                 // An existing order is only found if it falls within dtBeg..dtEnd, because only
                 // that range was loaded.

@@ -465,20 +465,20 @@ namespace RepairApartment
                         // When the organization has an inventory up to dtEnd, turnover is counted
                         // from that inventory. Otherwise it is counted from all of the
                         // organization's records.
-                        object inventId = sALDOTableAdapter.GetLastInventory(Convert.ToInt32(dataRow["ORG_ID"]), Convert.ToDateTime(dtEnd.Value));
+                        object inventId = sALDOTableAdapter.GetLastInventory(Convert.ToInt32(dataRow["ORG_ID"]), dtEnd.Value);
 
                         if (inventId != null)
                         {
                             // The first organization that returns rows fills SALDO directly. Later
                             // ones fill tempTable, whose rows are merged in below.
-                            if (repairDataSet.SALDO.Rows.Count == 0) sALDOTableAdapter.FillOborot(repairDataSet.SALDO, Convert.ToInt32(inventId), Convert.ToDateTime(dtBeg.Value), Convert.ToDateTime(dtEnd.Value));
-                            else sALDOTableAdapter.FillOborot(tempTable, Convert.ToInt32(inventId), Convert.ToDateTime(dtBeg.Value), Convert.ToDateTime(dtEnd.Value));
+                            if (repairDataSet.SALDO.Rows.Count == 0) sALDOTableAdapter.FillOborot(repairDataSet.SALDO, Convert.ToInt32(inventId), dtBeg.Value, dtEnd.Value);
+                            else sALDOTableAdapter.FillOborot(tempTable, Convert.ToInt32(inventId), dtBeg.Value, dtEnd.Value);
                         }
                         else
                         {
                             if (repairDataSet.SALDO.Rows.Count == 0)
-                                sALDOTableAdapter.FillOborotAll(repairDataSet.SALDO, Convert.ToInt32(dataRow["ORG_ID"]), Convert.ToDateTime(dtBeg.Value), Convert.ToDateTime(dtEnd.Value));
-                            else sALDOTableAdapter.FillOborotAll(tempTable, Convert.ToInt32(dataRow["ORG_ID"]), Convert.ToDateTime(dtBeg.Value), Convert.ToDateTime(dtEnd.Value));
+                                sALDOTableAdapter.FillOborotAll(repairDataSet.SALDO, Convert.ToInt32(dataRow["ORG_ID"]), dtBeg.Value, dtEnd.Value);
+                            else sALDOTableAdapter.FillOborotAll(tempTable, Convert.ToInt32(dataRow["ORG_ID"]), dtBeg.Value, dtEnd.Value);
                         }
                         if (tempTable.Rows.Count != 0)
                         {

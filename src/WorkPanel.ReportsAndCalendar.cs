@@ -29,21 +29,21 @@ namespace RepairApartment {
                         DataRowView rowView = (DataRowView)oRGBindingSource.Current;
                         // The last inventory is looked up up to dtEnd, while the balances are
                         // taken as of dtThis.
-                        object id = sALDOTableAdapter.GetLastInventory(Convert.ToInt32(rowView["ORG_ID"]), Convert.ToDateTime(dtEnd.Value));
+                        object id = sALDOTableAdapter.GetLastInventory(Convert.ToInt32(rowView["ORG_ID"]), dtEnd.Value);
                         // When there is an inventory, balances are filled from its id. When there
                         // is none (null), they are filled by organisation id instead.
                         if (id != null) {
                             // SALDO counts as empty while earlier organisations returned no rows,
                             // so the next organisation fills it directly.
                             if (repairDataSet.SALDO.Rows.Count == 0)
-                                sALDOTableAdapter.FillSaldo(repairDataSet.SALDO, Convert.ToInt32(id), Convert.ToDateTime(dtThis.Value));
+                                sALDOTableAdapter.FillSaldo(repairDataSet.SALDO, Convert.ToInt32(id), dtThis.Value);
                             else
-                                sALDOTableAdapter.FillSaldo(ds, Convert.ToInt32(id), Convert.ToDateTime(dtThis.Value));
+                                sALDOTableAdapter.FillSaldo(ds, Convert.ToInt32(id), dtThis.Value);
                         } else {
                             if (repairDataSet.SALDO.Rows.Count == 0)
-                                sALDOTableAdapter.FillSaldoAll(repairDataSet.SALDO, Convert.ToInt32(rowView["ORG_ID"]), Convert.ToDateTime(dtThis.Value));
+                                sALDOTableAdapter.FillSaldoAll(repairDataSet.SALDO, Convert.ToInt32(rowView["ORG_ID"]), dtThis.Value);
                             else
-                                sALDOTableAdapter.FillSaldoAll(ds, Convert.ToInt32(rowView["ORG_ID"]), Convert.ToDateTime(dtThis.Value));
+                                sALDOTableAdapter.FillSaldoAll(ds, Convert.ToInt32(rowView["ORG_ID"]), dtThis.Value);
                         }
                         if (ds.Rows.Count != 0) {
                             for (int j = 0; j < ds.Rows.Count; j++) {
@@ -105,17 +105,17 @@ namespace RepairApartment {
                     for (int i = 0; i < oRGBindingSource.Count; i++) {
                         oRGBindingSource.Position = i;
                         DataRowView rowView = (DataRowView)oRGBindingSource.Current;
-                        object id = sALDOTableAdapter.GetLastInventory(Convert.ToInt32(rowView["ORG_ID"]), Convert.ToDateTime(dtEnd.Value));
+                        object id = sALDOTableAdapter.GetLastInventory(Convert.ToInt32(rowView["ORG_ID"]), dtEnd.Value);
                         if (id != null) {
                             if (repairDataSet.SALDO.Rows.Count == 0)
-                                sALDOTableAdapter.FillJurnal(repairDataSet.SALDO, Convert.ToInt32(id), Convert.ToDateTime(dtBeg.Value), Convert.ToDateTime(dtEnd.Value));
+                                sALDOTableAdapter.FillJurnal(repairDataSet.SALDO, Convert.ToInt32(id), dtBeg.Value, dtEnd.Value);
                             else
-                                sALDOTableAdapter.FillJurnal(ds, Convert.ToInt32(id), Convert.ToDateTime(dtBeg.Value), Convert.ToDateTime(dtEnd.Value));
+                                sALDOTableAdapter.FillJurnal(ds, Convert.ToInt32(id), dtBeg.Value, dtEnd.Value);
                         } else {
                             if (repairDataSet.SALDO.Rows.Count == 0)
-                                sALDOTableAdapter.FillJurnalAll(repairDataSet.SALDO, Convert.ToInt32(rowView["ORG_ID"]), Convert.ToDateTime(dtBeg.Value), Convert.ToDateTime(dtEnd.Value));
+                                sALDOTableAdapter.FillJurnalAll(repairDataSet.SALDO, Convert.ToInt32(rowView["ORG_ID"]), dtBeg.Value, dtEnd.Value);
                             else
-                                sALDOTableAdapter.FillJurnalAll(ds, Convert.ToInt32(rowView["ORG_ID"]), Convert.ToDateTime(dtBeg.Value), Convert.ToDateTime(dtEnd.Value));
+                                sALDOTableAdapter.FillJurnalAll(ds, Convert.ToInt32(rowView["ORG_ID"]), dtBeg.Value, dtEnd.Value);
                         }
                         if (ds.Rows.Count != 0) {
                             for (int j = 0; j < ds.Rows.Count; j++) {

@@ -64,7 +64,7 @@ namespace System.Data.SqlServerCe
         internal SqlCeTransaction(SqlCeConnection connection)
         {
             this.connection = connection;
-            Inner = (SqliteTransaction)connection.Inner.BeginTransaction();
+            Inner = connection.Inner.BeginTransaction();
         }
 
         protected override DbConnection DbConnection { get { return connection; } }
